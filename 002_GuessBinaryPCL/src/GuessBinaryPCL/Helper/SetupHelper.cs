@@ -1,0 +1,30 @@
+using System;
+using GuessBinarySharedLib.Model;
+using GuessBinaryPCL.Model;
+
+namespace GuessBinaryPCL.Helper
+{
+    public static class SetupHelper
+    {
+        public static void SaveSetup(GuessValueSetup setup)
+        {
+            PreferenceHelper.Prefs.SetInt("lastBase", Convert.ToInt32(setup.ValueBase));
+            PreferenceHelper.Prefs.SetInt("lastDigitsBinary", setup.NumberOfDigits);
+            PreferenceHelper.Prefs.SetInt("lastInputBinary", (int)setup.SelectedInputMethod);
+        }
+
+        public static GuessValueSetup LoadSetup()
+        {
+            GuessValueSetup setup = new GuessValueSetup();
+            setup.ValueBase = 2;
+            setup.NumberOfDigits = 4;
+            setup.SelectedInputMethod = GuessValueSetup.InputMethod.Assisted;
+
+            setup.ValueBase = Convert.ToUInt16(PreferenceHelper.Prefs.GetInt("lastBase", 2));
+            setup.NumberOfDigits = Convert.ToUInt16(PreferenceHelper.Prefs.GetInt("lastDigitsBinary", 4));
+            setup.SelectedInputMethod = (GuessValueSetup.InputMethod)PreferenceHelper.Prefs.GetInt("lastInputBinary", 0);
+
+            return setup;
+        }
+    }
+}
