@@ -13,7 +13,7 @@ namespace GuessBinarySharedLib
     {
         public static void ClearTestData()
         {
-            var profManager = ProfileManager.Instance;
+            var profManager = ProfileManagerBase.Instance;
 
             profManager.DeleteProfileData();
         }
@@ -24,7 +24,7 @@ namespace GuessBinarySharedLib
         /// </summary>
         public static void AddScore(long scoreToAdd)
         {
-            var profManager = ProfileManager.Instance;
+            var profManager = ProfileManagerBase.Instance;
 
             foreach (GuessBinaryPCL.ViewController.ProfileManagerBase.GameType gameType in Enum.GetValues(typeof(GuessBinaryPCL.ViewController.ProfileManagerBase.GameType)))
             {

@@ -1,6 +1,6 @@
 using GuessBinarySharedLib.Model;
 using GuessBinaryPCL.ViewController;
-using SQLite.Net.Attributes;
+using SQLite;
 
 namespace GuessBinaryPCL.Model
 {

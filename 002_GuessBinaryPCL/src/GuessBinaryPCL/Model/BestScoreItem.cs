@@ -1,5 +1,5 @@
 using GuessBinarySharedLib.Model;
-using SQLite.Net.Attributes;
+using SQLite;
 namespace GuessBinaryPCL.Model
 {
     /**

@@ -34,6 +34,10 @@ namespace GuessBinaryPCL.Model
             set { askTillNthDay = value; }
         }
 
+        public bool MultipleChoice { get; set; }
+
+        public int MaxAnswerIndex { get; set; }
+
         public DateTime LastAsked
         {
             get

@@ -404,10 +404,9 @@ namespace GuessBinaryPCL.ViewController
         public const int MinDaysBetweenQuestion = 2;
         
         /// <summary>
-        /// Nothing shown assigns _rnd, so it must be set before MayAskSurveyQuestion reaches
-        /// NextDouble.
+        /// Draws the chance to ask in MayAskSurveyQuestion.
         /// </summary>
-        private static readonly Random _rnd;
+        private static readonly Random _rnd = new Random();
         public Survey TheSurvey { get; private set; }
 
         /// <summary>

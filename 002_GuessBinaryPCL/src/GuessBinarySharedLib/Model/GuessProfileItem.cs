@@ -1,5 +1,5 @@
 using GuessBinaryPCL.ViewController;
-using SQLite.Net.Attributes;
+using SQLite;
 
 namespace GuessBinarySharedLib.Model
 {

@@ -1,10 +1,10 @@
 using System.Collections.Generic;
-using SQLite.Net;
+using SQLite;
 using System;
 using GuessBinarySharedLib.Model;
 using GuessBinaryPCL.Model;
 using GuessBinaryPCL.ViewController;
-using SQLite.Net.Interop;
+using ISQLitePlatform = SQLitePCL.ISQLite3Provider;
 
 namespace GuessBinarySharedLib.ViewController
 {
@@ -35,7 +35,7 @@ namespace GuessBinarySharedLib.ViewController
 
         protected ProfileManager() : base()
         {
-            _dbConn = new SQLiteConnection(_sqlPlatform, _sqlPath);
+            _dbConn = new SQLiteConnection(_sqlPath);
 
             _dbConn.CreateTable<AchievementItem>();
             _dbConn.CreateTable<BestScoreItem>();
