@@ -1,0 +1,10 @@
+// Stand-in for Mono.Android (not the real binding): Android.Content.PM.ScreenOrientation.
+namespace Android.Content.PM
+{
+	public enum ScreenOrientation
+	{
+		Unspecified = -1,
+		Landscape = 0,
+		Portrait = 1,
+	}
+}

@@ -1,0 +1,8 @@
+// Stand-in for Mono.Android (not the real binding): the app imports Android.Speech but uses nothing from it.
+namespace Android.Speech
+{
+	public static class RecognizerIntent
+	{
+		public const string ActionRecognizeSpeech = "android.speech.action.RECOGNIZE_SPEECH";
+	}
+}
