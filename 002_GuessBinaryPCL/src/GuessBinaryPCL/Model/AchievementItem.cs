@@ -32,7 +32,7 @@ namespace GuessBinaryPCL.Model
         }
 
         [PrimaryKey, Column("ID")]
-        public int Id { get; private set; }
+        public int Id { get; set; }
 
         [Column("Type")]
         public ProfileManagerBase.GameType GameType { get; set; }

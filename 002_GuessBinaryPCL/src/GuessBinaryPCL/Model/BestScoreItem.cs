@@ -23,7 +23,7 @@ namespace GuessBinaryPCL.Model
         }
 
         [Column("ID"), PrimaryKey]
-        public int Id { get; private set; }
+        public int Id { get; set; }
 
         [Column("ValueBase")]
         public int ValueBase { get; set; }
