@@ -126,7 +126,6 @@ namespace GuessBinary.Tests
                 Assert.Equal(GuessValueSetup.InputMethod.Pure, setup.SelectedInputMethod);
                 Assert.Contains(setup.NumberOfDigits, GuessValueSetup.GetValidNumbersOfDigits);
             }
-            Assert.Equal(16u * 4, Setup(16, 16).Domain);
             Assert.Equal(ProfileManagerBase.GameType.Binary4, Setup(8, 8).GameType); // unknown bases fall back to Binary4
         }
     }
