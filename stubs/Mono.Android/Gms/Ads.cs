@@ -1,0 +1,89 @@
+// Stand-in for Google Mobile Ads (not the real binding): Android.Gms.Ads, Android.Gms.Ads.Identifier.
+// An interstitial loads on request (on the virtual clock) and "shows" by being recorded via
+// Host.AppHost.Record("ad", ...); its listener then hears it opened and closed.
+using System;
+using System.Collections.Generic;
+using Android.Content;
+using Host;
+
+namespace Android.Gms.Ads
+{
+	public class AdRequest : Java.Lang.Object
+	{
+		/// <summary>The id the real library gives the emulator as a test device.</summary>
+		public const string DeviceIdEmulator = "B3EEABB8EE11C2BE770B684D95219ECB";
+
+		AdRequest (List<string> testDevices) { TestDevices = testDevices; }
+
+		public IReadOnlyList<string> TestDevices { get; }
+
+		public class Builder : Java.Lang.Object
+		{
+			readonly List<string> testDevices = new List<string> ();
+
+			public Builder AddTestDevice (string deviceId)
+			{
+				testDevices.Add (deviceId);
+				return this;
+			}
+
+			public AdRequest Build () => new AdRequest (new List<string> (testDevices));
+		}
+	}
+
+	public class AdListener : Java.Lang.Object
+	{
+		public virtual void OnAdLoaded () { }
+		public virtual void OnAdOpened () { }
+		public virtual void OnAdClosed () { }
+	}
+
+	public class InterstitialAd : Java.Lang.Object
+	{
+		object loading;
+
+		public InterstitialAd (Context context) { Context = context; }
+
+		public Context Context { get; }
+
+		public string AdUnitId { get; set; }
+
+		public AdListener AdListener { get; set; }
+
+		public bool IsLoaded { get; private set; }
+
+		public bool IsLoading => loading != null;
+
+		public void LoadAd (AdRequest request)
+		{
+			if (string.IsNullOrEmpty (AdUnitId))
+				throw new InvalidOperationException ("The ad unit ID must be set on InterstitialAd before loadAd is called.");
+			if (loading != null)
+				return;
+			loading = VirtualClock.Schedule (0, () => {
+				loading = null;
+				IsLoaded = true;
+				AdListener?.OnAdLoaded ();
+			});
+		}
+
+		/// <summary>Shows a loaded ad once: recorded as what the device shows, then opened and closed.</summary>
+		public void Show ()
+		{
+			if (!IsLoaded)
+				return;
+			IsLoaded = false;
+			AppHost.Record ("ad", "interstitial " + AdUnitId);
+			AdListener?.OnAdOpened ();
+			VirtualClock.Schedule (0, () => AdListener?.OnAdClosed ());
+		}
+	}
+}
+
+namespace Android.Gms.Ads.Identifier
+{
+	/// <summary>Only named by a using in the app; the stand-in gives no advertising id.</summary>
+	public static class AdvertisingIdClient
+	{
+	}
+}
