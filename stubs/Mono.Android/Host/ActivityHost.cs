@@ -143,9 +143,18 @@ namespace Host
 			return (Window)Activator.CreateInstance (typeof (Window), true);
 		}
 
+		static IWindowManager windowManager;
+
+		/// <summary>The one window manager of the screen (the stand-in's IWindowManager class, found by reflection).</summary>
 		internal static IWindowManager NewWindowManager (Activity activity)
 		{
-			return null;
+			if (windowManager == null) {
+				var type = typeof (IWindowManager).Assembly.GetTypes ().FirstOrDefault (t => typeof (IWindowManager).IsAssignableFrom (t)
+					&& !t.IsAbstract && !t.IsInterface && t.GetConstructor (BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, Type.EmptyTypes, null) != null);
+				if (type != null)
+					windowManager = (IWindowManager)Activator.CreateInstance (type, true);
+			}
+			return windowManager;
 		}
 	}
 }
