@@ -89,7 +89,7 @@ namespace Android.Gms.Analytics
 			var all = new Dictionary<string, string> (fields.Where (f => f.Key != "&ate").ToDictionary (f => f.Key, f => f.Value));
 			foreach (var pair in hit)
 				all [pair.Key] = pair.Value;
-			Host.AppHost.Record ("analytics", string.Join (" ", all.Select (p => p.Key.TrimStart ('&') + "=" + p.Value)));
+			Host.AppHost.Record ("analytics", string.Join (" ", all.OrderBy (p => p.Key != "&t").Select (p => p.Key.TrimStart ('&') + "=" + p.Value)));
 		}
 	}
 }
