@@ -174,13 +174,14 @@ namespace Android.Content.Res
 
 		public int GetDimensionPixelSize (int id) => (int)Math.Round (GetDimension (id));
 
-		/// <summary>A blank placeholder bitmap that remembers its resource name.</summary>
+		/// <summary>A colour resource as a ColorDrawable, any other a blank placeholder bitmap; both remember the resource name.</summary>
 		public Drawable GetDrawable (int id)
 		{
 			string name = Host.AppHost.NameOf (id);
 			if (name == null)
 				throw new NotFoundException ("drawable resource " + NameOrNumber (id) + " not found");
-			var drawable = new BitmapDrawable ();
+			Drawable drawable = name.StartsWith ("color/", StringComparison.Ordinal) || name.StartsWith ("android:color/", StringComparison.Ordinal)
+				? new ColorDrawable (GetColor (id)) : new BitmapDrawable ();
 			drawable.ResourceName = name;
 			return drawable;
 		}
