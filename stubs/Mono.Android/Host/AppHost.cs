@@ -134,6 +134,17 @@ namespace Host
 			}
 		}
 
+		/// <summary>A fresh device: no activities, nothing scheduled or recorded, preferences read again from the data folder.</summary>
+		public static void Reset ()
+		{
+			Activities.Clear ();
+			VirtualClock.Reset ();
+			TakeRecords ();
+			TakeErrors ();
+			LastNotification = null;
+			SharedPreferences.CloseAll ();
+		}
+
 		/// <summary>An exception the app threw inside a callback the host ran (clock, lifecycle).</summary>
 		public static void ReportError (Exception ex)
 		{

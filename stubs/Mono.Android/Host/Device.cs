@@ -19,6 +19,7 @@ namespace Host
 		/// <summary>Sets up the host for the app: data folder (./device-data unless GUESSBINARY_DATA names another) and its resources next to the app's dll.</summary>
 		public Device (Assembly app, string dataDir = null, string resourceDir = null)
 		{
+			AppHost.Reset ();
 			AppHost.App = app;
 			AppHost.DataDir = Path.GetFullPath (dataDir ?? Environment.GetEnvironmentVariable ("GUESSBINARY_DATA") ?? "device-data");
 			AppHost.ResourceDir = resourceDir ?? Path.Combine (Path.GetDirectoryName (app.Location), "Resources");
