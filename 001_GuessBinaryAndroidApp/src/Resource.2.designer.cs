@@ -18,7 +18,7 @@ namespace GuessBinaryAndroidApp
 			}
 		}
 		
-		public class Id
+		public partial class Id
 		{
 			
 			// aapt resource value: 0x7f0d00cf
@@ -1271,7 +1271,7 @@ namespace GuessBinaryAndroidApp
 			}
 		}
 		
-		public class Layout
+		public partial class Layout
 		{
 			
 			// aapt resource value: 0x7f030000
@@ -1455,7 +1455,7 @@ namespace GuessBinaryAndroidApp
 			}
 		}
 		
-		public class Raw
+		public partial class Raw
 		{
 			
 			// aapt resource value: 0x7f070000

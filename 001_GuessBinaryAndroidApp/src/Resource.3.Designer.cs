@@ -8,7 +8,7 @@ namespace GuessBinaryAndroidApp {
 	/// </summary>
 	public partial class Resource {
 		
-		public class String {
+		public partial class String {
 			
 			// aapt resource value: 0x7f08010c
 			public const int AchievementView = 2131230988;

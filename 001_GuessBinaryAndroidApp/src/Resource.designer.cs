@@ -5473,6 +5473,2218 @@ namespace GuessBinaryAndroidApp
 			
 			// aapt resource value: 0x7f02071d
 			public const int xxxhdpicorners = 2130839325;
+			
+			// aapt resource value: 0x7f02071e
+			public const int achievements = 2130839326;
+			
+			// aapt resource value: 0x7f02071f
+			public const int achievements_12bit = 2130839327;
+			
+			// aapt resource value: 0x7f020720
+			public const int achievements_16bit = 2130839328;
+			
+			// aapt resource value: 0x7f020721
+			public const int achievements_24bit = 2130839329;
+			
+			// aapt resource value: 0x7f020722
+			public const int achievements_32bit = 2130839330;
+			
+			// aapt resource value: 0x7f020723
+			public const int achievements_32hex = 2130839331;
+			
+			// aapt resource value: 0x7f020724
+			public const int achievements_32quat = 2130839332;
+			
+			// aapt resource value: 0x7f020725
+			public const int achievements_8bit = 2130839333;
+			
+			// aapt resource value: 0x7f020726
+			public const int achievements_swipe = 2130839334;
+			
+			// aapt resource value: 0x7f020727
+			public const int achievements_tap = 2130839335;
+			
+			// aapt resource value: 0x7f020728
+			public const int Button_guess = 2130839336;
+			
+			// aapt resource value: 0x7f020729
+			public const int Button_guess_24 = 2130839337;
+			
+			// aapt resource value: 0x7f02072a
+			public const int Button_guess_48 = 2130839338;
+			
+			// aapt resource value: 0x7f02072b
+			public const int cloud = 2130839339;
+			
+			// aapt resource value: 0x7f02072c
+			public const int cmdBurgerClose = 2130839340;
+			
+			// aapt resource value: 0x7f02072d
+			public const int cmdBurgerOpen = 2130839341;
+			
+			// aapt resource value: 0x7f02072e
+			public const int done_screen_flag = 2130839342;
+			
+			// aapt resource value: 0x7f02072f
+			public const int educationlicence_ads = 2130839343;
+			
+			// aapt resource value: 0x7f020730
+			public const int educationlicence_freeplay = 2130839344;
+			
+			// aapt resource value: 0x7f020731
+			public const int educationlicence_numericalsystems = 2130839345;
+			
+			// aapt resource value: 0x7f020732
+			public const int explain_drawable_no_explanation = 2130839346;
+			
+			// aapt resource value: 0x7f020733
+			public const int explain_drawable_step0 = 2130839347;
+			
+			// aapt resource value: 0x7f020734
+			public const int explain_drawable_step1 = 2130839348;
+			
+			// aapt resource value: 0x7f020735
+			public const int explain_drawable_step2 = 2130839349;
+			
+			// aapt resource value: 0x7f020736
+			public const int explain_drawable_step3 = 2130839350;
+			
+			// aapt resource value: 0x7f020737
+			public const int explain_optimization_disabled = 2130839351;
+			
+			// aapt resource value: 0x7f020738
+			public const int explain_optimization_enabled = 2130839352;
+			
+			// aapt resource value: 0x7f020739
+			public const int explain_optimization_ignored = 2130839353;
+			
+			// aapt resource value: 0x7f02073a
+			public const int explain_optimization_ignored_enabled = 2130839354;
+			
+			// aapt resource value: 0x7f02073b
+			public const int guessit = 2130839355;
+			
+			// aapt resource value: 0x7f02073c
+			public const int headline = 2130839356;
+			
+			// aapt resource value: 0x7f02073d
+			public const int headline_active = 2130839357;
+			
+			// aapt resource value: 0x7f02073e
+			public const int headline_inactive = 2130839358;
+			
+			// aapt resource value: 0x7f02073f
+			public const int ic_launcher = 2130839359;
+			
+			// aapt resource value: 0x7f020740
+			public const int ic_stat_notification = 2130839360;
+			
+			// aapt resource value: 0x7f020741
+			public const int icon_audio_music = 2130839361;
+			
+			// aapt resource value: 0x7f020742
+			public const int icon_audio_mute = 2130839362;
+			
+			// aapt resource value: 0x7f020743
+			public const int icon_audio_sound = 2130839363;
+			
+			// aapt resource value: 0x7f020744
+			public const int infinity_cards = 2130839364;
+			
+			// aapt resource value: 0x7f020745
+			public const int newmemo = 2130839365;
+			
+			// aapt resource value: 0x7f020746
+			public const int number_systems = 2130839366;
+			
+			// aapt resource value: 0x7f020747
+			public const int optimize_off = 2130839367;
+			
+			// aapt resource value: 0x7f020748
+			public const int purchase_base = 2130839368;
+			
+			// aapt resource value: 0x7f020749
+			public const int splash0 = 2130839369;
+			
+			// aapt resource value: 0x7f02074a
+			public const int splash1 = 2130839370;
+			
+			// aapt resource value: 0x7f02074b
+			public const int splash2 = 2130839371;
+			
+			// aapt resource value: 0x7f02074c
+			public const int splash3 = 2130839372;
+			
+			// aapt resource value: 0x7f02074d
+			public const int splash4 = 2130839373;
+			
+			// aapt resource value: 0x7f02074e
+			public const int splash5 = 2130839374;
+			
+			// aapt resource value: 0x7f02074f
+			public const int splash6 = 2130839375;
+			
+			// aapt resource value: 0x7f020750
+			public const int splash7 = 2130839376;
+			
+			// aapt resource value: 0x7f020751
+			public const int splash_start = 2130839377;
+			
+			// aapt resource value: 0x7f020752
+			public const int stats = 2130839378;
+			
+			// aapt resource value: 0x7f020753
+			public const int step1 = 2130839379;
+			
+			// aapt resource value: 0x7f020754
+			public const int step2 = 2130839380;
+			
+			// aapt resource value: 0x7f020755
+			public const int step3 = 2130839381;
+			
+			// aapt resource value: 0x7f020756
+			public const int step4 = 2130839382;
+			
+			// aapt resource value: 0x7f020757
+			public const int step6 = 2130839383;
+			
+			// aapt resource value: 0x7f020758
+			public const int toast_frame = 2130839384;
+		}
+		
+		public partial class Animation
+		{
+			
+			// aapt resource value: 0x7f040008
+			public const int alpha_show = 2130968584;
+			
+			// aapt resource value: 0x7f040009
+			public const int alpha_hide = 2130968585;
+			
+			// aapt resource value: 0x7f04000a
+			public const int dialog_enter_right = 2130968586;
+			
+			// aapt resource value: 0x7f04000b
+			public const int dialog_exit_right = 2130968587;
+			
+			// aapt resource value: 0x7f04000c
+			public const int fade_in = 2130968588;
+			
+			// aapt resource value: 0x7f04000d
+			public const int fade_out = 2130968589;
+			
+			// aapt resource value: 0x7f04000e
+			public const int push_inside_top = 2130968590;
+			
+			// aapt resource value: 0x7f04000f
+			public const int push_outside_bottom = 2130968591;
+			
+			// aapt resource value: 0x7f040010
+			public const int back_left_to_right_inner = 2130968592;
+			
+			// aapt resource value: 0x7f040011
+			public const int back_left_to_right_outer = 2130968593;
+			
+			// aapt resource value: 0x7f040012
+			public const int blink_animation_0 = 2130968594;
+			
+			// aapt resource value: 0x7f040013
+			public const int blink_animation_1 = 2130968595;
+			
+			// aapt resource value: 0x7f040014
+			public const int blink_animation_2 = 2130968596;
+			
+			// aapt resource value: 0x7f040015
+			public const int fadein = 2130968597;
+			
+			// aapt resource value: 0x7f040016
+			public const int fadein_hold = 2130968598;
+			
+			// aapt resource value: 0x7f040017
+			public const int fadein_top = 2130968599;
+			
+			// aapt resource value: 0x7f040018
+			public const int fadeout = 2130968600;
+			
+			// aapt resource value: 0x7f040019
+			public const int fadeout_bottom = 2130968601;
+			
+			// aapt resource value: 0x7f04001a
+			public const int popup_hide = 2130968602;
+			
+			// aapt resource value: 0x7f04001b
+			public const int popup_show = 2130968603;
+			
+			// aapt resource value: 0x7f04001c
+			public const int pump_bottom_out_slow = 2130968604;
+			
+			// aapt resource value: 0x7f04001d
+			public const int pump_top_in_slow = 2130968605;
+			
+			// aapt resource value: 0x7f04001e
+			public const int slide_in_left = 2130968606;
+			
+			// aapt resource value: 0x7f04001f
+			public const int slide_in_right = 2130968607;
+			
+			// aapt resource value: 0x7f040020
+			public const int slide_in_top = 2130968608;
+			
+			// aapt resource value: 0x7f040021
+			public const int slide_out_bottom = 2130968609;
+			
+			// aapt resource value: 0x7f040022
+			public const int slide_out_left = 2130968610;
+			
+			// aapt resource value: 0x7f040023
+			public const int slide_out_right = 2130968611;
+			
+			// aapt resource value: 0x7f040024
+			public const int spin_from_left = 2130968612;
+			
+			// aapt resource value: 0x7f040025
+			public const int spin_to_left = 2130968613;
+			
+			// aapt resource value: 0x7f040026
+			public const int switch_in_left = 2130968614;
+			
+			// aapt resource value: 0x7f040027
+			public const int switch_in_right = 2130968615;
+			
+			// aapt resource value: 0x7f040028
+			public const int switch_out_left = 2130968616;
+			
+			// aapt resource value: 0x7f040029
+			public const int switch_out_right = 2130968617;
+			
+			// aapt resource value: 0x7f04002a
+			public const int textchange_in = 2130968618;
+			
+			// aapt resource value: 0x7f04002b
+			public const int textchange_out = 2130968619;
+			
+			static Animation()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Animation()
+			{
+			}
+		}
+		
+		public partial class Animator
+		{
+			
+			// aapt resource value: 0x7f050004
+			public const int cancelDemoAnimation = 2131034116;
+			
+			// aapt resource value: 0x7f050005
+			public const int shake_text = 2131034117;
+			
+			// aapt resource value: 0x7f050006
+			public const int short_jump_animation = 2131034118;
+			
+			// aapt resource value: 0x7f050007
+			public const int slide_in_left = 2131034119;
+			
+			// aapt resource value: 0x7f050008
+			public const int slide_in_right = 2131034120;
+			
+			// aapt resource value: 0x7f050009
+			public const int slide_out_left = 2131034121;
+			
+			// aapt resource value: 0x7f05000a
+			public const int slide_out_right = 2131034122;
+			
+			static Animator()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Animator()
+			{
+			}
+		}
+		
+		public partial class Array
+		{
+			
+			// aapt resource value: 0x7f090000
+			public const int TestActivityDevelopers = 2131296256;
+			
+			static Array()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Array()
+			{
+			}
+		}
+		
+		public partial class Color
+		{
+			
+			// aapt resource value: 0x7f0b004c
+			public const int end_result_equal = 2131427404;
+			
+			// aapt resource value: 0x7f0b0056
+			public const int end_result_wrong = 2131427414;
+			
+			// aapt resource value: 0x7f0b0057
+			public const int accent_color = 2131427415;
+			
+			// aapt resource value: 0x7f0b0058
+			public const int achievement_progressbar_background = 2131427416;
+			
+			// aapt resource value: 0x7f0b0059
+			public const int achievement_progressbar_background_locked = 2131427417;
+			
+			// aapt resource value: 0x7f0b005a
+			public const int achievement_progressbar_foreground_complete = 2131427418;
+			
+			// aapt resource value: 0x7f0b005b
+			public const int achievement_progressbar_foreground_incomplete = 2131427419;
+			
+			// aapt resource value: 0x7f0b005c
+			public const int bit_active_light = 2131427420;
+			
+			// aapt resource value: 0x7f0b005d
+			public const int bit_active_middle = 2131427421;
+			
+			// aapt resource value: 0x7f0b005e
+			public const int bit_inactive = 2131427422;
+			
+			// aapt resource value: 0x7f0b005f
+			public const int black = 2131427423;
+			
+			// aapt resource value: 0x7f0b0060
+			public const int colorNeutralDark = 2131427424;
+			
+			// aapt resource value: 0x7f0b0061
+			public const int font_grey = 2131427425;
+			
+			// aapt resource value: 0x7f0b0062
+			public const int green_guess = 2131427426;
+			
+			// aapt resource value: 0x7f0b0063
+			public const int grey = 2131427427;
+			
+			// aapt resource value: 0x7f0b0064
+			public const int guess_dark = 2131427428;
+			
+			// aapt resource value: 0x7f0b0065
+			public const int score_blue = 2131427429;
+			
+			// aapt resource value: 0x7f0b0066
+			public const int SetupButtonActiveTextColor = 2131427430;
+			
+			// aapt resource value: 0x7f0b0067
+			public const int SetupButtonNormalTextColor = 2131427431;
+			
+			// aapt resource value: 0x7f0b0068
+			public const int textColor = 2131427432;
+			
+			// aapt resource value: 0x7f0b0069
+			public const int textColorBlue = 2131427433;
+			
+			// aapt resource value: 0x7f0b006a
+			public const int textColorInactive = 2131427434;
+			
+			// aapt resource value: 0x7f0b006b
+			public const int textColorLocked = 2131427435;
+			
+			// aapt resource value: 0x7f0b006c
+			public const int textColorWhite = 2131427436;
+			
+			// aapt resource value: 0x7f0b006d
+			public const int white = 2131427437;
+			
+			static Color()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Color()
+			{
+			}
+		}
+		
+		public partial class Dimension
+		{
+			
+			// aapt resource value: 0x7f0c0036
+			public const int medium_letter_size = 2131492918;
+			
+			// aapt resource value: 0x7f0c0037
+			public const int medium_text = 2131492919;
+			
+			// aapt resource value: 0x7f0c0038
+			public const int base_padding = 2131492920;
+			
+			// aapt resource value: 0x7f0c0039
+			public const int command_menu_font_size = 2131492921;
+			
+			// aapt resource value: 0x7f0c003a
+			public const int font_size_secondlevel = 2131492922;
+			
+			// aapt resource value: 0x7f0c003b
+			public const int font_size_valuelevel = 2131492923;
+			
+			// aapt resource value: 0x7f0c003c
+			public const int fontsize_normal = 2131492924;
+			
+			// aapt resource value: 0x7f0c003d
+			public const int LargeTextSize = 2131492925;
+			
+			// aapt resource value: 0x7f0c003e
+			public const int ProgressTitleFontSize = 2131492926;
+			
+			// aapt resource value: 0x7f0c003f
+			public const int SmallBodyFontSize = 2131492927;
+			
+			// aapt resource value: 0x7f0c0040
+			public const int suggestionFragSegmentText = 2131492928;
+			
+			// aapt resource value: 0x7f0c0041
+			public const int switcher_text_size_l = 2131492929;
+			
+			// aapt resource value: 0x7f0c0042
+			public const int switcher_text_size_m = 2131492930;
+			
+			// aapt resource value: 0x7f0c0043
+			public const int switcher_text_size_s = 2131492931;
+			
+			// aapt resource value: 0x7f0c0044
+			public const int text_size_small = 2131492932;
+			
+			// aapt resource value: 0x7f0c0045
+			public const int text_switcher_blue_font_size = 2131492933;
+			
+			// aapt resource value: 0x7f0c0046
+			public const int textsize = 2131492934;
+			
+			// aapt resource value: 0x7f0c0047
+			public const int textsize_larger = 2131492935;
+			
+			// aapt resource value: 0x7f0c0048
+			public const int textsize_title = 2131492936;
+			
+			// aapt resource value: 0x7f0c0049
+			public const int toastText = 2131492937;
+			
+			static Dimension()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Dimension()
+			{
+			}
+		}
+		
+		public partial class Id
+		{
+			
+			// aapt resource value: 0x7f0d0197
+			public const int achievementOverlayInfoFragment = 2131558807;
+			
+			// aapt resource value: 0x7f0d0198
+			public const int activeSystemMarker = 2131558808;
+			
+			// aapt resource value: 0x7f0d0199
+			public const int ActivitySetup_AchievementPercentageView = 2131558809;
+			
+			// aapt resource value: 0x7f0d019a
+			public const int Activitysetup_CommandAchievement = 2131558810;
+			
+			// aapt resource value: 0x7f0d019b
+			public const int Activitysetup_CommandAudio = 2131558811;
+			
+			// aapt resource value: 0x7f0d019c
+			public const int Activitysetup_CommandInfo = 2131558812;
+			
+			// aapt resource value: 0x7f0d019d
+			public const int Activitysetup_CommandLeaderboard = 2131558813;
+			
+			// aapt resource value: 0x7f0d019e
+			public const int Activitysetup_CommandLogin = 2131558814;
+			
+			// aapt resource value: 0x7f0d019f
+			public const int ActivitySetup_CommandMenu = 2131558815;
+			
+			// aapt resource value: 0x7f0d01a0
+			public const int ActivitySetup_CommandStart = 2131558816;
+			
+			// aapt resource value: 0x7f0d01a1
+			public const int Activitysetup_CommandTutorial = 2131558817;
+			
+			// aapt resource value: 0x7f0d01a2
+			public const int ActivitySetup_NavigationBar = 2131558818;
+			
+			// aapt resource value: 0x7f0d01a3
+			public const int ActivitySetup_ProgressTitle = 2131558819;
+			
+			// aapt resource value: 0x7f0d01a4
+			public const int ActivitySetup_ProgressView = 2131558820;
+			
+			// aapt resource value: 0x7f0d01a5
+			public const int adRemovalHeadline = 2131558821;
+			
+			// aapt resource value: 0x7f0d01a6
+			public const int adRemovalTextContainer = 2131558822;
+			
+			// aapt resource value: 0x7f0d01a7
+			public const int adRemovalTextRootContainer = 2131558823;
+			
+			// aapt resource value: 0x7f0d01a8
+			public const int allTime_button = 2131558824;
+			
+			// aapt resource value: 0x7f0d01a9
+			public const int assistedButton = 2131558825;
+			
+			// aapt resource value: 0x7f0d01aa
+			public const int backButton = 2131558826;
+			
+			// aapt resource value: 0x7f0d01ab
+			public const int bestScoreLabel_1 = 2131558827;
+			
+			// aapt resource value: 0x7f0d01ac
+			public const int bestScoreLabel_2 = 2131558828;
+			
+			// aapt resource value: 0x7f0d01ad
+			public const int bestScoreText = 2131558829;
+			
+			// aapt resource value: 0x7f0d01ae
+			public const int bin_1 = 2131558830;
+			
+			// aapt resource value: 0x7f0d01af
+			public const int bin_1_Frame = 2131558831;
+			
+			// aapt resource value: 0x7f0d01b0
+			public const int bin_2 = 2131558832;
+			
+			// aapt resource value: 0x7f0d01b1
+			public const int bin_2_Frame = 2131558833;
+			
+			// aapt resource value: 0x7f0d01b2
+			public const int bin_4 = 2131558834;
+			
+			// aapt resource value: 0x7f0d01b3
+			public const int bin_4_Frame = 2131558835;
+			
+			// aapt resource value: 0x7f0d01b4
+			public const int bin_8 = 2131558836;
+			
+			// aapt resource value: 0x7f0d01b5
+			public const int bin_8_Frame = 2131558837;
+			
+			// aapt resource value: 0x7f0d01b6
+			public const int bin_button = 2131558838;
+			
+			// aapt resource value: 0x7f0d01b7
+			public const int binButton = 2131558839;
+			
+			// aapt resource value: 0x7f0d01b8
+			public const int bit_length = 2131558840;
+			
+			// aapt resource value: 0x7f0d01b9
+			public const int bitSelector = 2131558841;
+			
+			// aapt resource value: 0x7f0d01ba
+			public const int bitSelectorLabel = 2131558842;
+			
+			// aapt resource value: 0x7f0d01bb
+			public const int btClear = 2131558843;
+			
+			// aapt resource value: 0x7f0d01bc
+			public const int btConsume = 2131558844;
+			
+			// aapt resource value: 0x7f0d01bd
+			public const int btFinish = 2131558845;
+			
+			// aapt resource value: 0x7f0d01be
+			public const int btn_contact_us = 2131558846;
+			
+			// aapt resource value: 0x7f0d01bf
+			public const int btn_dismiss = 2131558847;
+			
+			// aapt resource value: 0x7f0d01c0
+			public const int btn_dismissAll = 2131558848;
+			
+			// aapt resource value: 0x7f0d01c1
+			public const int btn_restart = 2131558849;
+			
+			// aapt resource value: 0x7f0d01c2
+			public const int btn_start = 2131558850;
+			
+			// aapt resource value: 0x7f0d01c3
+			public const int button0 = 2131558851;
+			
+			// aapt resource value: 0x7f0d01c4
+			public const int button01 = 2131558852;
+			
+			// aapt resource value: 0x7f0d01c5
+			public const int button02 = 2131558853;
+			
+			// aapt resource value: 0x7f0d01c6
+			public const int button03 = 2131558854;
+			
+			// aapt resource value: 0x7f0d01c7
+			public const int button04 = 2131558855;
+			
+			// aapt resource value: 0x7f0d01c8
+			public const int button05 = 2131558856;
+			
+			// aapt resource value: 0x7f0d01c9
+			public const int button06 = 2131558857;
+			
+			// aapt resource value: 0x7f0d01ca
+			public const int button07 = 2131558858;
+			
+			// aapt resource value: 0x7f0d01cb
+			public const int button08 = 2131558859;
+			
+			// aapt resource value: 0x7f0d01cc
+			public const int button09 = 2131558860;
+			
+			// aapt resource value: 0x7f0d01cd
+			public const int button_credits = 2131558861;
+			
+			// aapt resource value: 0x7f0d01ce
+			public const int button_interact = 2131558862;
+			
+			// aapt resource value: 0x7f0d01cf
+			public const int button_learn = 2131558863;
+			
+			// aapt resource value: 0x7f0d01d0
+			public const int button_privacy = 2131558864;
+			
+			// aapt resource value: 0x7f0d01d1
+			public const int button_support = 2131558865;
+			
+			// aapt resource value: 0x7f0d01d2
+			public const int button_upselling = 2131558866;
+			
+			// aapt resource value: 0x7f0d01d3
+			public const int buttonCheck = 2131558867;
+			
+			// aapt resource value: 0x7f0d01d4
+			public const int buttonDel = 2131558868;
+			
+			// aapt resource value: 0x7f0d01d5
+			public const int buttonEnter = 2131558869;
+			
+			// aapt resource value: 0x7f0d01d6
+			public const int cancel = 2131558870;
+			
+			// aapt resource value: 0x7f0d01d7
+			public const int CbAlwaysSucceed = 2131558871;
+			
+			// aapt resource value: 0x7f0d01d8
+			public const int CbEasyAchievement = 2131558872;
+			
+			// aapt resource value: 0x7f0d01d9
+			public const int CbForceValue = 2131558873;
+			
+			// aapt resource value: 0x7f0d01da
+			public const int CbFreeplay = 2131558874;
+			
+			// aapt resource value: 0x7f0d01db
+			public const int CbIncreaseScore = 2131558875;
+			
+			// aapt resource value: 0x7f0d01dc
+			public const int CbResetAll = 2131558876;
+			
+			// aapt resource value: 0x7f0d01dd
+			public const int confirmBtn = 2131558877;
+			
+			// aapt resource value: 0x7f0d01de
+			public const int Content = 2131558878;
+			
+			// aapt resource value: 0x7f0d01df
+			public const int content1 = 2131558879;
+			
+			// aapt resource value: 0x7f0d01e0
+			public const int content2 = 2131558880;
+			
+			// aapt resource value: 0x7f0d01e1
+			public const int content3 = 2131558881;
+			
+			// aapt resource value: 0x7f0d01e2
+			public const int cv_explain_box = 2131558882;
+			
+			// aapt resource value: 0x7f0d01e3
+			public const int demo_cancel_button = 2131558883;
+			
+			// aapt resource value: 0x7f0d01e4
+			public const int describingText = 2131558884;
+			
+			// aapt resource value: 0x7f0d01e5
+			public const int digits12_button = 2131558885;
+			
+			// aapt resource value: 0x7f0d01e6
+			public const int digits16_button = 2131558886;
+			
+			// aapt resource value: 0x7f0d01e7
+			public const int digits24_button = 2131558887;
+			
+			// aapt resource value: 0x7f0d01e8
+			public const int digits32_button = 2131558888;
+			
+			// aapt resource value: 0x7f0d01e9
+			public const int digits8_button = 2131558889;
+			
+			// aapt resource value: 0x7f0d01ea
+			public const int digits_layout = 2131558890;
+			
+			// aapt resource value: 0x7f0d01eb
+			public const int DynamicInfoContent = 2131558891;
+			
+			// aapt resource value: 0x7f0d01ec
+			public const int educationActivity_closeButton = 2131558892;
+			
+			// aapt resource value: 0x7f0d01ed
+			public const int educationActivity_dialogSpinnerText = 2131558893;
+			
+			// aapt resource value: 0x7f0d01ee
+			public const int educationActivity_dialogText = 2131558894;
+			
+			// aapt resource value: 0x7f0d01ef
+			public const int educationActivity_licenceListView = 2131558895;
+			
+			// aapt resource value: 0x7f0d01f0
+			public const int educationActivity_progressbar_bottom = 2131558896;
+			
+			// aapt resource value: 0x7f0d01f1
+			public const int educationActivity_sortOutButton = 2131558897;
+			
+			// aapt resource value: 0x7f0d01f2
+			public const int educationActivity_text_failed = 2131558898;
+			
+			// aapt resource value: 0x7f0d01f3
+			public const int educationActivity_text_title = 2131558899;
+			
+			// aapt resource value: 0x7f0d01f4
+			public const int educationStudentActivity_applyButton = 2131558900;
+			
+			// aapt resource value: 0x7f0d01f5
+			public const int educationStudentActivity_closeButton = 2131558901;
+			
+			// aapt resource value: 0x7f0d01f6
+			public const int educationStudentActivity_dialogEnterText = 2131558902;
+			
+			// aapt resource value: 0x7f0d01f7
+			public const int educationStudentActivity_editCodeText1 = 2131558903;
+			
+			// aapt resource value: 0x7f0d01f8
+			public const int educationStudentActivity_editCodeText2 = 2131558904;
+			
+			// aapt resource value: 0x7f0d01f9
+			public const int educationStudentActivity_pasteButton = 2131558905;
+			
+			// aapt resource value: 0x7f0d01fa
+			public const int educationStudentActivity_text_title = 2131558906;
+			
+			// aapt resource value: 0x7f0d01fb
+			public const int etForceValue = 2131558907;
+			
+			// aapt resource value: 0x7f0d01fc
+			public const int etScore = 2131558908;
+			
+			// aapt resource value: 0x7f0d01fd
+			public const int explanationStepsView = 2131558909;
+			
+			// aapt resource value: 0x7f0d01fe
+			public const int FirstCategoryEmailInput = 2131558910;
+			
+			// aapt resource value: 0x7f0d01ff
+			public const int FirstCategoryEmailInputLayout = 2131558911;
+			
+			// aapt resource value: 0x7f0d0200
+			public const int FirstCategoryEmailSubmit = 2131558912;
+			
+			// aapt resource value: 0x7f0d0201
+			public const int FirstCategoryIntroductionText = 2131558913;
+			
+			// aapt resource value: 0x7f0d0202
+			public const int FirstCategoryLayout = 2131558914;
+			
+			// aapt resource value: 0x7f0d0203
+			public const int FirstCategoryText = 2131558915;
+			
+			// aapt resource value: 0x7f0d0204
+			public const int forwardButton = 2131558916;
+			
+			// aapt resource value: 0x7f0d0205
+			public const int forwardExplanationButton = 2131558917;
+			
+			// aapt resource value: 0x7f0d0206
+			public const int forwwardLayout = 2131558918;
+			
+			// aapt resource value: 0x7f0d0207
+			public const int fullyAssisted_button = 2131558919;
+			
+			// aapt resource value: 0x7f0d0208
+			public const int guess_type = 2131558920;
+			
+			// aapt resource value: 0x7f0d0209
+			public const int guessLayout = 2131558921;
+			
+			// aapt resource value: 0x7f0d020a
+			public const int hex_button = 2131558922;
+			
+			// aapt resource value: 0x7f0d020b
+			public const int hexButton = 2131558923;
+			
+			// aapt resource value: 0x7f0d020c
+			public const int hexExplanation = 2131558924;
+			
+			// aapt resource value: 0x7f0d020d
+			public const int highscoreLayout = 2131558925;
+			
+			// aapt resource value: 0x7f0d020e
+			public const int ibBackButton = 2131558926;
+			
+			// aapt resource value: 0x7f0d020f
+			public const int ibBackwardButton = 2131558927;
+			
+			// aapt resource value: 0x7f0d0210
+			public const int ibForwardButton = 2131558928;
+			
+			// aapt resource value: 0x7f0d0211
+			public const int imagelink_credits = 2131558929;
+			
+			// aapt resource value: 0x7f0d0212
+			public const int imagelink_interact = 2131558930;
+			
+			// aapt resource value: 0x7f0d0213
+			public const int imagelink_learn = 2131558931;
+			
+			// aapt resource value: 0x7f0d0214
+			public const int imagelink_privacy = 2131558932;
+			
+			// aapt resource value: 0x7f0d0215
+			public const int imagelink_support = 2131558933;
+			
+			// aapt resource value: 0x7f0d0216
+			public const int imagelink_upselling = 2131558934;
+			
+			// aapt resource value: 0x7f0d0217
+			public const int imv_bitsUnlocked = 2131558935;
+			
+			// aapt resource value: 0x7f0d0218
+			public const int imv_inputMethod = 2131558936;
+			
+			// aapt resource value: 0x7f0d0219
+			public const int informationsHeadline = 2131558937;
+			
+			// aapt resource value: 0x7f0d021a
+			public const int informationsText = 2131558938;
+			
+			// aapt resource value: 0x7f0d021b
+			public const int informationsTextScrollView = 2131558939;
+			
+			// aapt resource value: 0x7f0d021c
+			public const int input_method = 2131558940;
+			
+			// aapt resource value: 0x7f0d021d
+			public const int inputFragmentContainer = 2131558941;
+			
+			// aapt resource value: 0x7f0d021e
+			public const int inputMethodSelection_textView = 2131558942;
+			
+			// aapt resource value: 0x7f0d021f
+			public const int insane_button = 2131558943;
+			
+			// aapt resource value: 0x7f0d0220
+			public const int insaneButton = 2131558944;
+			
+			// aapt resource value: 0x7f0d0221
+			public const int ivTutorialSteps = 2131558945;
+			
+			// aapt resource value: 0x7f0d0222
+			public const int labelSimple = 2131558946;
+			
+			// aapt resource value: 0x7f0d0223
+			public const int labelSimpleWrite = 2131558947;
+			
+			// aapt resource value: 0x7f0d0224
+			public const int labelSmartphone = 2131558948;
+			
+			// aapt resource value: 0x7f0d0225
+			public const int laTutorialContent = 2131558949;
+			
+			// aapt resource value: 0x7f0d0226
+			public const int layout_commandbuttons = 2131558950;
+			
+			// aapt resource value: 0x7f0d0227
+			public const int leaderboard_close_button = 2131558951;
+			
+			// aapt resource value: 0x7f0d0228
+			public const int leaderboard_description = 2131558952;
+			
+			// aapt resource value: 0x7f0d0229
+			public const int leaderboard_list = 2131558953;
+			
+			// aapt resource value: 0x7f0d022a
+			public const int leaderboard_overlaytext = 2131558954;
+			
+			// aapt resource value: 0x7f0d022b
+			public const int leaderboard_own_button = 2131558955;
+			
+			// aapt resource value: 0x7f0d022c
+			public const int leaderboard_player_name = 2131558956;
+			
+			// aapt resource value: 0x7f0d022d
+			public const int leaderboard_point_value = 2131558957;
+			
+			// aapt resource value: 0x7f0d022e
+			public const int leaderboard_rank = 2131558958;
+			
+			// aapt resource value: 0x7f0d022f
+			public const int leaderboard_top10_button = 2131558959;
+			
+			// aapt resource value: 0x7f0d0230
+			public const int licenceView_codeText = 2131558960;
+			
+			// aapt resource value: 0x7f0d0231
+			public const int licenceView_dateText = 2131558961;
+			
+			// aapt resource value: 0x7f0d0232
+			public const int licenceView_licenceImage = 2131558962;
+			
+			// aapt resource value: 0x7f0d0233
+			public const int licenceView_shareButton = 2131558963;
+			
+			// aapt resource value: 0x7f0d0234
+			public const int licenceView_usedText = 2131558964;
+			
+			// aapt resource value: 0x7f0d0235
+			public const int line_to_hex = 2131558965;
+			
+			// aapt resource value: 0x7f0d0236
+			public const int line_to_insane = 2131558966;
+			
+			// aapt resource value: 0x7f0d0237
+			public const int line_to_pure = 2131558967;
+			
+			// aapt resource value: 0x7f0d0238
+			public const int line_to_quat = 2131558968;
+			
+			// aapt resource value: 0x7f0d0239
+			public const int linearLayoutCenter = 2131558969;
+			
+			// aapt resource value: 0x7f0d023a
+			public const int LinearLayoutScoreBoard = 2131558970;
+			
+			// aapt resource value: 0x7f0d023b
+			public const int linearLayoutSF12 = 2131558971;
+			
+			// aapt resource value: 0x7f0d023c
+			public const int linearLayoutSF34 = 2131558972;
+			
+			// aapt resource value: 0x7f0d023d
+			public const int linearLayoutSF56 = 2131558973;
+			
+			// aapt resource value: 0x7f0d023e
+			public const int linearLayoutSF78 = 2131558974;
+			
+			// aapt resource value: 0x7f0d023f
+			public const int mainBitValue0Container = 2131558975;
+			
+			// aapt resource value: 0x7f0d0240
+			public const int mainBitValue1Container = 2131558976;
+			
+			// aapt resource value: 0x7f0d0241
+			public const int mainLayout = 2131558977;
+			
+			// aapt resource value: 0x7f0d0242
+			public const int noButton = 2131558978;
+			
+			// aapt resource value: 0x7f0d0243
+			public const int notOkImage = 2131558979;
+			
+			// aapt resource value: 0x7f0d0244
+			public const int okButton = 2131558980;
+			
+			// aapt resource value: 0x7f0d0245
+			public const int okImage = 2131558981;
+			
+			// aapt resource value: 0x7f0d0246
+			public const int optimizeBtn = 2131558982;
+			
+			// aapt resource value: 0x7f0d0247
+			public const int optimizeInfoBtn = 2131558983;
+			
+			// aapt resource value: 0x7f0d0248
+			public const int player_label = 2131558984;
+			
+			// aapt resource value: 0x7f0d0249
+			public const int product_container = 2131558985;
+			
+			// aapt resource value: 0x7f0d024a
+			public const int productView = 2131558986;
+			
+			// aapt resource value: 0x7f0d024b
+			public const int productView_imageView = 2131558987;
+			
+			// aapt resource value: 0x7f0d024c
+			public const int productView_productDescription = 2131558988;
+			
+			// aapt resource value: 0x7f0d024d
+			public const int productView_productPrice = 2131558989;
+			
+			// aapt resource value: 0x7f0d024e
+			public const int productView_productTitle = 2131558990;
+			
+			// aapt resource value: 0x7f0d024f
+			public const int progresAchBackground = 2131558991;
+			
+			// aapt resource value: 0x7f0d0250
+			public const int progresAchBorderOnly = 2131558992;
+			
+			// aapt resource value: 0x7f0d0251
+			public const int progresAchForeground = 2131558993;
+			
+			// aapt resource value: 0x7f0d0252
+			public const int progresCornerParent = 2131558994;
+			
+			// aapt resource value: 0x7f0d0253
+			public const int progress12Input = 2131558995;
+			
+			// aapt resource value: 0x7f0d0254
+			public const int progress12Normal = 2131558996;
+			
+			// aapt resource value: 0x7f0d0255
+			public const int progress12Smart = 2131558997;
+			
+			// aapt resource value: 0x7f0d0256
+			public const int progress16Input = 2131558998;
+			
+			// aapt resource value: 0x7f0d0257
+			public const int progress16Normal = 2131558999;
+			
+			// aapt resource value: 0x7f0d0258
+			public const int progress16Smart = 2131559000;
+			
+			// aapt resource value: 0x7f0d0259
+			public const int progress24Input = 2131559001;
+			
+			// aapt resource value: 0x7f0d025a
+			public const int progress24Normal = 2131559002;
+			
+			// aapt resource value: 0x7f0d025b
+			public const int progress24Smart = 2131559003;
+			
+			// aapt resource value: 0x7f0d025c
+			public const int progress32Input = 2131559004;
+			
+			// aapt resource value: 0x7f0d025d
+			public const int progress32Normal = 2131559005;
+			
+			// aapt resource value: 0x7f0d025e
+			public const int progress32Smart = 2131559006;
+			
+			// aapt resource value: 0x7f0d025f
+			public const int progress8Input = 2131559007;
+			
+			// aapt resource value: 0x7f0d0260
+			public const int progress8Normal = 2131559008;
+			
+			// aapt resource value: 0x7f0d0261
+			public const int progress8Smart = 2131559009;
+			
+			// aapt resource value: 0x7f0d0262
+			public const int progressText = 2131559010;
+			
+			// aapt resource value: 0x7f0d0263
+			public const int ptv = 2131559011;
+			
+			// aapt resource value: 0x7f0d0264
+			public const int purchase_fragment_floatingtext = 2131559012;
+			
+			// aapt resource value: 0x7f0d0265
+			public const int purchase_fragment_progressbar = 2131559013;
+			
+			// aapt resource value: 0x7f0d0266
+			public const int purchaseBillingMessage = 2131559014;
+			
+			// aapt resource value: 0x7f0d0267
+			public const int purchaseButton = 2131559015;
+			
+			// aapt resource value: 0x7f0d0268
+			public const int purchaseCancelButton = 2131559016;
+			
+			// aapt resource value: 0x7f0d0269
+			public const int purchaseConnectingProgress = 2131559017;
+			
+			// aapt resource value: 0x7f0d026a
+			public const int purchaseHeadline = 2131559018;
+			
+			// aapt resource value: 0x7f0d026b
+			public const int purchaseItemContainer = 2131559019;
+			
+			// aapt resource value: 0x7f0d026c
+			public const int purchaseItemDescription = 2131559020;
+			
+			// aapt resource value: 0x7f0d026d
+			public const int purchaseItemImage = 2131559021;
+			
+			// aapt resource value: 0x7f0d026e
+			public const int purchaseItemPrice = 2131559022;
+			
+			// aapt resource value: 0x7f0d026f
+			public const int purchaseItemTitle = 2131559023;
+			
+			// aapt resource value: 0x7f0d0270
+			public const int purchaseProgress = 2131559024;
+			
+			// aapt resource value: 0x7f0d0271
+			public const int purchaseSubHeadline = 2131559025;
+			
+			// aapt resource value: 0x7f0d0272
+			public const int pure_button = 2131559026;
+			
+			// aapt resource value: 0x7f0d0273
+			public const int pureButton = 2131559027;
+			
+			// aapt resource value: 0x7f0d0274
+			public const int qat_button = 2131559028;
+			
+			// aapt resource value: 0x7f0d0275
+			public const int qatButton = 2131559029;
+			
+			// aapt resource value: 0x7f0d0276
+			public const int rateUsConfirmSubComponent = 2131559030;
+			
+			// aapt resource value: 0x7f0d0277
+			public const int rateUsFeedback = 2131559031;
+			
+			// aapt resource value: 0x7f0d0278
+			public const int rateusLater = 2131559032;
+			
+			// aapt resource value: 0x7f0d0279
+			public const int rateusLikeIt = 2131559033;
+			
+			// aapt resource value: 0x7f0d027a
+			public const int rateUsMailAddressContainer = 2131559034;
+			
+			// aapt resource value: 0x7f0d027b
+			public const int rateUsMailMessage = 2131559035;
+			
+			// aapt resource value: 0x7f0d027c
+			public const int rateUsMainComponent = 2131559036;
+			
+			// aapt resource value: 0x7f0d027d
+			public const int rateusMessage = 2131559037;
+			
+			// aapt resource value: 0x7f0d027e
+			public const int rateusNever = 2131559038;
+			
+			// aapt resource value: 0x7f0d027f
+			public const int rateusSubmit = 2131559039;
+			
+			// aapt resource value: 0x7f0d0280
+			public const int rateusTitle = 2131559040;
+			
+			// aapt resource value: 0x7f0d0281
+			public const int rateusWell = 2131559041;
+			
+			// aapt resource value: 0x7f0d0282
+			public const int ResultLayout = 2131559042;
+			
+			// aapt resource value: 0x7f0d0283
+			public const int resultMarker12 = 2131559043;
+			
+			// aapt resource value: 0x7f0d0284
+			public const int resultMarker16 = 2131559044;
+			
+			// aapt resource value: 0x7f0d0285
+			public const int resultMarker24 = 2131559045;
+			
+			// aapt resource value: 0x7f0d0286
+			public const int resultMarker32 = 2131559046;
+			
+			// aapt resource value: 0x7f0d0287
+			public const int resultMarker8 = 2131559047;
+			
+			// aapt resource value: 0x7f0d0288
+			public const int resultValueTextSwitcher = 2131559048;
+			
+			// aapt resource value: 0x7f0d0289
+			public const int rewindExplanationButton = 2131559049;
+			
+			// aapt resource value: 0x7f0d028a
+			public const int SecondCategoryAdvice = 2131559050;
+			
+			// aapt resource value: 0x7f0d028b
+			public const int SecondCategoryLayout = 2131559051;
+			
+			// aapt resource value: 0x7f0d028c
+			public const int SecondCategoryText = 2131559052;
+			
+			// aapt resource value: 0x7f0d028d
+			public const int segment_bin_digit_0 = 2131559053;
+			
+			// aapt resource value: 0x7f0d028e
+			public const int segment_bin_digit_1 = 2131559054;
+			
+			// aapt resource value: 0x7f0d028f
+			public const int segment_bin_digit_2 = 2131559055;
+			
+			// aapt resource value: 0x7f0d0290
+			public const int segment_bin_digit_3 = 2131559056;
+			
+			// aapt resource value: 0x7f0d0291
+			public const int segment_bin_result = 2131559057;
+			
+			// aapt resource value: 0x7f0d0292
+			public const int segment_hex_value_0 = 2131559058;
+			
+			// aapt resource value: 0x7f0d0293
+			public const int segment_hex_value_1 = 2131559059;
+			
+			// aapt resource value: 0x7f0d0294
+			public const int segment_hex_value_3 = 2131559060;
+			
+			// aapt resource value: 0x7f0d0295
+			public const int splashImage = 2131559061;
+			
+			// aapt resource value: 0x7f0d0296
+			public const int studentResponseContent = 2131559062;
+			
+			// aapt resource value: 0x7f0d0297
+			public const int studentResponseHeadline = 2131559063;
+			
+			// aapt resource value: 0x7f0d0298
+			public const int studentResponseImage = 2131559064;
+			
+			// aapt resource value: 0x7f0d0299
+			public const int studentResponseProgressBar = 2131559065;
+			
+			// aapt resource value: 0x7f0d029a
+			public const int Subtitle = 2131559066;
+			
+			// aapt resource value: 0x7f0d029b
+			public const int subTitle = 2131559067;
+			
+			// aapt resource value: 0x7f0d029c
+			public const int systemButtonBin = 2131559068;
+			
+			// aapt resource value: 0x7f0d029d
+			public const int systemButtonHex = 2131559069;
+			
+			// aapt resource value: 0x7f0d029e
+			public const int systemButtonQat = 2131559070;
+			
+			// aapt resource value: 0x7f0d029f
+			public const int systemGrid = 2131559071;
+			
+			// aapt resource value: 0x7f0d02a0
+			public const int systemSelection_textView = 2131559072;
+			
+			// aapt resource value: 0x7f0d02a1
+			public const int textEndResult = 2131559073;
+			
+			// aapt resource value: 0x7f0d02a2
+			public const int textGuessingResult = 2131559074;
+			
+			// aapt resource value: 0x7f0d02a3
+			public const int TextSwitcherBestScoreLabel2 = 2131559075;
+			
+			// aapt resource value: 0x7f0d02a4
+			public const int textSwitcherValues = 2131559076;
+			
+			// aapt resource value: 0x7f0d02a5
+			public const int TextViewBestScore = 2131559077;
+			
+			// aapt resource value: 0x7f0d02a6
+			public const int TextViewBestScoreLabel1 = 2131559078;
+			
+			// aapt resource value: 0x7f0d02a7
+			public const int ThirdCategoryAdvice = 2131559079;
+			
+			// aapt resource value: 0x7f0d02a8
+			public const int ThirdCategoryLayout = 2131559080;
+			
+			// aapt resource value: 0x7f0d02a9
+			public const int ThirdCategoryText = 2131559081;
+			
+			// aapt resource value: 0x7f0d02aa
+			public const int thisWeek_button = 2131559082;
+			
+			// aapt resource value: 0x7f0d02ab
+			public const int time_label = 2131559083;
+			
+			// aapt resource value: 0x7f0d02ac
+			public const int timeFrameSelection_textView = 2131559084;
+			
+			// aapt resource value: 0x7f0d02ad
+			public const int TitleText = 2131559085;
+			
+			// aapt resource value: 0x7f0d02ae
+			public const int titleView = 2131559086;
+			
+			// aapt resource value: 0x7f0d02af
+			public const int today_button = 2131559087;
+			
+			// aapt resource value: 0x7f0d02b0
+			public const int ts0 = 2131559088;
+			
+			// aapt resource value: 0x7f0d02b1
+			public const int ts1 = 2131559089;
+			
+			// aapt resource value: 0x7f0d02b2
+			public const int ts2 = 2131559090;
+			
+			// aapt resource value: 0x7f0d02b3
+			public const int ts3 = 2131559091;
+			
+			// aapt resource value: 0x7f0d02b4
+			public const int ts4 = 2131559092;
+			
+			// aapt resource value: 0x7f0d02b5
+			public const int ts5 = 2131559093;
+			
+			// aapt resource value: 0x7f0d02b6
+			public const int ts6 = 2131559094;
+			
+			// aapt resource value: 0x7f0d02b7
+			public const int ts7 = 2131559095;
+			
+			// aapt resource value: 0x7f0d02b8
+			public const int ts8 = 2131559096;
+			
+			// aapt resource value: 0x7f0d02b9
+			public const int tsNext = 2131559097;
+			
+			// aapt resource value: 0x7f0d02ba
+			public const int tsUnderTitle = 2131559098;
+			
+			// aapt resource value: 0x7f0d02bb
+			public const int tvAchievementsText = 2131559099;
+			
+			// aapt resource value: 0x7f0d02bc
+			public const int tvAddTipText = 2131559100;
+			
+			// aapt resource value: 0x7f0d02bd
+			public const int tvCategory = 2131559101;
+			
+			// aapt resource value: 0x7f0d02be
+			public const int tvDiscount = 2131559102;
+			
+			// aapt resource value: 0x7f0d02bf
+			public const int tvDisplayBinaryText = 2131559103;
+			
+			// aapt resource value: 0x7f0d02c0
+			public const int tvEntertrainingText = 2131559104;
+			
+			// aapt resource value: 0x7f0d02c1
+			public const int tvFreeplayText = 2131559105;
+			
+			// aapt resource value: 0x7f0d02c2
+			public const int tvHighscoreText = 2131559106;
+			
+			// aapt resource value: 0x7f0d02c3
+			public const int tvMusicText = 2131559107;
+			
+			// aapt resource value: 0x7f0d02c4
+			public const int tvNavigationText = 2131559108;
+			
+			// aapt resource value: 0x7f0d02c5
+			public const int tvRateUs = 2131559109;
+			
+			// aapt resource value: 0x7f0d02c6
+			public const int tvSoundText = 2131559110;
+			
+			// aapt resource value: 0x7f0d02c7
+			public const int tvTapForwardBackward = 2131559111;
+			
+			// aapt resource value: 0x7f0d02c8
+			public const int tvTutorialTapText = 2131559112;
+			
+			// aapt resource value: 0x7f0d02c9
+			public const int unlockInformation = 2131559113;
+			
+			// aapt resource value: 0x7f0d02ca
+			public const int valueBaseBin = 2131559114;
+			
+			// aapt resource value: 0x7f0d02cb
+			public const int viewTestStart = 2131559115;
+			
+			// aapt resource value: 0x7f0d02cc
+			public const int win_explainOptimizationButton = 2131559116;
+		}
+		
+		public partial class Layout
+		{
+			
+			// aapt resource value: 0x7f030039
+			public const int AchievementGrid = 2130903097;
+			
+			// aapt resource value: 0x7f03003a
+			public const int AchievementOverlayInfoFragment = 2130903098;
+			
+			// aapt resource value: 0x7f03003b
+			public const int activity_setup = 2130903099;
+			
+			// aapt resource value: 0x7f03003c
+			public const int AdRemovalFragment = 2130903100;
+			
+			// aapt resource value: 0x7f03003d
+			public const int AdRemovalText = 2130903101;
+			
+			// aapt resource value: 0x7f03003e
+			public const int EducationActivity = 2130903102;
+			
+			// aapt resource value: 0x7f03003f
+			public const int EducationLicenceView = 2130903103;
+			
+			// aapt resource value: 0x7f030040
+			public const int EducationStudentActivity = 2130903104;
+			
+			// aapt resource value: 0x7f030041
+			public const int EducationStudentResponseDialog = 2130903105;
+			
+			// aapt resource value: 0x7f030042
+			public const int fragment_explanation_bin = 2130903106;
+			
+			// aapt resource value: 0x7f030043
+			public const int fragment_explanation_hex = 2130903107;
+			
+			// aapt resource value: 0x7f030044
+			public const int Fragment_Setup_Mode = 2130903108;
+			
+			// aapt resource value: 0x7f030045
+			public const int GuessExplainFragmentQaternary = 2130903109;
+			
+			// aapt resource value: 0x7f030046
+			public const int keyboardfrag = 2130903110;
+			
+			// aapt resource value: 0x7f030047
+			public const int leaderboard = 2130903111;
+			
+			// aapt resource value: 0x7f030048
+			public const int leaderboard_item_layout = 2130903112;
+			
+			// aapt resource value: 0x7f030049
+			public const int ProgressFragment = 2130903113;
+			
+			// aapt resource value: 0x7f03004a
+			public const int ProgressFragmentAchievement = 2130903114;
+			
+			// aapt resource value: 0x7f03004b
+			public const int purchase = 2130903115;
+			
+			// aapt resource value: 0x7f03004c
+			public const int purchase_item = 2130903116;
+			
+			// aapt resource value: 0x7f03004d
+			public const int PurchaseItemView = 2130903117;
+			
+			// aapt resource value: 0x7f03004e
+			public const int rateus = 2130903118;
+			
+			// aapt resource value: 0x7f03004f
+			public const int result_summary = 2130903119;
+			
+			// aapt resource value: 0x7f030050
+			public const int ResultContent = 2130903120;
+			
+			// aapt resource value: 0x7f030051
+			public const int ScoreBoardElement = 2130903121;
+			
+			// aapt resource value: 0x7f030052
+			public const int segment_bin = 2130903122;
+			
+			// aapt resource value: 0x7f030053
+			public const int segment_hex = 2130903123;
+			
+			// aapt resource value: 0x7f030054
+			public const int Splash = 2130903124;
+			
+			// aapt resource value: 0x7f030055
+			public const int suggestionfrag = 2130903125;
+			
+			// aapt resource value: 0x7f030056
+			public const int Test = 2130903126;
+			
+			// aapt resource value: 0x7f030057
+			public const int Tutorial = 2130903127;
+			
+			// aapt resource value: 0x7f030058
+			public const int views_highscore = 2130903128;
+			
+			// aapt resource value: 0x7f030059
+			public const int views_informations = 2130903129;
+		}
+		
+		public partial class Raw
+		{
+			
+			// aapt resource value: 0x7f07000b
+			public const int achievement = 2131165195;
+			
+			// aapt resource value: 0x7f07000c
+			public const int bc_five = 2131165196;
+			
+			// aapt resource value: 0x7f07000d
+			public const int bc_four_old = 2131165197;
+			
+			// aapt resource value: 0x7f07000e
+			public const int bc_fourteen = 2131165198;
+			
+			// aapt resource value: 0x7f07000f
+			public const int bc_one = 2131165199;
+			
+			// aapt resource value: 0x7f070010
+			public const int bc_three_old = 2131165200;
+			
+			// aapt resource value: 0x7f070011
+			public const int click_main = 2131165201;
+			
+			// aapt resource value: 0x7f070012
+			public const int click_second = 2131165202;
+			
+			// aapt resource value: 0x7f070013
+			public const int correct_guess = 2131165203;
+			
+			// aapt resource value: 0x7f070014
+			public const int wrong_guess = 2131165204;
+		}
+		
+		public partial class String
+		{
+			
+			// aapt resource value: 0x7f08014b
+			public const int achievement_base_binary = 2131231051;
+			
+			// aapt resource value: 0x7f08014c
+			public const int achievement_base_hexadecimal = 2131231052;
+			
+			// aapt resource value: 0x7f08014d
+			public const int achievement_base_quarternary = 2131231053;
+			
+			// aapt resource value: 0x7f08014e
+			public const int achievement_content_all_mode_alert_1 = 2131231054;
+			
+			// aapt resource value: 0x7f08014f
+			public const int achievement_content_all_mode_alert_2 = 2131231055;
+			
+			// aapt resource value: 0x7f080150
+			public const int achievement_content_digits_and_bits_first_time = 2131231056;
+			
+			// aapt resource value: 0x7f080151
+			public const int achievement_content_digits_and_bits_not_first_time = 2131231057;
+			
+			// aapt resource value: 0x7f080152
+			public const int achievement_content_input_method_first_time = 2131231058;
+			
+			// aapt resource value: 0x7f080153
+			public const int achievement_content_input_method_not_first_time = 2131231059;
+			
+			// aapt resource value: 0x7f080154
+			public const int achievement_content_input_method_shop_hint1 = 2131231060;
+			
+			// aapt resource value: 0x7f080155
+			public const int achievement_content_input_method_shop_hint2 = 2131231061;
+			
+			// aapt resource value: 0x7f080156
+			public const int achievement_guessFromButton__buttons = 2131231062;
+			
+			// aapt resource value: 0x7f080157
+			public const int achievement_guessFromButton__immediate = 2131231063;
+			
+			// aapt resource value: 0x7f080158
+			public const int achievement_guessFromButton__keyboard = 2131231064;
+			
+			// aapt resource value: 0x7f080159
+			public const int achievement_guessFromButtonPlus__buttons = 2131231065;
+			
+			// aapt resource value: 0x7f08015a
+			public const int achievement_guessFromButtonPlus__immediate = 2131231066;
+			
+			// aapt resource value: 0x7f08015b
+			public const int achievement_guessFromButtonPlus__keyboard = 2131231067;
+			
+			// aapt resource value: 0x7f08015c
+			public const int achievement_guessToButton__buttons = 2131231068;
+			
+			// aapt resource value: 0x7f08015d
+			public const int achievement_guessToButton__immediate = 2131231069;
+			
+			// aapt resource value: 0x7f08015e
+			public const int achievement_guessToButton__keyboard = 2131231070;
+			
+			// aapt resource value: 0x7f08015f
+			public const int achievement_guessToButtonPlus__buttons = 2131231071;
+			
+			// aapt resource value: 0x7f080160
+			public const int achievement_guessToButtonPlus__immediate = 2131231072;
+			
+			// aapt resource value: 0x7f080161
+			public const int achievement_guessToButtonPlus__keyboard = 2131231073;
+			
+			// aapt resource value: 0x7f080162
+			public const int achievement_guessvalue__buttons = 2131231074;
+			
+			// aapt resource value: 0x7f080163
+			public const int achievement_guessvalue__immediate = 2131231075;
+			
+			// aapt resource value: 0x7f080164
+			public const int achievement_guessvalue__keyboard = 2131231076;
+			
+			// aapt resource value: 0x7f080165
+			public const int achievement_guessvaluePlus__buttons = 2131231077;
+			
+			// aapt resource value: 0x7f080166
+			public const int achievement_guessvaluePlus__immediate = 2131231078;
+			
+			// aapt resource value: 0x7f080167
+			public const int achievement_guessvaluePlus__keyboard = 2131231079;
+			
+			// aapt resource value: 0x7f080168
+			public const int achievement_inputmethod_arrows = 2131231080;
+			
+			// aapt resource value: 0x7f080169
+			public const int achievement_inputmethod_dropdown = 2131231081;
+			
+			// aapt resource value: 0x7f08016a
+			public const int achievement_inputmethod_number = 2131231082;
+			
+			// aapt resource value: 0x7f08016b
+			public const int achievement_memory__buttons = 2131231083;
+			
+			// aapt resource value: 0x7f08016c
+			public const int achievement_memory__immediate = 2131231084;
+			
+			// aapt resource value: 0x7f08016d
+			public const int achievement_memory__keyboard = 2131231085;
+			
+			// aapt resource value: 0x7f08016e
+			public const int achievement_minus__buttons = 2131231086;
+			
+			// aapt resource value: 0x7f08016f
+			public const int achievement_minus__immediate = 2131231087;
+			
+			// aapt resource value: 0x7f080170
+			public const int achievement_minus__keyboard = 2131231088;
+			
+			// aapt resource value: 0x7f080171
+			public const int achievement_nonPositionalMemory__buttons = 2131231089;
+			
+			// aapt resource value: 0x7f080172
+			public const int achievement_nonPositionalMemory__immediate = 2131231090;
+			
+			// aapt resource value: 0x7f080173
+			public const int achievement_nonPositionalMemory__keyboard = 2131231091;
+			
+			// aapt resource value: 0x7f080174
+			public const int achievement_nonpositionalminus__buttons = 2131231092;
+			
+			// aapt resource value: 0x7f080175
+			public const int achievement_nonpositionalminus__immediate = 2131231093;
+			
+			// aapt resource value: 0x7f080176
+			public const int achievement_nonpositionalminus__keyboard = 2131231094;
+			
+			// aapt resource value: 0x7f080177
+			public const int achievement_nonpositionalplus__buttons = 2131231095;
+			
+			// aapt resource value: 0x7f080178
+			public const int achievement_nonpositionalplus__immediate = 2131231096;
+			
+			// aapt resource value: 0x7f080179
+			public const int achievement_nonpositionalplus__keyboard = 2131231097;
+			
+			// aapt resource value: 0x7f08017a
+			public const int achievement_plus__buttons = 2131231098;
+			
+			// aapt resource value: 0x7f08017b
+			public const int achievement_plus__immediate = 2131231099;
+			
+			// aapt resource value: 0x7f08017c
+			public const int achievement_plus__keyboard = 2131231100;
+			
+			// aapt resource value: 0x7f08017d
+			public const int achievement_sizeprefix = 2131231101;
+			
+			// aapt resource value: 0x7f08017e
+			public const int achievement_sortInMemory__buttons = 2131231102;
+			
+			// aapt resource value: 0x7f08017f
+			public const int achievement_sortInMemory__immediate = 2131231103;
+			
+			// aapt resource value: 0x7f080180
+			public const int achievement_sortInMemory__keyboard = 2131231104;
+			
+			// aapt resource value: 0x7f080181
+			public const int achievement_sortInMinus__immediate = 2131231105;
+			
+			// aapt resource value: 0x7f080182
+			public const int achievement_sortInMinus__keyboard = 2131231106;
+			
+			// aapt resource value: 0x7f080183
+			public const int achievement_sortInMinus_buttons = 2131231107;
+			
+			// aapt resource value: 0x7f080184
+			public const int achievement_sortInPlus__buttons = 2131231108;
+			
+			// aapt resource value: 0x7f080185
+			public const int achievement_sortInPlus__immediate = 2131231109;
+			
+			// aapt resource value: 0x7f080186
+			public const int achievement_sortInPlus__keyboard = 2131231110;
+			
+			// aapt resource value: 0x7f080187
+			public const int achievement_unlocked_subtitle = 2131231111;
+			
+			// aapt resource value: 0x7f080188
+			public const int achievementActivity = 2131231112;
+			
+			// aapt resource value: 0x7f080189
+			public const int analytics_result_screen = 2131231113;
+			
+			// aapt resource value: 0x7f08018a
+			public const int analytics_screen_intro = 2131231114;
+			
+			// aapt resource value: 0x7f08018b
+			public const int analytics_screen_nameinapppurchase = 2131231115;
+			
+			// aapt resource value: 0x7f08018c
+			public const int best_score_all_time = 2131231116;
+			
+			// aapt resource value: 0x7f08018d
+			public const int best_score_this_week = 2131231117;
+			
+			// aapt resource value: 0x7f08018e
+			public const int best_score_today = 2131231118;
+			
+			// aapt resource value: 0x7f08018f
+			public const int best_scores_label_all_time = 2131231119;
+			
+			// aapt resource value: 0x7f080190
+			public const int best_scores_label_this_month = 2131231120;
+			
+			// aapt resource value: 0x7f080191
+			public const int best_scores_label_this_week = 2131231121;
+			
+			// aapt resource value: 0x7f080192
+			public const int button_no = 2131231122;
+			
+			// aapt resource value: 0x7f080193
+			public const int categories_check_introduction = 2131231123;
+			
+			// aapt resource value: 0x7f080194
+			public const int categories_check_introduction_done = 2131231124;
+			
+			// aapt resource value: 0x7f080195
+			public const int categories_check_introduction_send_button = 2131231125;
+			
+			// aapt resource value: 0x7f080196
+			public const int categories_check_introduction_sending = 2131231126;
+			
+			// aapt resource value: 0x7f080197
+			public const int categories_check_introduction_server_error = 2131231127;
+			
+			// aapt resource value: 0x7f080198
+			public const int categories_check_introduction_wrong_email = 2131231128;
+			
+			// aapt resource value: 0x7f080199
+			public const int contact_us_address = 2131231129;
+			
+			// aapt resource value: 0x7f08019a
+			public const int contact_us_subject = 2131231130;
+			
+			// aapt resource value: 0x7f08019b
+			public const int contact_us_text = 2131231131;
+			
+			// aapt resource value: 0x7f08019c
+			public const int credits_info_text = 2131231132;
+			
+			// aapt resource value: 0x7f08019d
+			public const int detail_incorrect_info = 2131231133;
+			
+			// aapt resource value: 0x7f08019e
+			public const int detail_new_highscore = 2131231134;
+			
+			// aapt resource value: 0x7f08019f
+			public const int EducationActivityScreenName = 2131231135;
+			
+			// aapt resource value: 0x7f0801a0
+			public const int EducationStudentActivityScreenName = 2131231136;
+			
+			// aapt resource value: 0x7f0801a1
+			public const int eductionActivity_error = 2131231137;
+			
+			// aapt resource value: 0x7f0801a2
+			public const int eductionActivity_licencesNotAvailableText = 2131231138;
+			
+			// aapt resource value: 0x7f0801a3
+			public const int eductionActivity_spinnerDescription = 2131231139;
+			
+			// aapt resource value: 0x7f0801a4
+			public const int eductionActivity_studentEditText = 2131231140;
+			
+			// aapt resource value: 0x7f0801a5
+			public const int email_url = 2131231141;
+			
+			// aapt resource value: 0x7f0801a6
+			public const int error_purchase = 2131231142;
+			
+			// aapt resource value: 0x7f0801a7
+			public const int error_purchase_already_available = 2131231143;
+			
+			// aapt resource value: 0x7f0801a8
+			public const int error_purchase_billing_available = 2131231144;
+			
+			// aapt resource value: 0x7f0801a9
+			public const int error_purchase_cancelled = 2131231145;
+			
+			// aapt resource value: 0x7f0801aa
+			public const int error_purchase_not_available = 2131231146;
+			
+			// aapt resource value: 0x7f0801ab
+			public const int errorInappBillingErrorType0 = 2131231147;
+			
+			// aapt resource value: 0x7f0801ac
+			public const int errorInappBillingErrorType1 = 2131231148;
+			
+			// aapt resource value: 0x7f0801ad
+			public const int errorInappBillingErrorType2 = 2131231149;
+			
+			// aapt resource value: 0x7f0801ae
+			public const int errorInappBillingProcessingError = 2131231150;
+			
+			// aapt resource value: 0x7f0801af
+			public const int errorInappOnGetProductsError = 2131231151;
+			
+			// aapt resource value: 0x7f0801b0
+			public const int errorInappOnInValidOwnedItemsBundleReturned = 2131231152;
+			
+			// aapt resource value: 0x7f0801b1
+			public const int errorInappPurchaseFailedvalidation = 2131231153;
+			
+			// aapt resource value: 0x7f0801b2
+			public const int explain_final_bin = 2131231154;
+			
+			// aapt resource value: 0x7f0801b3
+			public const int explain_final_hex = 2131231155;
+			
+			// aapt resource value: 0x7f0801b4
+			public const int explain_level1_bin = 2131231156;
+			
+			// aapt resource value: 0x7f0801b5
+			public const int explain_level1_hex = 2131231157;
+			
+			// aapt resource value: 0x7f0801b6
+			public const int explain_level2_bin = 2131231158;
+			
+			// aapt resource value: 0x7f0801b7
+			public const int explain_level2_hex = 2131231159;
+			
+			// aapt resource value: 0x7f0801b8
+			public const int explain_level3_bin = 2131231160;
+			
+			// aapt resource value: 0x7f0801b9
+			public const int explain_level3_hex = 2131231161;
+			
+			// aapt resource value: 0x7f0801ba
+			public const int explain_optimization_final_bin = 2131231162;
+			
+			// aapt resource value: 0x7f0801bb
+			public const int explain_optimization_level1_1 = 2131231163;
+			
+			// aapt resource value: 0x7f0801bc
+			public const int explain_optimization_level2_1 = 2131231164;
+			
+			// aapt resource value: 0x7f0801bd
+			public const int explain_optimization_level3_1 = 2131231165;
+			
+			// aapt resource value: 0x7f0801be
+			public const int explain_toast_optimization_disabled = 2131231166;
+			
+			// aapt resource value: 0x7f0801bf
+			public const int explain_toast_optimization_enabled = 2131231167;
+			
+			// aapt resource value: 0x7f0801c0
+			public const int explainColor = 2131231168;
+			
+			// aapt resource value: 0x7f0801c1
+			public const int fully_assisted = 2131231169;
+			
+			// aapt resource value: 0x7f0801c2
+			public const int ga_fragment_category = 2131231170;
+			
+			// aapt resource value: 0x7f0801c3
+			public const int game_timer_format_base = 2131231171;
+			
+			// aapt resource value: 0x7f0801c4
+			public const int game_timer_format_hrs = 2131231172;
+			
+			// aapt resource value: 0x7f0801c5
+			public const int game_timer_preview = 2131231173;
+			
+			// aapt resource value: 0x7f0801c6
+			public const int GuessActivity = 2131231174;
+			
+			// aapt resource value: 0x7f0801c7
+			public const int guesserrorbigger10 = 2131231175;
+			
+			// aapt resource value: 0x7f0801c8
+			public const int infos = 2131231176;
+			
+			// aapt resource value: 0x7f0801c9
+			public const int input_method = 2131231177;
+			
+			// aapt resource value: 0x7f0801ca
+			public const int interact_info_text = 2131231178;
+			
+			// aapt resource value: 0x7f0801cb
+			public const int itemPurchaseAlreadyOwnedText = 2131231179;
+			
+			// aapt resource value: 0x7f0801cc
+			public const int itemPurchaseCanceledText = 2131231180;
+			
+			// aapt resource value: 0x7f0801cd
+			public const int itemPurchaseErrorText = 2131231181;
+			
+			// aapt resource value: 0x7f0801ce
+			public const int itemPurchaseSuccessText = 2131231182;
+			
+			// aapt resource value: 0x7f0801cf
+			public const int leaderboardActivity = 2131231183;
+			
+			// aapt resource value: 0x7f0801d0
+			public const int learn_info_text = 2131231184;
+			
+			// aapt resource value: 0x7f0801d1
+			public const int notification_locked = 2131231185;
+			
+			// aapt resource value: 0x7f0801d2
+			public const int notification_title = 2131231186;
+			
+			// aapt resource value: 0x7f0801d3
+			public const int notification_unlocked = 2131231187;
+			
+			// aapt resource value: 0x7f0801d4
+			public const int player = 2131231188;
+			
+			// aapt resource value: 0x7f0801d5
+			public const int privacy_info = 2131231189;
+			
+			// aapt resource value: 0x7f0801d6
+			public const int purchase_connecting = 2131231190;
+			
+			// aapt resource value: 0x7f0801d7
+			public const int purchase_failed_alreadyowned = 2131231191;
+			
+			// aapt resource value: 0x7f0801d8
+			public const int purchase_failed_cancelled = 2131231192;
+			
+			// aapt resource value: 0x7f0801d9
+			public const int purchase_failed_unknown = 2131231193;
+			
+			// aapt resource value: 0x7f0801da
+			public const int purchase_successful = 2131231194;
+			
+			// aapt resource value: 0x7f0801db
+			public const int purchaseFragmentLoadingText = 2131231195;
+			
+			// aapt resource value: 0x7f0801dc
+			public const int quat = 2131231196;
+			
+			// aapt resource value: 0x7f0801dd
+			public const int rateus_developeremail = 2131231197;
+			
+			// aapt resource value: 0x7f0801de
+			public const int rateus_feedbackemailSubject = 2131231198;
+			
+			// aapt resource value: 0x7f0801df
+			public const int rateus_openmarkettoast = 2131231199;
+			
+			// aapt resource value: 0x7f0801e0
+			public const int remove_ads = 2131231200;
+			
+			// aapt resource value: 0x7f0801e1
+			public const int remove_ads_referal_text = 2131231201;
+			
+			// aapt resource value: 0x7f0801e2
+			public const int screen_name_tutorial = 2131231202;
+			
+			// aapt resource value: 0x7f0801e3
+			public const int selected_segment1 = 2131231203;
+			
+			// aapt resource value: 0x7f0801e4
+			public const int selected_segment2 = 2131231204;
+			
+			// aapt resource value: 0x7f0801e5
+			public const int selected_segment3 = 2131231205;
+			
+			// aapt resource value: 0x7f0801e6
+			public const int selected_segment4 = 2131231206;
+			
+			// aapt resource value: 0x7f0801e7
+			public const int Setup_AssistedButton = 2131231207;
+			
+			// aapt resource value: 0x7f0801e8
+			public const int Setup_InsaneButton = 2131231208;
+			
+			// aapt resource value: 0x7f0801e9
+			public const int Setup_PureButton = 2131231209;
+			
+			// aapt resource value: 0x7f0801ea
+			public const int SetupActivity = 2131231210;
+			
+			// aapt resource value: 0x7f0801eb
+			public const int SetupInputAssisedToastMsg = 2131231211;
+			
+			// aapt resource value: 0x7f0801ec
+			public const int SetupInputInsaneToastMsg = 2131231212;
+			
+			// aapt resource value: 0x7f0801ed
+			public const int SetupInputPureToastMsg = 2131231213;
+			
+			// aapt resource value: 0x7f0801ee
+			public const int share_new_highscore = 2131231214;
+			
+			// aapt resource value: 0x7f0801ef
+			public const int shared_prefs = 2131231215;
+			
+			// aapt resource value: 0x7f0801f0
+			public const int signed_out = 2131231216;
+			
+			// aapt resource value: 0x7f0801f1
+			public const int solveachievement_suffix = 2131231217;
+			
+			// aapt resource value: 0x7f0801f2
+			public const int student_get_achievements = 2131231218;
+			
+			// aapt resource value: 0x7f0801f3
+			public const int student_get_memo = 2131231219;
+			
+			// aapt resource value: 0x7f0801f4
+			public const int student_get_stats = 2131231220;
+			
+			// aapt resource value: 0x7f0801f5
+			public const int student_response_fail_connection = 2131231221;
+			
+			// aapt resource value: 0x7f0801f6
+			public const int student_response_fail_expired = 2131231222;
+			
+			// aapt resource value: 0x7f0801f7
+			public const int student_response_fail_headline = 2131231223;
+			
+			// aapt resource value: 0x7f0801f8
+			public const int student_response_fail_invalid = 2131231224;
+			
+			// aapt resource value: 0x7f0801f9
+			public const int student_response_fail_used = 2131231225;
+			
+			// aapt resource value: 0x7f0801fa
+			public const int student_response_success_headline = 2131231226;
+			
+			// aapt resource value: 0x7f0801fb
+			public const int student_response_success_subline = 2131231227;
+			
+			// aapt resource value: 0x7f0801fc
+			public const int support_info = 2131231228;
+			
+			// aapt resource value: 0x7f0801fd
+			public const int system = 2131231229;
+			
+			// aapt resource value: 0x7f0801fe
+			public const int time = 2131231230;
+			
+			// aapt resource value: 0x7f0801ff
+			public const int time_frame = 2131231231;
+			
+			// aapt resource value: 0x7f080200
+			public const int title_GuessActivity = 2131231232;
+			
+			// aapt resource value: 0x7f080201
+			public const int tutorial1 = 2131231233;
+			
+			// aapt resource value: 0x7f080202
+			public const int tutorial2 = 2131231234;
+			
+			// aapt resource value: 0x7f080203
+			public const int tutorial3 = 2131231235;
+			
+			// aapt resource value: 0x7f080204
+			public const int tutorial4 = 2131231236;
+			
+			// aapt resource value: 0x7f080205
+			public const int tutorial5 = 2131231237;
+			
+			// aapt resource value: 0x7f080206
+			public const int tutorial_achievement_text = 2131231238;
+			
+			// aapt resource value: 0x7f080207
+			public const int tutorial_add_tip = 2131231239;
+			
+			// aapt resource value: 0x7f080208
+			public const int tutorial_display_binary_text = 2131231240;
+			
+			// aapt resource value: 0x7f080209
+			public const int tutorial_entertraining_text = 2131231241;
+			
+			// aapt resource value: 0x7f08020a
+			public const int tutorial_freeplay_text = 2131231242;
+			
+			// aapt resource value: 0x7f08020b
+			public const int tutorial_highscore_text = 2131231243;
+			
+			// aapt resource value: 0x7f08020c
+			public const int tutorial_music_text = 2131231244;
+			
+			// aapt resource value: 0x7f08020d
+			public const int tutorial_navigation = 2131231245;
+			
+			// aapt resource value: 0x7f08020e
+			public const int tutorial_next = 2131231246;
+			
+			// aapt resource value: 0x7f08020f
+			public const int tutorial_sound_text = 2131231247;
+			
+			// aapt resource value: 0x7f080210
+			public const int tutorial_start = 2131231248;
+			
+			// aapt resource value: 0x7f080211
+			public const int tutorial_start_text = 2131231249;
+			
+			// aapt resource value: 0x7f080212
+			public const int unlock_next_one = 2131231250;
+			
+			// aapt resource value: 0x7f080213
+			public const int unlock_next_two = 2131231251;
+			
+			// aapt resource value: 0x7f080214
+			public const int unlock_system = 2131231252;
+			
+			// aapt resource value: 0x7f080215
+			public const int upselling_info_text = 2131231253;
+			
+			// aapt resource value: 0x7f080216
+			public const int ValFragmentPageView = 2131231254;
+		}
+		
+		public partial class Xml
+		{
+			
+			// aapt resource value: 0x7f060000
+			public const int global_tracker = 2131099648;
+			
+			static Xml()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Xml()
+			{
+			}
 		}
 	}
 }
