@@ -5974,6 +5974,9 @@ namespace GuessBinaryAndroidApp
 			// aapt resource value: 0x7f0c0049
 			public const int toastText = 2131492937;
 			
+			// aapt resource value: 0x7f0c004a
+			public const int explain_hex_width = 2131492938;
+			
 			static Dimension()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
