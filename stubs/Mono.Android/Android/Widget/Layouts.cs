@@ -1,0 +1,110 @@
+// Stand-in for Mono.Android (not the real binding): Android.Widget layouts. They hold their children and
+// the children's layout params (with LinearLayout weights); no measuring or drawing.
+using Android.Content;
+using Android.Util;
+using Android.Views;
+
+namespace Android.Widget
+{
+	public class LinearLayout : ViewGroup
+	{
+		public LinearLayout (Context context) : base (context) { }
+
+		public LinearLayout (Context context, IAttributeSet attrs) : base (context, attrs) { }
+
+		public Orientation Orientation { get; set; }
+
+		protected override ViewGroup.LayoutParams GenerateDefaultLayoutParams () => new LayoutParams (ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
+
+		protected override ViewGroup.LayoutParams GenerateLayoutParams (ViewGroup.LayoutParams p) => new LayoutParams (p);
+
+		protected override bool CheckLayoutParams (ViewGroup.LayoutParams p) => p is LayoutParams;
+
+		public new class LayoutParams : ViewGroup.MarginLayoutParams
+		{
+			public LayoutParams (int width, int height) : base (width, height) { }
+
+			public LayoutParams (int width, int height, float weight) : base (width, height)
+			{
+				Weight = weight;
+			}
+
+			public LayoutParams (ViewGroup.LayoutParams source) : base (source) { }
+
+			public float Weight { get; set; }
+
+			public GravityFlags Gravity { get; set; }
+		}
+	}
+
+	public enum Orientation
+	{
+		Horizontal = 0,
+		Vertical = 1,
+	}
+
+	public class FrameLayout : ViewGroup
+	{
+		public FrameLayout (Context context) : base (context) { }
+
+		public FrameLayout (Context context, IAttributeSet attrs) : base (context, attrs) { }
+
+		protected override ViewGroup.LayoutParams GenerateDefaultLayoutParams () => new LayoutParams (ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent);
+
+		protected override ViewGroup.LayoutParams GenerateLayoutParams (ViewGroup.LayoutParams p) => new LayoutParams (p);
+
+		protected override bool CheckLayoutParams (ViewGroup.LayoutParams p) => p is LayoutParams;
+
+		public new class LayoutParams : ViewGroup.MarginLayoutParams
+		{
+			public LayoutParams (int width, int height) : base (width, height) { }
+
+			public LayoutParams (ViewGroup.LayoutParams source) : base (source) { }
+
+			public GravityFlags Gravity { get; set; }
+		}
+	}
+
+	public class RelativeLayout : ViewGroup
+	{
+		public RelativeLayout (Context context) : base (context) { }
+
+		public RelativeLayout (Context context, IAttributeSet attrs) : base (context, attrs) { }
+
+		protected override ViewGroup.LayoutParams GenerateLayoutParams (ViewGroup.LayoutParams p) => new LayoutParams (p);
+
+		protected override bool CheckLayoutParams (ViewGroup.LayoutParams p) => p is LayoutParams;
+
+		public new class LayoutParams : ViewGroup.MarginLayoutParams
+		{
+			public LayoutParams (int width, int height) : base (width, height) { }
+
+			public LayoutParams (ViewGroup.LayoutParams source) : base (source) { }
+		}
+	}
+
+	/// <summary>A scroll view: one child; FullScroll moves the scroll position to that end.</summary>
+	public class ScrollView : FrameLayout
+	{
+		public ScrollView (Context context) : base (context) { }
+
+		public ScrollView (Context context, IAttributeSet attrs) : base (context, attrs) { }
+
+		public int ScrollY { get; private set; }
+
+		public bool FullScroll (FocusSearchDirection direction)
+		{
+			ScrollY = direction == FocusSearchDirection.Up ? 0 : int.MaxValue;
+			return true;
+		}
+
+		public void ScrollTo (int x, int y) { ScrollY = y; }
+	}
+
+	public class HorizontalScrollView : FrameLayout
+	{
+		public HorizontalScrollView (Context context) : base (context) { }
+
+		public HorizontalScrollView (Context context, IAttributeSet attrs) : base (context, attrs) { }
+	}
+}

@@ -1,0 +1,232 @@
+// Stand-in for Mono.Android (not the real binding): Android.Widget text views. A text view keeps its text
+// (plain; spans and html tags dropped), colour, size, typeface and gravity; setting the text raises
+// TextChanged; an EditText applies its input filters; a compound button toggles when clicked.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.Content;
+using Android.Graphics;
+using Android.Text;
+using Android.Text.Method;
+using Android.Util;
+using Android.Views;
+using Java.Lang;
+
+namespace Android.Widget
+{
+	public class TextView : View
+	{
+		string text = "";
+		ICharSequence formatted;
+
+		public TextView (Context context) : base (context) { }
+
+		public TextView (Context context, IAttributeSet attrs) : base (context, attrs) { }
+
+		public event EventHandler<TextChangedEventArgs> TextChanged;
+		public event EventHandler<AfterTextChangedEventArgs> AfterTextChanged;
+
+		/// <summary>The shown text (plain).</summary>
+		public virtual string Text {
+			get { return text; }
+			set { SetTextCore (value, null); }
+		}
+
+		public ICharSequence TextFormatted {
+			get { return formatted ?? new SpannableString (text); }
+			set { SetText (value); }
+		}
+
+		public string Hint { get; set; }
+
+		public void SetText (string value) => Text = value;
+
+		public void SetText (string value, BufferType type) => Text = value;
+
+		public void SetText (ICharSequence value) => SetTextCore (value?.ToString (), value);
+
+		public void SetText (ICharSequence value, BufferType type) => SetText (value);
+
+		public void SetText (int resid) => Text = Context.Resources.GetString (resid);
+
+		public void SetHint (int resid) => Hint = Context.Resources.GetString (resid);
+
+		public void Append (string more) => Text = text + more;
+
+		/// <summary>Filters the text (EditText), stores it, raises TextChanged and AfterTextChanged.</summary>
+		void SetTextCore (string value, ICharSequence spans)
+		{
+			value = Filter (value ?? "");
+			string before = text;
+			text = value;
+			formatted = spans != null && spans.ToString () == value ? spans : null;
+			TextChanged?.Invoke (this, new TextChangedEventArgs (new SpannableString (value), 0, before.Length, value.Length));
+			AfterTextChanged?.Invoke (this, new AfterTextChangedEventArgs (new SpannableStringBuilder (value)));
+		}
+
+		protected virtual string Filter (string value) => value;
+
+		public int CurrentTextColor { get; private set; } = unchecked((int)0xFF000000);
+
+		public int LinkTextColor { get; private set; }
+
+		public void SetTextColor (Color color) { CurrentTextColor = color.ToArgb (); }
+
+		public void SetLinkTextColor (Color color) { LinkTextColor = color.ToArgb (); }
+
+		/// <summary>The text size in pixels (the stand-in screen has density 1; default 14sp).</summary>
+		public float TextSize { get; set; } = 14f;
+
+		public void SetTextSize (ComplexUnitType unit, float size) { TextSize = size; }
+
+		public Typeface Typeface { get; private set; }
+
+		public void SetTypeface (Typeface tf, TypefaceStyle style) { Typeface = tf; }
+
+		public void SetTypeface (Typeface tf) { Typeface = tf; }
+
+		public GravityFlags Gravity { get; set; } = GravityFlags.Top | GravityFlags.Start;
+
+		public bool SingleLine { get; private set; }
+
+		public void SetSingleLine () { SingleLine = true; }
+
+		public void SetSingleLine (bool singleLine) { SingleLine = singleLine; }
+
+		public IMovementMethod MovementMethod { get; set; }
+
+		public TextUtils.TruncateAt Ellipsize { get; set; }
+
+		public InputTypes InputType { get; set; }
+
+		public override string ToString () => GetType ().Name + " \"" + text + "\"";
+
+		public enum BufferType
+		{
+			Normal = 0,
+			Spannable = 1,
+			Editable = 2,
+		}
+	}
+
+	public class Button : TextView
+	{
+		public Button (Context context) : base (context) { }
+
+		public Button (Context context, IAttributeSet attrs) : base (context, attrs) { }
+	}
+
+	public class EditText : TextView
+	{
+		IInputFilter[] filters = new IInputFilter[0];
+
+		public EditText (Context context) : base (context)
+		{
+			Focusable = true;
+			FocusableInTouchMode = true;
+		}
+
+		public EditText (Context context, IAttributeSet attrs) : base (context, attrs)
+		{
+			Focusable = true;
+			FocusableInTouchMode = true;
+		}
+
+		public void SetFilters (IInputFilter[] filters)
+		{
+			this.filters = filters ?? new IInputFilter[0];
+		}
+
+		public IInputFilter[] GetFilters () => filters;
+
+		protected override string Filter (string value)
+		{
+			foreach (var f in filters) {
+				if (f is InputFilterAllCaps)
+					value = value.ToUpperInvariant ();
+				var length = f as InputFilterLengthFilter;
+				if (length != null && value.Length > length.Max)
+					value = value.Substring (0, length.Max);
+			}
+			return value;
+		}
+
+		/// <summary>The device typing a key: Enter goes to the KeyPress handlers (down, then up).</summary>
+		public bool PressKey (Keycode code)
+		{
+			bool down = DispatchKeyEvent (new KeyEvent (KeyEventActions.Down, code));
+			bool up = DispatchKeyEvent (new KeyEvent (KeyEventActions.Up, code));
+			return down || up;
+		}
+	}
+
+	public class CompoundButton : Button
+	{
+		bool isChecked;
+
+		public CompoundButton (Context context) : base (context) { }
+
+		public CompoundButton (Context context, IAttributeSet attrs) : base (context, attrs) { }
+
+		public event EventHandler<CheckedChangeEventArgs> CheckedChange;
+
+		public virtual bool Checked {
+			get { return isChecked; }
+			set {
+				if (isChecked == value)
+					return;
+				isChecked = value;
+				CheckedChange?.Invoke (this, new CheckedChangeEventArgs (value));
+			}
+		}
+
+		public virtual void Toggle () { Checked = !Checked; }
+
+		/// <summary>A tap toggles first, then the click handlers run (as on a device).</summary>
+		public override bool PerformClick ()
+		{
+			Toggle ();
+			return base.PerformClick ();
+		}
+
+		public class CheckedChangeEventArgs : EventArgs
+		{
+			public CheckedChangeEventArgs (bool isChecked) { IsChecked = isChecked; }
+			public bool IsChecked { get; }
+		}
+	}
+
+	public class CheckBox : CompoundButton
+	{
+		public CheckBox (Context context) : base (context) { }
+
+		public CheckBox (Context context, IAttributeSet attrs) : base (context, attrs) { }
+	}
+
+	public class RadioButton : CompoundButton
+	{
+		public RadioButton (Context context) : base (context) { }
+
+		public RadioButton (Context context, IAttributeSet attrs) : base (context, attrs) { }
+
+		/// <summary>A radio button only turns on when tapped; a RadioGroup parent turns the others off.</summary>
+		public override void Toggle ()
+		{
+			if (Checked)
+				return;
+			Checked = true;
+			var group = Parent as RadioGroup;
+			if (group != null)
+				for (int i = 0; i < group.ChildCount; i++)
+					if (group.GetChildAt (i) is RadioButton other && other != this)
+						other.Checked = false;
+		}
+	}
+
+	public class RadioGroup : LinearLayout
+	{
+		public RadioGroup (Context context) : base (context) { }
+
+		public RadioGroup (Context context, IAttributeSet attrs) : base (context, attrs) { }
+	}
+}
