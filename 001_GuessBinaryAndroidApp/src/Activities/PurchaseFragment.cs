@@ -40,7 +40,7 @@ namespace GuessBinaryAndroidApp.Activities
         public static bool ShouldShowDiscount()
         {
             // Decided from the current local time.
-            return GuessBinaryPCL.Model.TimingsHelper.ShouldShowDiscount(System.DateTime.Now);
+            return GuessBinaryPCL.Model.TimingsHelper.QualifiesForDiscount(System.DateTime.Now);
         }
 
         /// <summary>

@@ -6,7 +6,7 @@ using GuessBinarySharedLib.Model;
 
 namespace GuessBinaryAndroidApp.Cmds
 {
-    public class CmdAchievement : Cmd
+    public class CmdAchievement : ICmd
     {
         private Activity CmdActivity;
         private GuessValueSetup Setup;

@@ -12,7 +12,7 @@ using GuessBinaryAndroidApp.Activities.GuessActivity;
 
 namespace GuessBinaryAndroidApp.Cmds
 {
-	public class CmdLeaderboard : Cmd
+	public class CmdLeaderboard : ICmd
 	{
 		Activity CmdActivity;
 

@@ -132,7 +132,7 @@ namespace GuessBinaryAndroidApp.Helper
         public static String GetInputmethodName(GuessValueSetup.InputMethod inputMethod, bool caps)
         {
             String achievementName = "";
-            if (inputMethod.Equals(GuessValueSetup.InputMethod.DROPDOWN))
+            if (inputMethod.Equals(GuessValueSetup.InputMethod.Assisted))
             {
                 if (caps)
                 {
@@ -143,7 +143,7 @@ namespace GuessBinaryAndroidApp.Helper
                     achievementName += context.GetString(Resource.String.achievement_inputmethod_dropdown);
                 }
             }
-            else if (inputMethod.Equals(GuessValueSetup.InputMethod.COMPONENT))
+            else if (inputMethod.Equals(GuessValueSetup.InputMethod.Pure))
             {
                 if (caps)
                 {

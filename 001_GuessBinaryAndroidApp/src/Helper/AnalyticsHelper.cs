@@ -99,6 +99,18 @@ namespace GuessBinaryAndroidApp.Helper
             }
         }
 
+        public void ReportEvent(string category, string action, string label)
+        {
+            if (tracker != null)
+            {
+                tracker.Send(new EventBuilder()
+                    .SetCategory(category)
+                    .SetAction(action)
+                    .SetLabel(label)
+                    .Build());
+            }
+        }
+
         public void TrackShareEvent()
         {
             if (tracker != null)

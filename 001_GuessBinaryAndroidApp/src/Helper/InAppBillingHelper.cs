@@ -342,7 +342,7 @@ namespace GuessBinaryAndroidApp.Helper
 
 			// The selection is tracked before the store dialog opens, so it is counted even if the
 			// purchase is later cancelled.
-			AnalyticsHelper.GetInstance(activity.ApplicationContext).TrackPurchaseItemSelected(product.ProductId);
+			AnalyticsHelper.GetInstance(activity.ApplicationContext).TrackPurchaseItemSelected(product.ProductId, discountActive);
 
 			//buy the item
 			inAppBillingConnection.BillingHandler.BuyProduct (product);
@@ -352,12 +352,12 @@ namespace GuessBinaryAndroidApp.Helper
 		{
 			Log.Debug (TAG, "OnProductPurchaseCompleted: " + response.ToString ());
 
-			AnalyticsHelper.GetInstance (activity.ApplicationContext).TrackPurchaseResult (GetProduct (purchase.ProductId).ProductId, GetResultString (response));
+			AnalyticsHelper.GetInstance (activity.ApplicationContext).TrackPurchaseResult (GetProduct (purchase.ProductId).ProductId, GetResultString (response), discountActive);
 			// A transaction is recorded only for a new purchase. An already-owned result still
 			// unlocks the item below but records no order.
 			if (response.Equals (BillingResult.OK))
 			{
-				AnalyticsHelper.GetInstance (activity.ApplicationContext).TrackPurchaseTransaction (GetProduct (purchase.ProductId).ProductId, purchase.OrderId);
+				AnalyticsHelper.GetInstance (activity.ApplicationContext).TrackPurchaseTransaction (GetProduct (purchase.ProductId).ProductId, purchase.OrderId, discountActive);
 			}
 
 			//upon successful purchase or already owning an item update prefs to unlock the stuff
@@ -377,7 +377,7 @@ namespace GuessBinaryAndroidApp.Helper
 		private void OnProductPurchaseError(int responseCode, string sku)
 		{
 			Log.Debug (TAG, "OnProductPurchasedError: " + responseCode.ToString ());
-			AnalyticsHelper.GetInstance (activity.ApplicationContext).TrackPurchaseResult (GetProduct (sku).ProductId, GetResultString (responseCode));
+			AnalyticsHelper.GetInstance (activity.ApplicationContext).TrackPurchaseResult (GetProduct (sku).ProductId, GetResultString (responseCode), discountActive);
 			if (responseCode.Equals (BillingResult.ItemAlreadyOwned))
 			{
 				// The error path carries no Purchase object, so an already-owned SKU is saved as
@@ -461,6 +461,16 @@ namespace GuessBinaryAndroidApp.Helper
 					// Codes not listed above are all reported to analytics under a single label.
 					return "UnknownError";
 			} 
+		}
+
+		/// <summary>
+		/// Queries the given products instead of the shop's usual ones, e.g. the education packages.
+		/// </summary>
+		public void RequestItems(List<string> skus)
+		{
+			purchaseSkus = skus;
+			discountActive = false;
+			GetInventoryAsync ();
 		}
 
 		public void ConsumePurchasesOnConnect()

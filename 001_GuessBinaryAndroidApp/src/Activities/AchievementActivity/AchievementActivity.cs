@@ -12,7 +12,7 @@ using Android.Graphics.Drawables;
 using GuessBinaryPCL.Helper;
 using GuessBinaryAndroidApp.Helper;
 using GuessBinarySharedLib.Model;
-using GuessBinarySharedLib.Helper;
+using AnalyticsHelper = GuessBinaryAndroidApp.Helper.AnalyticsHelper;
 using GuessBinarySharedLib.ViewController;
 using GuessBinaryAndroidApp.Activities.Helper;
 
@@ -121,13 +121,13 @@ namespace GuessBinaryAndroidApp.Activities.AchievementActivity
 				break;
 			}
 			switch (Setup.SelectedInputMethod) {
-			case GuessValueSetup.InputMethod.NORMAL:
+			case GuessValueSetup.InputMethod.Assisted:
 				FontManager.applyFontBlue(this.FindViewById<TextView>(Resource.Id.labelSimple));
 				break;
-			case GuessValueSetup.InputMethod.INPUT:
+			case GuessValueSetup.InputMethod.Pure:
 				FontManager.applyFontBlue(this.FindViewById<TextView>(Resource.Id.labelSimpleWrite));
 				break;
-			case GuessValueSetup.InputMethod.SMARTPHONE:
+			case GuessValueSetup.InputMethod.Insane:
 				FontManager.applyFontBlue(this.FindViewById<TextView>(Resource.Id.labelSmartphone));
 				break;
 			}
@@ -166,43 +166,43 @@ namespace GuessBinaryAndroidApp.Activities.AchievementActivity
 					// A digit count from GetValidNumbersOfDigits that is not 8, 12, 16, 24 or 32
 					// has no container here and gets no fragment.
 					if (numberOfDigits == 8) {
-						if(inputMethod.Equals(GuessValueSetup.InputMethod.NORMAL)) {
+						if(inputMethod.Equals(GuessValueSetup.InputMethod.Assisted)) {
 							foo.Add (Resource.Id.progress8Normal, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
-						} else if(inputMethod.Equals(GuessValueSetup.InputMethod.INPUT)) {
+						} else if(inputMethod.Equals(GuessValueSetup.InputMethod.Pure)) {
 							foo.Add (Resource.Id.progress8Input, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
-						} else if(inputMethod.Equals(GuessValueSetup.InputMethod.SMARTPHONE)) {
+						} else if(inputMethod.Equals(GuessValueSetup.InputMethod.Insane)) {
 							foo.Add (Resource.Id.progress8Smart, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
 						}
 					} else if (numberOfDigits == 12) {
-						if(inputMethod.Equals(GuessValueSetup.InputMethod.NORMAL)) {
+						if(inputMethod.Equals(GuessValueSetup.InputMethod.Assisted)) {
 							foo.Add (Resource.Id.progress12Normal, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
-						} else if(inputMethod.Equals(GuessValueSetup.InputMethod.INPUT)) {
+						} else if(inputMethod.Equals(GuessValueSetup.InputMethod.Pure)) {
 							foo.Add (Resource.Id.progress12Input, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
-						} else if(inputMethod.Equals(GuessValueSetup.InputMethod.SMARTPHONE)) {
+						} else if(inputMethod.Equals(GuessValueSetup.InputMethod.Insane)) {
 							foo.Add (Resource.Id.progress12Smart, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
 						}
 					} else if (numberOfDigits == 16) {
-						if(inputMethod.Equals(GuessValueSetup.InputMethod.NORMAL)) {
+						if(inputMethod.Equals(GuessValueSetup.InputMethod.Assisted)) {
 							foo.Add (Resource.Id.progress16Normal, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
-						} else if(inputMethod.Equals(GuessValueSetup.InputMethod.INPUT)) {
+						} else if(inputMethod.Equals(GuessValueSetup.InputMethod.Pure)) {
 							foo.Add (Resource.Id.progress16Input, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
-						} else if(inputMethod.Equals(GuessValueSetup.InputMethod.SMARTPHONE)) {
+						} else if(inputMethod.Equals(GuessValueSetup.InputMethod.Insane)) {
 							foo.Add (Resource.Id.progress16Smart, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
 						}
 					} else if (numberOfDigits == 24) {
-						if(inputMethod.Equals(GuessValueSetup.InputMethod.NORMAL)) {
+						if(inputMethod.Equals(GuessValueSetup.InputMethod.Assisted)) {
 							foo.Add (Resource.Id.progress24Normal, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
-						} else if(inputMethod.Equals(GuessValueSetup.InputMethod.INPUT)) {
+						} else if(inputMethod.Equals(GuessValueSetup.InputMethod.Pure)) {
 							foo.Add (Resource.Id.progress24Input, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
-						} else if(inputMethod.Equals(GuessValueSetup.InputMethod.SMARTPHONE)) {
+						} else if(inputMethod.Equals(GuessValueSetup.InputMethod.Insane)) {
 							foo.Add (Resource.Id.progress24Smart, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
 						}
 					} else if (numberOfDigits == 32) {
-						if(inputMethod.Equals(GuessValueSetup.InputMethod.NORMAL)) {
+						if(inputMethod.Equals(GuessValueSetup.InputMethod.Assisted)) {
 							foo.Add (Resource.Id.progress32Normal, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
-						} else if(inputMethod.Equals(GuessValueSetup.InputMethod.INPUT)) {
+						} else if(inputMethod.Equals(GuessValueSetup.InputMethod.Pure)) {
 							foo.Add (Resource.Id.progress32Input, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
-						} else if(inputMethod.Equals(GuessValueSetup.InputMethod.SMARTPHONE)) {
+						} else if(inputMethod.Equals(GuessValueSetup.InputMethod.Insane)) {
 							foo.Add (Resource.Id.progress32Smart, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
 						}
 					}

@@ -99,7 +99,7 @@ namespace GuessBinaryAndroidApp.Activities.AchievementActivity
             GuessBinaryAndroidApp.Activities.Helper.FontManager.applyNumberFontWhite(percentView);
             // The score is scaled as if 10000 means complete: a score of 2500 gives 2500 / 10000 *
             // 100 = "25.00%".
-            percentView.Text = (GuessBinarySharedLib.ViewController.ProfileManager.GetInstance().GetAchievementScore(Setup) / 10000.0f * 100).ToString("0.00") + "%";
+            percentView.Text = (GuessBinaryPCL.ViewController.ProfileManagerBase.Instance.GetAchievementScore(Setup) / 10000.0f * 100).ToString("0.00") + "%";
 
             percentView.Click += (object sender, System.EventArgs args) =>
             {
@@ -159,7 +159,7 @@ namespace GuessBinaryAndroidApp.Activities.AchievementActivity
 
             Android.Graphics.Color desiredColor;
 
-            if (GuessBinaryPCL.Helper.UnlockHelper.IsGameModeUnlocked(Setup.GameType) && GuessBinaryPCL.Helper.UnlockHelper.isInputMethodUnlocked(Setup.SelectedInputMethod))
+            if (GuessBinaryPCL.Helper.UnlockHelper.IsGameModeUnlocked(Setup.GameType) && GuessBinaryPCL.Helper.UnlockHelper.IsInputMethodUnlocked(Setup.SelectedInputMethod))
             {
                 desiredColor = Resources.GetColor(Resource.Color.achievement_progressbar_background);
             }
@@ -201,7 +201,7 @@ namespace GuessBinaryAndroidApp.Activities.AchievementActivity
 
             // Same scale as the percent text: 100 or more counts as complete and switches to the
             // complete colour.
-            float progress = GuessBinarySharedLib.ViewController.ProfileManager.GetInstance().GetAchievementScore(Setup) / 10000.0f * 100;
+            float progress = GuessBinaryPCL.ViewController.ProfileManagerBase.Instance.GetAchievementScore(Setup) / 10000.0f * 100;
             Android.Graphics.Color desiredColor;
 
             if (progress < 100)
@@ -243,9 +243,9 @@ namespace GuessBinaryAndroidApp.Activities.AchievementActivity
 
             View edgeView = fragmentView.FindViewById<ImageView>(Resource.Id.progresAchBorderOnly);
 
-            float progress = GuessBinarySharedLib.ViewController.ProfileManager.GetInstance().GetAchievementScore(Setup) / 10000.0f * 100;
+            float progress = GuessBinaryPCL.ViewController.ProfileManagerBase.Instance.GetAchievementScore(Setup) / 10000.0f * 100;
             bool isInputMethodAndGameModeUnlocked = GuessBinaryPCL.Helper.UnlockHelper.IsGameModeUnlocked(Setup.GameType)
-                                                     && GuessBinaryPCL.Helper.UnlockHelper.isInputMethodUnlocked(Setup.SelectedInputMethod);
+                                                     && GuessBinaryPCL.Helper.UnlockHelper.IsInputMethodUnlocked(Setup.SelectedInputMethod);
 
             // A hidden edge is faded out first and only set to Gone when the fade ends, otherwise
             // it would vanish before the animation is seen.
@@ -298,7 +298,7 @@ namespace GuessBinaryAndroidApp.Activities.AchievementActivity
         private void AnimateProgressBar()
         {
             View progressView = fragmentView.FindViewById<ImageView>(Resource.Id.progresAchForeground);
-            float desired = GuessBinarySharedLib.ViewController.ProfileManager.GetInstance().GetAchievementScore(Setup) / 10000.0f * 100; ;
+            float desired = GuessBinaryPCL.ViewController.ProfileManagerBase.Instance.GetAchievementScore(Setup) / 10000.0f * 100; ;
             float current = 0;
 
             // Restarting from the last animated value lets a change of setup grow or shrink the

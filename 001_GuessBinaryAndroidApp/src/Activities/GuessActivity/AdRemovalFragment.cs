@@ -61,7 +61,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
         {
             _noButton = _fragmentView.FindViewById<Button>(Resource.Id.noButton);
             _noButton.Click += OnNoCLicked;
-            FontManager.ApplyFontBold(_noButton);
+            FontManager.applyFontBold(_noButton);
         }
 
         void LoadAdRemovalText()
@@ -71,9 +71,9 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
             var rootLayout = _fragmentView.FindViewById<LinearLayout>(Resource.Id.adRemovalTextRootContainer);
             TextView adRemoveText = new TextView(Activity) { Gravity = GravityFlags.Center };
 
-            FontManager.ApplyFont(adRemoveText);
+            FontManager.applyFont(adRemoveText);
             adRemoveText.SetTextSize(Android.Util.ComplexUnitType.Px, Activity.Resources.GetDimension(Resource.Dimension.command_menu_font_size));
-            FontManager.ApplySeparateColoredText(Activity.Resources.GetString(Resource.String.remove_ads_referal_text), adRemoveText);
+            FontManager.applySeparateColoredText(Activity.Resources.GetString(Resource.String.remove_ads_referal_text), adRemoveText);
 
             // Both the text block and the headline start the purchase.
             rootLayout.Click += OnRemoveAdsClicked;
@@ -84,7 +84,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
         void LoadAdRemovalHeadline()
         {
             var headlineText = _fragmentView.FindViewById<TextView>(Resource.Id.adRemovalHeadline);
-            FontManager.ApplyFontBoldWhite(headlineText);
+            FontManager.applyFontBoldWhite(headlineText);
             headlineText.Click += OnRemoveAdsClicked;
         }
 
@@ -93,7 +93,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
         void OnNoCLicked(object sender, EventArgs args)
         {
             AnalyticsHelper.Instance.TrackRateUsEvent("REMOVE_ADS - No clicked");
-            _hostActivity.OnResultRequested(sender, args);
+            _hostActivity.onResultRequested(sender, args);
         }
 
         void OnRemoveAdsClicked(object sender, EventArgs args)
@@ -102,13 +102,13 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
             // Starts the purchase flow and then also closes this screen through the host.
             var cmd = new CmdPurchase(Activity, PurchaseFragment.ShouldShowDiscount());
             cmd.Execute();
-            _hostActivity.OnResultRequested(sender, args);
+            _hostActivity.onResultRequested(sender, args);
         }
 
         void OnTimerExpired()
         {
             AnalyticsHelper.Instance.TrackRateUsEvent("REMOVE_ADS - Timer expired");
-            _hostActivity.OnResultRequested(this, new EventArgs());
+            _hostActivity.onResultRequested(this, new EventArgs());
         }
 
         /// <summary>

@@ -339,7 +339,7 @@ namespace GuessBinaryAndroidApp.Activities.LeaderboardActivity
 
             if (button.Equals(assistedButton))
             {
-                currentSetup.SelectedInputMethod = GuessValueSetup.InputMethod.FullyAssisted;
+                currentSetup.SelectedInputMethod = GuessValueSetup.InputMethod.Assisted;
             }
             else if (button.Equals(pureButton))
             {
@@ -444,7 +444,7 @@ namespace GuessBinaryAndroidApp.Activities.LeaderboardActivity
 
             switch (currentSetup.SelectedInputMethod)
             {
-                case GuessValueSetup.InputMethod.FullyAssisted:
+                case GuessValueSetup.InputMethod.Assisted:
                     currentActiveInputMethodButton = assistedButton;
                     break;
                 case GuessValueSetup.InputMethod.Pure:

@@ -13,6 +13,7 @@ using Android.Views;
 using Android.Widget;
 using GuessBinaryPCL.Helper;
 using GuessBinaryAndroidApp.Activities.Helper;
+using AnalyticsHelper = GuessBinaryPCL.Helper.AnalyticsHelper;
 
 namespace GuessBinaryAndroidApp.Activities.PurchaseActivity
 {
@@ -39,7 +40,7 @@ namespace GuessBinaryAndroidApp.Activities.PurchaseActivity
 		//change this method when updating userIsEligable level
 		public static bool ShouldShowDiscount()
 		{
-			return TimingsHelper.QualifiesForDiscount(DateTime.Now);
+			return GuessBinaryPCL.Model.TimingsHelper.QualifiesForDiscount(DateTime.Now);
 		}
 
 		#region lifecycle methods
@@ -48,7 +49,7 @@ namespace GuessBinaryAndroidApp.Activities.PurchaseActivity
 		/// The purchase type is stored as an int in the arguments bundle, so it survives the
 		/// fragment being recreated by the system.
 		/// </summary>
-		public static PurchaseFragment NewInstance(InAppBillingHelper.PurchaseType purchaseType)
+		public static PurchaseFragment NewInstance(GuessBinaryAndroidApp.Helper.GooglePlayServices.InAppBillingHelper.PurchaseType purchaseType)
 		{
 			var fragment = new PurchaseFragment();
 			var args = new Bundle();
@@ -79,7 +80,7 @@ namespace GuessBinaryAndroidApp.Activities.PurchaseActivity
 
 		private void InitGui()
 		{
-			TextSwitchHelper.GetInstance().InitTextSwitcher(Activity, 
+			TextSwitchHelper.getInstance().initTextSwitcher(Activity, 
 															_fragmentView.FindViewById<TextSwitcher>(Resource.Id.purchase_fragment_floatingtext), 
 															Resources.GetDimension(Resource.Dimension.fontsize_normal), 
 															GravityFlags.Center,
@@ -87,7 +88,7 @@ namespace GuessBinaryAndroidApp.Activities.PurchaseActivity
 															Resource.Animation.fadeout,
 															true);
 			
-			TextSwitchHelper.GetInstance().ApplyBlueFontColor(_fragmentView.FindViewById<TextSwitcher>(Resource.Id.purchase_fragment_floatingtext));
+			TextSwitchHelper.getInstance().applyBlueFontColor(_fragmentView.FindViewById<TextSwitcher>(Resource.Id.purchase_fragment_floatingtext));
 			((TextView)_fragmentView.FindViewById<TextSwitcher>(Resource.Id.purchase_fragment_floatingtext).CurrentView).Text = this.Activity.Resources.GetString(Resource.String.purchaseFragmentLoadingText);
 			_fragmentView.FindViewById<ProgressBar>(Resource.Id.purchase_fragment_progressbar).IndeterminateDrawable.SetColorFilter(CompatHelper.GetColor(Activity,Resource.Color.green_guess), Android.Graphics.PorterDuff.Mode.Multiply);
 		}
@@ -95,12 +96,12 @@ namespace GuessBinaryAndroidApp.Activities.PurchaseActivity
 		private void InitiateDisplayAvailablePurchases()
 		{
 			InAppBillingHelper = new InAppBillingHelper(Activity);
-			InAppBillingHelper.ProductsReceived += OnProductsReceived;
-			InAppBillingHelper.PurchaseEvent += OnPurchaseEvent;
-			InAppBillingHelper.BillingErrorEvent += OnBillingError;
+			InAppBillingHelper.productsReceived += OnProductsReceived;
+			InAppBillingHelper.purchaseEvent += OnPurchaseEvent;
+			InAppBillingHelper.billingErrorEvent += OnBillingError;
 
 			//HINT: restorePurchases is always set true since changing device without restoring would be a bad user experiance.
-			InAppBillingHelper.Connect((InAppBillingHelper.PurchaseType)Arguments.GetInt(PurchaseType, 0), restorePurchases:true);
+			InAppBillingHelper.Connect(true, Arguments.GetInt(PurchaseType, 0) == (int)GuessBinaryAndroidApp.Helper.GooglePlayServices.InAppBillingHelper.PurchaseType.Discount);
 		}
 
 
@@ -265,9 +266,9 @@ namespace GuessBinaryAndroidApp.Activities.PurchaseActivity
 
 		private void InitPurchaseItemView(ViewGroup productView)
 		{
-			FontManager.ApplyFont(productView.FindViewById<TextView>(Resource.Id.productView_productTitle));
-			FontManager.ApplyFontBlue(productView.FindViewById<TextView>(Resource.Id.productView_productDescription));
-			FontManager.ApplyFont(productView.FindViewById<TextView>(Resource.Id.productView_productPrice));
+			FontManager.applyFont(productView.FindViewById<TextView>(Resource.Id.productView_productTitle));
+			FontManager.applyFontBlue(productView.FindViewById<TextView>(Resource.Id.productView_productDescription));
+			FontManager.applyFont(productView.FindViewById<TextView>(Resource.Id.productView_productPrice));
 			productView.FindViewById<LinearLayout>(Resource.Id.productView).Click += OnPurchaseItemClicked;
 		}
 
@@ -286,19 +287,19 @@ namespace GuessBinaryAndroidApp.Activities.PurchaseActivity
 			// the same image as the matching single upgrade.
 			if (product.ProductId.Equals("remove_ads")
 				|| product.ProductId.Equals("remove_ads_discounted")
-				|| InAppBillingHelper.LicencePackagesRemoveAds.Values.Contains(product.ProductId))
+				|| GuessBinaryAndroidApp.Helper.GooglePlayServices.InAppBillingHelper.LicencePackagesRemoveAds.Contains(product.ProductId))
 			{
 				productView.FindViewById<ImageView>(Resource.Id.productView_imageView).SetImageDrawable(CompatHelper.GetDrawable(Activity, Resource.Drawable.guessit));
 			}
 			else if (product.ProductId.Equals("numsystems")
 					 || product.ProductId.Equals("numsystems_discounted")
-					 || InAppBillingHelper.LicencePackagesNumSystems.Values.Contains(product.ProductId))
+					 || GuessBinaryAndroidApp.Helper.GooglePlayServices.InAppBillingHelper.LicencePackagesNumSystems.Contains(product.ProductId))
 			{
 				productView.FindViewById<ImageView>(Resource.Id.productView_imageView).SetImageDrawable(CompatHelper.GetDrawable(Activity, Resource.Drawable.number_systems));
 			}
 			else if (product.ProductId.Equals("freeplay")
 					 || product.ProductId.Equals("freeplay_discounted")
-					 || InAppBillingHelper.LicencePackagesFreeplay.Values.Contains(product.ProductId))
+					 || GuessBinaryAndroidApp.Helper.GooglePlayServices.InAppBillingHelper.LicencePackagesFreeplay.Contains(product.ProductId))
 			{
 				productView.FindViewById<ImageView>(Resource.Id.productView_imageView).SetImageDrawable(CompatHelper.GetDrawable(Activity, Resource.Drawable.infinity_cards));
 			}
@@ -347,7 +348,7 @@ namespace GuessBinaryAndroidApp.Activities.PurchaseActivity
 			SoundManager.GetInstance().PlaySecondClick ();
 			LinearLayout clickedView = (LinearLayout)sender;
 			// The sender is the registered productView, which is the key in _viewProductDictonary.
-			InAppBillingHelper.PurchaseItem(_viewProductDictonary[clickedView]);
+			InAppBillingHelper.purchaseItem(_viewProductDictonary[clickedView]);
 		}
 
 		#endregion
@@ -357,22 +358,22 @@ namespace GuessBinaryAndroidApp.Activities.PurchaseActivity
 		public void OnPackageSizeClicked(EducationLicence.PackageSize packageSize)
 		{
 			//dont map 1:1 so that one of the licencePackages could be deleted without changing the others be miscalled
-			InAppBillingHelper.PurchaseType purchaseType = InAppBillingHelper.PurchaseType.PackageSmall;
+			int package = 0;
 
 			switch(packageSize)
 			{
-				case EducationLicence.PackageSize.Small:
-					purchaseType = InAppBillingHelper.PurchaseType.PackageSmall;
+				case EducationLicence.PackageSize.SMALL:
+					package = 0;
 					break;
-				case EducationLicence.PackageSize.Medium:
-					purchaseType = InAppBillingHelper.PurchaseType.PackageMedium;
+				case EducationLicence.PackageSize.MEDIUM:
+					package = 1;
 					break;
-				case EducationLicence.PackageSize.Big:
-					purchaseType = InAppBillingHelper.PurchaseType.PackageBig;
+				case EducationLicence.PackageSize.BIG:
+					package = 2;
 					break;
 			}
 
-			InAppBillingHelper.RequestItems(purchaseType);
+			InAppBillingHelper.RequestItems(new List<string> { GuessBinaryAndroidApp.Helper.GooglePlayServices.InAppBillingHelper.LicencePackagesRemoveAds[package], GuessBinaryAndroidApp.Helper.GooglePlayServices.InAppBillingHelper.LicencePackagesNumSystems[package], GuessBinaryAndroidApp.Helper.GooglePlayServices.InAppBillingHelper.LicencePackagesFreeplay[package] });
 		}
 
 		/// <summary>
@@ -383,7 +384,7 @@ namespace GuessBinaryAndroidApp.Activities.PurchaseActivity
 		{
 			if (InAppBillingHelper != null)
 			{
-				InAppBillingHelper.OnActivityResult(requestCode, resultCode, data, onResponseReceived);
+				InAppBillingHelper.OnActivityResult(requestCode, resultCode, data);
 			}
 		}
 
@@ -395,8 +396,8 @@ namespace GuessBinaryAndroidApp.Activities.PurchaseActivity
 			{
 				// Only ProductsReceived is detached here. PurchaseEvent and BillingErrorEvent stay
 				// attached until Dispose.
-				InAppBillingHelper.ProductsReceived -= OnProductsReceived;
-				InAppBillingHelper.Dispose();
+				InAppBillingHelper.productsReceived -= OnProductsReceived;
+				InAppBillingHelper.dispose();
 			}
 		}
 

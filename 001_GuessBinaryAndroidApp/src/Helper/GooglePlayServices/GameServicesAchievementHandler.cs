@@ -7,7 +7,6 @@ using Android.Gms.Games.Achievement;
 using Android.Runtime;
 using Buffer = Android.Gms.Common.Data.DataBuffer;
 
-using GuessBinarySharedLib.Db;
 using GuessBinarySharedLib.Model;
 using GuessBinarySharedLib.ViewController;
 
@@ -35,7 +34,7 @@ namespace GuessBinaryAndroidApp.Helper.GooglePlayServices
 		{
 			// Increments are sent only while connected and only with a positive step count. Zero
 			// or negative deltas are dropped, and nothing is queued for later.
-			if (gameHelper != null && gameHelper.getApiClient ().IsConnected && (points > 0)) {
+			if (gameHelper != null && gameHelper.getApiClient ().IsConnected && (points > 0) && GetAchievmentId (setup) != null) {
 				Android.Gms.Games.GamesClass.Achievements.Increment (gameHelper.getApiClient (), GetAchievmentId (setup), points);
 			}
 		}
@@ -56,7 +55,7 @@ namespace GuessBinaryAndroidApp.Helper.GooglePlayServices
 		/// </summary>
 		void OnAchievementsReceivedForSync (IAchievementsLoadAchievementsResult achievementsResult)
 		{
-			var profileManager = ProfileManager.GetInstance ();
+			var profileManager = GuessBinaryPCL.ViewController.ProfileManagerBase.Instance;
 			// One setup object is reused and overwritten for each pair. Both fields must be set
 			// before GetAchievmentId reads them.
 			var setup = new GuessValueSetup ();
@@ -95,165 +94,14 @@ namespace GuessBinaryAndroidApp.Helper.GooglePlayServices
 		}
 
 		/// <summary>
-		/// Maps the game type and input method pair to its achievement id string resource. Any
-		/// input method other than Buttons or Keyboard maps to the immediate id. An unlisted game
-		/// type falls back to the GuessValue buttons id.
+		/// Maps the base, digit count and input method to its achievement id string resource
+		/// (achievement_{base}_{N}bit_{method}). The 4-digit types have none and give null.
 		/// </summary>
 		string GetAchievmentId (GuessValueSetup setup)
 		{
-			switch (setup.GameType) {
-			case ProfileManager.GameType.GuessValue:
-				if (setup.SelectedInputMethod.Equals (GuessValueSetup.InputMethod.Buttons)) {
-					return applicationContext.Resources.GetString (Resource.String.achievement_guessvalue__buttons);
-
-				} else if (setup.SelectedInputMethod.Equals (GuessValueSetup.InputMethod.Keyboard)) {
-					return applicationContext.Resources.GetString (Resource.String.achievement_guessvalue__keyboard);
-
-				} else {
-					return applicationContext.Resources.GetString (Resource.String.achievement_guessvalue__immediate);
-				}
-			case ProfileManager.GameType.GuessValuePlus:
-				if (setup.SelectedInputMethod.Equals (GuessValueSetup.InputMethod.Buttons)) {
-					return applicationContext.Resources.GetString (Resource.String.achievement_guessvaluePlus__buttons);
-
-				} else if (setup.SelectedInputMethod.Equals (GuessValueSetup.InputMethod.Keyboard)) {
-					return applicationContext.Resources.GetString (Resource.String.achievement_guessvaluePlus__keyboard);
-				} else {
-					return applicationContext.Resources.GetString (Resource.String.achievement_guessvaluePlus__immediate);
-				}
-			case ProfileManager.GameType.MinusGame:
-				if (setup.SelectedInputMethod.Equals (GuessValueSetup.InputMethod.Buttons)) {
-					return applicationContext.Resources.GetString (Resource.String.achievement_minus__buttons);
-
-				} else if (setup.SelectedInputMethod.Equals (GuessValueSetup.InputMethod.Keyboard)) {
-					return applicationContext.Resources.GetString (Resource.String.achievement_minus__keyboard);
-
-				} else {
-					return applicationContext.Resources.GetString (Resource.String.achievement_minus__immediate);
-				}
-			case ProfileManager.GameType.SortMinus:
-				if (setup.SelectedInputMethod.Equals (GuessValueSetup.InputMethod.Buttons)) {
-					return applicationContext.Resources.GetString (Resource.String.achievement_sortInMinus_buttons);
-
-				} else if (setup.SelectedInputMethod.Equals (GuessValueSetup.InputMethod.Keyboard)) {
-					return applicationContext.Resources.GetString (Resource.String.achievement_sortInMinus__keyboard);
-
-				} else {
-					return applicationContext.Resources.GetString (Resource.String.achievement_sortInMinus__immediate);
-				}
-			case ProfileManager.GameType.NonPositionalMinusGame:
-				if (setup.SelectedInputMethod.Equals (GuessValueSetup.InputMethod.Buttons)) {
-					return applicationContext.Resources.GetString (Resource.String.achievement_nonpositionalminus__buttons);
-
-				} else if (setup.SelectedInputMethod.Equals (GuessValueSetup.InputMethod.Keyboard)) {
-
-					return applicationContext.Resources.GetString (Resource.String.achievement_nonpositionalminus__keyboard);
-				} else {
-					return applicationContext.Resources.GetString (Resource.String.achievement_nonpositionalminus__immediate);
-				}
-			case ProfileManager.GameType.MemoryGame:
-				if (setup.SelectedInputMethod.Equals (GuessValueSetup.InputMethod.Buttons)) {
-					return applicationContext.Resources.GetString (Resource.String.achievement_memory__buttons);
-
-				} else if (setup.SelectedInputMethod.Equals (GuessValueSetup.InputMethod.Keyboard)) {
-					return applicationContext.Resources.GetString (Resource.String.achievement_memory__keyboard);
-
-				} else {
-					return applicationContext.Resources.GetString (Resource.String.achievement_memory__immediate);
-				}
-			case ProfileManager.GameType.NonPositionalMemoryGame:
-				if (setup.SelectedInputMethod.Equals (GuessValueSetup.InputMethod.Buttons)) {
-					return applicationContext.Resources.GetString (Resource.String.achievement_nonPositionalMemory__buttons);
-
-				} else if (setup.SelectedInputMethod.Equals (GuessValueSetup.InputMethod.Keyboard)) {
-					return applicationContext.Resources.GetString (Resource.String.achievement_nonPositionalMemory__keyboard);
-
-				} else {
-					return applicationContext.Resources.GetString (Resource.String.achievement_nonPositionalMemory__immediate);
-				}
-			case ProfileManager.GameType.SortMemory:
-				if (setup.SelectedInputMethod.Equals (GuessValueSetup.InputMethod.Buttons)) {
-					return applicationContext.Resources.GetString (Resource.String.achievement_sortInMemory__buttons);
-
-				} else if (setup.SelectedInputMethod.Equals (GuessValueSetup.InputMethod.Keyboard)) {
-					return applicationContext.Resources.GetString (Resource.String.achievement_sortInMemory__keyboard);
-
-				} else {
-					return applicationContext.Resources.GetString (Resource.String.achievement_sortInMemory__immediate);
-				}
-			case ProfileManager.GameType.GuessToButton:
-				if (setup.SelectedInputMethod.Equals (GuessValueSetup.InputMethod.Buttons)) {
-					return applicationContext.Resources.GetString (Resource.String.achievement_guessToButton__buttons);
-
-				} else if (setup.SelectedInputMethod.Equals (GuessValueSetup.InputMethod.Keyboard)) {
-					return applicationContext.Resources.GetString (Resource.String.achievement_guessToButton__keyboard);
-
-				} else {
-					return applicationContext.Resources.GetString (Resource.String.achievement_guessToButton__immediate);
-				}
-			case ProfileManager.GameType.GuessToButtonPlus:
-				if (setup.SelectedInputMethod.Equals (GuessValueSetup.InputMethod.Buttons)) {
-					return applicationContext.Resources.GetString (Resource.String.achievement_guessToButtonPlus__buttons);
-
-				} else if (setup.SelectedInputMethod.Equals (GuessValueSetup.InputMethod.Keyboard)) {
-					return applicationContext.Resources.GetString (Resource.String.achievement_guessToButtonPlus__keyboard);
-
-				} else {
-					return applicationContext.Resources.GetString (Resource.String.achievement_guessToButtonPlus__immediate);
-				}
-			case ProfileManager.GameType.PlusGame:
-				if (setup.SelectedInputMethod.Equals (GuessValueSetup.InputMethod.Buttons)) {
-					return applicationContext.Resources.GetString (Resource.String.achievement_plus__buttons);
-
-				} else if (setup.SelectedInputMethod.Equals (GuessValueSetup.InputMethod.Keyboard)) {
-					return applicationContext.Resources.GetString (Resource.String.achievement_plus__keyboard);
-
-				} else {
-					return applicationContext.Resources.GetString (Resource.String.achievement_plus__immediate);
-				}
-			case ProfileManager.GameType.SortPlus:
-				if (setup.SelectedInputMethod.Equals (GuessValueSetup.InputMethod.Buttons)) {
-					return applicationContext.Resources.GetString (Resource.String.achievement_sortInPlus__buttons);
-
-				} else if (setup.SelectedInputMethod.Equals (GuessValueSetup.InputMethod.Keyboard)) {
-					return applicationContext.Resources.GetString (Resource.String.achievement_sortInPlus__keyboard);
-
-				} else {
-					return applicationContext.Resources.GetString (Resource.String.achievement_sortInPlus__immediate);
-				}
-			case ProfileManager.GameType.NonPositionalPlusGame:
-				if (setup.SelectedInputMethod.Equals (GuessValueSetup.InputMethod.Buttons)) {
-					return applicationContext.Resources.GetString (Resource.String.achievement_nonpositionalplus__buttons);
-
-				} else if (setup.SelectedInputMethod.Equals (GuessValueSetup.InputMethod.Keyboard)) {
-					return applicationContext.Resources.GetString (Resource.String.achievement_nonpositionalplus__keyboard);
-
-				} else {
-					return applicationContext.Resources.GetString (Resource.String.achievement_nonpositionalplus__immediate);
-				}
-			case ProfileManager.GameType.GuessFromButton:
-				if (setup.SelectedInputMethod.Equals (GuessValueSetup.InputMethod.Buttons)) {
-					return applicationContext.Resources.GetString (Resource.String.achievement_guessFromButton__buttons);
-
-				} else if (setup.SelectedInputMethod.Equals (GuessValueSetup.InputMethod.Keyboard)) {
-					return applicationContext.Resources.GetString (Resource.String.achievement_guessFromButton__keyboard);
-
-				} else {
-					return applicationContext.Resources.GetString (Resource.String.achievement_guessFromButton__immediate);
-				}
-			case ProfileManager.GameType.GuessFromButtonPlus:
-				if (setup.SelectedInputMethod.Equals (GuessValueSetup.InputMethod.Buttons)) {
-					return applicationContext.Resources.GetString (Resource.String.achievement_guessFromButtonPlus__buttons);
-
-				} else if (setup.SelectedInputMethod.Equals (GuessValueSetup.InputMethod.Keyboard)) {
-					return applicationContext.Resources.GetString (Resource.String.achievement_guessFromButtonPlus__keyboard);
-
-				} else {
-					return applicationContext.Resources.GetString (Resource.String.achievement_guessFromButtonPlus__immediate);
-				}
-			default:
-				return applicationContext.Resources.GetString (Resource.String.achievement_guessvalue__buttons); ;
-			}
+			string baseName = setup.ValueBase == 2 ? "binary" : setup.ValueBase == 4 ? "quaternary" : "hexadecimal";
+			int id = applicationContext.Resources.GetIdentifier ("achievement_" + baseName + "_" + setup.NumberOfDigits + "bit_" + setup.SelectedInputMethod.ToString ().ToLower (), "string", applicationContext.PackageName);
+			return id == 0 ? null : applicationContext.Resources.GetString (id);
 		}
 
 		/// <summary>

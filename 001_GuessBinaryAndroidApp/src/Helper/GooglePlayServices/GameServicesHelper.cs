@@ -119,7 +119,7 @@ namespace GuessBinaryAndroidApp.Helper.GooglePlayServices
 		}
 		public void OnActivityResult (int requestCode, Result resultCode, Intent intent)
 		{
-			gameHelper.onActivityResult (requestCode, (int)resultCode, intent);
+			gameHelper?.onActivityResult (requestCode, (int)resultCode, intent);
 		}
 
 		void ReconnectGps (Activity activity)

@@ -72,7 +72,7 @@ namespace GuessBinaryAndroidApp.Helper.GooglePlayServices
                     };
                     // Daily with one result is enough because every returned leaderboard lists all
                     // its variants, and the callback reads the player's raw score from those.
-                    this.GetLeaderboardCentered(tmpSetup, BestScoreItem.TimeFrame.Daily, eventDelegates, 1);
+                    this.GetLeaderboardCentered(tmpSetup, BestScoreItem.TimeFrame.Today, eventDelegates, 1);
 
                 }
             }
@@ -114,7 +114,7 @@ namespace GuessBinaryAndroidApp.Helper.GooglePlayServices
                                     // Assumes the variant time span values match the TimeFrame
                                     // enum values directly, unlike the explicit mapping in
                                     // ConvertTimeFrame.
-                                    ProfileManager.GetInstance().SubmitBestScore(tmpSetup, rawPlayerScore, (BestScoreItem.TimeFrame)leaderboardVariant.TimeSpan);
+                                    GuessBinaryPCL.ViewController.ProfileManagerBase.Instance.SubmitBestScore(tmpSetup, rawPlayerScore, (BestScoreItem.TimeFrame)leaderboardVariant.TimeSpan);
                                 }
                             }
                         }
@@ -195,10 +195,10 @@ namespace GuessBinaryAndroidApp.Helper.GooglePlayServices
         {
             if (setup.ValueBase == 2)
             {
-                if (setup.SelectedInputMethod.Equals(GuessValueSetup.InputMethod.NORMAL))
+                if (setup.SelectedInputMethod.Equals(GuessValueSetup.InputMethod.Assisted))
                     return applicationContext.Resources.GetString(2131231037);
 
-                if (setup.SelectedInputMethod.Equals(GuessValueSetup.InputMethod.WILDCARD))
+                if (setup.SelectedInputMethod.Equals(GuessValueSetup.InputMethod.Pure))
                     return applicationContext.Resources.GetString(2131231038);
 
                 return applicationContext.Resources.GetString(2131231039);
@@ -206,10 +206,10 @@ namespace GuessBinaryAndroidApp.Helper.GooglePlayServices
 
             if (setup.ValueBase == 4)
             {
-                if (setup.SelectedInputMethod.Equals(GuessValueSetup.InputMethod.NORMAL))
+                if (setup.SelectedInputMethod.Equals(GuessValueSetup.InputMethod.Assisted))
                     return applicationContext.Resources.GetString(2131231040);
 
-                if (setup.SelectedInputMethod.Equals(GuessValueSetup.InputMethod.WILDCARD))
+                if (setup.SelectedInputMethod.Equals(GuessValueSetup.InputMethod.Pure))
                     return applicationContext.Resources.GetString(2131231041);
 
                 return applicationContext.Resources.GetString(2131231042);
@@ -217,10 +217,10 @@ namespace GuessBinaryAndroidApp.Helper.GooglePlayServices
 
             if (setup.ValueBase == 16)
             {
-                if (setup.SelectedInputMethod.Equals(GuessValueSetup.InputMethod.NORMAL))
+                if (setup.SelectedInputMethod.Equals(GuessValueSetup.InputMethod.Assisted))
                     return applicationContext.Resources.GetString(2131231043);
 
-                if (setup.SelectedInputMethod.Equals(GuessValueSetup.InputMethod.WILDCARD))
+                if (setup.SelectedInputMethod.Equals(GuessValueSetup.InputMethod.Pure))
                     return applicationContext.Resources.GetString(2131231044);
 
                 return applicationContext.Resources.GetString(2131231045);
@@ -240,9 +240,9 @@ namespace GuessBinaryAndroidApp.Helper.GooglePlayServices
             {
                 case BestScoreItem.TimeFrame.AllTime:
                     return 2;
-                case BestScoreItem.TimeFrame.Weekly:
+                case BestScoreItem.TimeFrame.ThisWeek:
                     return 1;
-                case BestScoreItem.TimeFrame.Daily:
+                case BestScoreItem.TimeFrame.Today:
                     return 0;
                 default:
                     return 2;
@@ -255,9 +255,9 @@ namespace GuessBinaryAndroidApp.Helper.GooglePlayServices
             switch (span)
             {
                 case 0:
-                    return BestScoreItem.TimeFrame.Daily;
+                    return BestScoreItem.TimeFrame.Today;
                 case 1:
-                    return BestScoreItem.TimeFrame.Weekly;
+                    return BestScoreItem.TimeFrame.ThisWeek;
                 case 2:
                     return BestScoreItem.TimeFrame.AllTime;
                 default:

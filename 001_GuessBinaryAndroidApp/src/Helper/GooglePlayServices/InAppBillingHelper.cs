@@ -182,7 +182,7 @@ namespace GuessBinaryAndroidApp.Helper.GooglePlayServices
 
     public async Task PurchaseItemAsync(InAppBillingProduct product)
     {
-      AnalyticsHelper.Instance.TrackPurchaseItemSelected(product.ProductId, false);
+      GuessBinaryPCL.Helper.AnalyticsHelper.Instance.TrackPurchaseItemSelected(product.ProductId, false);
 
       InAppBillingPurchase purchase = null;
       await DoWithinConnection(async delegate
@@ -341,15 +341,15 @@ namespace GuessBinaryAndroidApp.Helper.GooglePlayServices
       {
         case SkuAds:
         case SkuAdsDiscounted:
-          UnlockHelper.UnlockFeature(SkuHelper.FeatureType.RemoveAds);
+          UnlockHelper.UnlockFeature(EducationLicence.FeatureType.REMOVE_ADS);
           break;
         case SkuNumericalSystems:
         case SkuNumericalSystemsDiscounted:
-          UnlockHelper.UnlockFeature(SkuHelper.FeatureType.AdditionalNumericalSystems);
+          UnlockHelper.UnlockFeature(EducationLicence.FeatureType.QAT_HEX);
           break;
         case SkuFreeplay:
         case SkuFreeplayDiscount:
-          UnlockHelper.UnlockFeature(SkuHelper.FeatureType.Freeplay);
+          UnlockHelper.UnlockFeature(EducationLicence.FeatureType.FREEPLAY);
           break;
       }
     }
@@ -357,11 +357,11 @@ namespace GuessBinaryAndroidApp.Helper.GooglePlayServices
     private async Task OnProductPurchaseComplete(InAppBillingPurchase purchase)
     {
       Log.Debug(Tag, "OnProductPurchaseCompleted: " + purchase.State);
-      AnalyticsHelper.Instance.TrackPurchaseResult(GetProduct(purchase.ProductId).ProductId, GetResultString(purchase.State), false);
+      GuessBinaryPCL.Helper.AnalyticsHelper.Instance.TrackPurchaseResult(GetProduct(purchase.ProductId).ProductId, GetResultString(purchase.State), false);
 
       if (purchase.State == PurchaseState.Purchased)
       {
-        AnalyticsHelper.Instance.TrackPurchaseTransaction(GetProduct(purchase.ProductId).ProductId, purchase.Id, false);
+        GuessBinaryPCL.Helper.AnalyticsHelper.Instance.TrackPurchaseTransaction(GetProduct(purchase.ProductId).ProductId, purchase.Id, false);
       }
 
       if (IsPurchaseStateOk(purchase.State))
@@ -378,7 +378,7 @@ namespace GuessBinaryAndroidApp.Helper.GooglePlayServices
       {
         Log.Debug(Tag, "OnProductPurchasedError: " + purchase.State);
 
-        AnalyticsHelper.Instance.TrackPurchaseResult(GetProduct(sku).ProductId, GetResultString(purchase.State), false);
+        GuessBinaryPCL.Helper.AnalyticsHelper.Instance.TrackPurchaseResult(GetProduct(sku).ProductId, GetResultString(purchase.State), false);
 
         if (purchase.State == PurchaseState.Restored)
         {

@@ -11,6 +11,7 @@ using GuessBinaryPCL.Helper;
 using GuessBinaryPCL.Model;
 using GuessBinaryAndroidApp.Helper;
 using GuessBinaryAndroidApp.Activities.Helper;
+using AnalyticsHelper = GuessBinaryPCL.Helper.AnalyticsHelper;
 
 namespace GuessBinaryAndroidApp.Activities.PurchaseActivity.Education
 {
@@ -46,12 +47,12 @@ namespace GuessBinaryAndroidApp.Activities.PurchaseActivity.Education
 		private void InitGui()
 		{
 			FindViewById<ImageButton>(Resource.Id.educationActivity_closeButton).Click += OnCloseClicked;
-			FontManager.ApplyFontWhite(FindViewById<TextView>(Resource.Id.educationActivity_text_title));
-			FontManager.ApplyFont(FindViewById<TextView>(Resource.Id.educationActivity_dialogText));
-			FontManager.ApplyFont(FindViewById<TextView>(Resource.Id.educationActivity_dialogSpinnerText));
-			FontManager.ApplySeparateColoredText(Resources.GetString(Resource.String.eductionActivity_spinnerDescription), FindViewById<TextView>(Resource.Id.educationActivity_dialogSpinnerText));
-			FontManager.ApplyFont(FindViewById<Button>(Resource.Id.educationActivity_sortOutButton));
-			FontManager.ApplyFontBlue(FindViewById<TextView>(Resource.Id.educationActivity_text_failed));
+			FontManager.applyFontWhite(FindViewById<TextView>(Resource.Id.educationActivity_text_title));
+			FontManager.applyFont(FindViewById<TextView>(Resource.Id.educationActivity_dialogText));
+			FontManager.applyFont(FindViewById<TextView>(Resource.Id.educationActivity_dialogSpinnerText));
+			FontManager.applySeparateColoredText(Resources.GetString(Resource.String.eductionActivity_spinnerDescription), FindViewById<TextView>(Resource.Id.educationActivity_dialogSpinnerText));
+			FontManager.applyFont(FindViewById<Button>(Resource.Id.educationActivity_sortOutButton));
+			FontManager.applyFontBlue(FindViewById<TextView>(Resource.Id.educationActivity_text_failed));
 			FindViewById<Button>(Resource.Id.educationActivity_sortOutButton).Click += OnStudentClicked;
 
 			_licenceAdapter = new LicenceListAdapter(this);
@@ -146,9 +147,9 @@ namespace GuessBinaryAndroidApp.Activities.PurchaseActivity.Education
 
 		private void ConfigureCell(View view)
 		{
-			FontManager.ApplyFontBlue(view.FindViewById<TextView>(Resource.Id.licenceView_usedText));
-			FontManager.ApplyFontBlue(view.FindViewById<TextView>(Resource.Id.licenceView_dateText));
-			FontManager.ApplyFont(view.FindViewById<TextView>(Resource.Id.licenceView_codeText));
+			FontManager.applyFontBlue(view.FindViewById<TextView>(Resource.Id.licenceView_usedText));
+			FontManager.applyFontBlue(view.FindViewById<TextView>(Resource.Id.licenceView_dateText));
+			FontManager.applyFont(view.FindViewById<TextView>(Resource.Id.licenceView_codeText));
 		}
 
 		private void ApplyDataToCell(View view, int position)
@@ -162,15 +163,15 @@ namespace GuessBinaryAndroidApp.Activities.PurchaseActivity.Education
 			// Feature types without a case keep the image of a recycled cell.
 			switch(_licenceList[position].GameFeature)
 			{
-				case EducationLicence.FeatureType.RemoveAds:
+				case EducationLicence.FeatureType.REMOVE_ADS:
 					licenceImage.SetImageResource(Resource.Drawable.educationlicence_ads);
 					break;
 				
-				case EducationLicence.FeatureType.NumericalSystems:
+				case EducationLicence.FeatureType.QAT_HEX:
 					licenceImage.SetImageResource(Resource.Drawable.educationlicence_numericalsystems);
 					break;
 
-				case EducationLicence.FeatureType.Freeplay:
+				case EducationLicence.FeatureType.FREEPLAY:
 					licenceImage.SetImageResource(Resource.Drawable.educationlicence_freeplay);
 					break;
 			}

@@ -10,6 +10,7 @@ using GuessBinaryPCL.Helper;
 using GuessBinaryAndroidApp.Helper;
 using GuessBinaryAndroidApp.Activities.Helper;
 using Android.Text;
+using AnalyticsHelper = GuessBinaryPCL.Helper.AnalyticsHelper;
 
 namespace GuessBinaryAndroidApp.Activities.PurchaseActivity.Education.Student
 {
@@ -36,13 +37,13 @@ namespace GuessBinaryAndroidApp.Activities.PurchaseActivity.Education.Student
 		private void InitGui()
 		{
 			FindViewById<ImageButton>(Resource.Id.educationStudentActivity_closeButton).Click += OnCloseClicked;
-			FontManager.ApplyFontWhite(FindViewById<TextView>(Resource.Id.educationStudentActivity_text_title));
-			FontManager.ApplyFont(FindViewById<TextView>(Resource.Id.educationStudentActivity_dialogEnterText));
-			FontManager.ApplySeparateColoredText(Resources.GetString(Resource.String.eductionActivity_studentEditText), FindViewById<TextView>(Resource.Id.educationStudentActivity_dialogEnterText));
-			FontManager.ApplyFont(FindViewById<EditText>(Resource.Id.educationStudentActivity_editCodeText1));
-			FontManager.ApplyFont(FindViewById<EditText>(Resource.Id.educationStudentActivity_editCodeText2));
-			FontManager.ApplyFont(FindViewById<Button>(Resource.Id.educationStudentActivity_pasteButton));
-			FontManager.ApplyFont(FindViewById<Button>(Resource.Id.educationStudentActivity_applyButton));
+			FontManager.applyFontWhite(FindViewById<TextView>(Resource.Id.educationStudentActivity_text_title));
+			FontManager.applyFont(FindViewById<TextView>(Resource.Id.educationStudentActivity_dialogEnterText));
+			FontManager.applySeparateColoredText(Resources.GetString(Resource.String.eductionActivity_studentEditText), FindViewById<TextView>(Resource.Id.educationStudentActivity_dialogEnterText));
+			FontManager.applyFont(FindViewById<EditText>(Resource.Id.educationStudentActivity_editCodeText1));
+			FontManager.applyFont(FindViewById<EditText>(Resource.Id.educationStudentActivity_editCodeText2));
+			FontManager.applyFont(FindViewById<Button>(Resource.Id.educationStudentActivity_pasteButton));
+			FontManager.applyFont(FindViewById<Button>(Resource.Id.educationStudentActivity_applyButton));
 
 			_codeField1 = FindViewById<EditText>(Resource.Id.educationStudentActivity_editCodeText1);
 			_codeField1.InputType = InputTypes.TextFlagCapCharacters;

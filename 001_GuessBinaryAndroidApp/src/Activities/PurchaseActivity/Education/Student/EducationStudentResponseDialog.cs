@@ -5,7 +5,7 @@ using Android.Views;
 using Android.Widget;
 using Android.Graphics;
 using GuessBinaryPCL.Model;
-using GuessBinaryPCL.Model.EducationLicence;
+using static GuessBinaryPCL.Model.EducationLicence;
 using GuessBinaryAndroidApp.Activities.Helper;
 using GuessBinaryAndroidApp.Helper;
 using Android.Graphics.Drawables;
@@ -44,9 +44,9 @@ namespace GuessBinaryAndroidApp.Activities.PurchaseActivity.Education.Student
         }
 
         /// <summary>
-        /// Private, so NewInstance is the only way to create the dialog with its code argument.
+        /// Public so the system can re-create the fragment; create it with NewInstance to pass the code.
         /// </summary>
-        EducationStudentResponseDialog()
+        public EducationStudentResponseDialog()
         {
         }
 
@@ -61,8 +61,8 @@ namespace GuessBinaryAndroidApp.Activities.PurchaseActivity.Education.Student
             // come before inflating the layout.
             Dialog.Window.RequestFeature(WindowFeatures.NoTitle);
             Dialog.Window.SetBackgroundDrawable(new ColorDrawable(Color.Transparent));
-            ImmersiveManager.RemoveNavigationBar(Dialog, Activity);
-            ImmersiveManager.ApplyImmersiveMode(Activity);
+            ImmersiveManager.removeNavigationBar(Dialog, Activity);
+            ImmersiveManager.applyImmersiveMode(Activity);
 
             _fragmentView = inflater.Inflate(Resource.Layout.EducationStudentResponseDialog, container, false);
             _code = Arguments.GetString(CodeString);
@@ -83,9 +83,9 @@ namespace GuessBinaryAndroidApp.Activities.PurchaseActivity.Education.Student
             _okButton = _fragmentView.FindViewById<Button>(Resource.Id.okButton);
             _circle = _fragmentView.FindViewById<ProgressBar>(Resource.Id.studentResponseProgressBar);
 
-            FontManager.ApplyFontBoldWhite(_headline);
-            FontManager.ApplyFont(_content);
-            FontManager.ApplyFontBold(_okButton);
+            FontManager.applyFontBoldWhite(_headline);
+            FontManager.applyFont(_content);
+            FontManager.applyFontBold(_okButton);
 
             _circle.IndeterminateDrawable.SetColorFilter(CompatHelper.GetColor(Activity, Resource.Color.accent_color), PorterDuff.Mode.Multiply);
             _okButton.Click += OnOkClicked;
@@ -101,7 +101,7 @@ namespace GuessBinaryAndroidApp.Activities.PurchaseActivity.Education.Student
         {
             if (Activity != null)
             {
-                if (response.Reponse.Equals(UseCodeResponse.ResponseType.SUCCESSFUL))
+                if (response.Reponse.Equals(UseCodeResponse.ResponseType.CodeRegisterSuccess))
                 {
                     HandleSuccessfulResponse(response);
                 }
@@ -118,40 +118,40 @@ namespace GuessBinaryAndroidApp.Activities.PurchaseActivity.Education.Student
         }
 
         /// <summary>
-        /// Each part sets text or an image only when the feature is MEMO, STATS or ACHIEVEMENTS.
+        /// Each part sets text or an image only when the feature is REMOVE_ADS, QAT_HEX or FREEPLAY.
         /// For any other feature the prefix stays empty and the image stays unchanged.
         /// </summary>
         void HandleSuccessfulResponse(UseCodeResponse response)
         {
             String contentText = string.Empty;
 
-            if (response.Feature.Equals(FeatureType.MEMO))
+            if (response.Feature.Equals(FeatureType.REMOVE_ADS))
             {
                 // The "[]" pairs enclose the feature name within the text passed to
                 // ApplySeparateColoredText.
                 contentText = "[]" + Resources.GetString(Resource.String.student_get_memo) + "[]";
             }
-            else if (response.Feature.Equals(FeatureType.STATS))
+            else if (response.Feature.Equals(FeatureType.QAT_HEX))
             {
                 contentText = "[]" + Resources.GetString(Resource.String.student_get_stats) + "[]";
             }
-            else if (response.Feature.Equals(FeatureType.ACHIEVEMENTS))
+            else if (response.Feature.Equals(FeatureType.FREEPLAY))
             {
                 contentText = "[]" + Resources.GetString(Resource.String.student_get_achievements) + "[]";
             }
 
             _headline.Text = Resources.GetString(Resource.String.student_response_success_headline);
-            FontManager.ApplySeparateColoredText(contentText + " " + Resources.GetString(Resource.String.student_response_success_subline), _content);
+            FontManager.applySeparateColoredText(contentText + " " + Resources.GetString(Resource.String.student_response_success_subline), _content);
 
-            if (response.Feature.Equals(FeatureType.MEMO))
+            if (response.Feature.Equals(FeatureType.REMOVE_ADS))
             {
                 _featureImage.SetImageResource(Resource.Drawable.newmemo);
             }
-            else if (response.Feature.Equals(FeatureType.STATS))
+            else if (response.Feature.Equals(FeatureType.QAT_HEX))
             {
                 _featureImage.SetImageResource(Resource.Drawable.stats);
             }
-            else if (response.Feature.Equals(FeatureType.ACHIEVEMENTS))
+            else if (response.Feature.Equals(FeatureType.FREEPLAY))
             {
                 _featureImage.SetImageResource(Resource.Drawable.achievements);
             }
@@ -159,7 +159,7 @@ namespace GuessBinaryAndroidApp.Activities.PurchaseActivity.Education.Student
         }
 
         /// <summary>
-        /// Only INVALID, EXPIRED, USED and NO_CONNECTION set a message. Any other type leaves
+        /// Only CodeUnknown, CodeUsedUp and ConnectionError set a message. Any other type leaves
         /// _content as it was.
         /// </summary>
         void HandleFailedResponse(UseCodeResponse response)
@@ -173,17 +173,14 @@ namespace GuessBinaryAndroidApp.Activities.PurchaseActivity.Education.Student
             {
                 switch (response.Reponse)
                 {
-                    case UseCodeResponse.ResponseType.INVALID:
-                        FontManager.ApplySeparateColoredText(Resources.GetString(Resource.String.student_response_fail_invalid), _content);
+                    case UseCodeResponse.ResponseType.CodeUnknown:
+                        FontManager.applySeparateColoredText(Resources.GetString(Resource.String.student_response_fail_invalid), _content);
                         break;
-                    case UseCodeResponse.ResponseType.EXPIRED:
-                        FontManager.ApplySeparateColoredText(Resources.GetString(Resource.String.student_response_fail_expired), _content);
+                    case UseCodeResponse.ResponseType.CodeUsedUp:
+                        FontManager.applySeparateColoredText(Resources.GetString(Resource.String.student_response_fail_used), _content);
                         break;
-                    case UseCodeResponse.ResponseType.USED:
-                        FontManager.ApplySeparateColoredText(Resources.GetString(Resource.String.student_response_fail_used), _content);
-                        break;
-                    case UseCodeResponse.ResponseType.NO_CONNECTION:
-                        FontManager.ApplySeparateColoredText(Resources.GetString(Resource.String.student_response_fail_connection), _content);
+                    case UseCodeResponse.ResponseType.ConnectionError:
+                        FontManager.applySeparateColoredText(Resources.GetString(Resource.String.student_response_fail_connection), _content);
                         break;
                 }
             }
@@ -199,7 +196,7 @@ namespace GuessBinaryAndroidApp.Activities.PurchaseActivity.Education.Student
             // user stays and can enter another code.
             if (_response != null)
             {
-                if (_response.Reponse.Equals(UseCodeResponse.ResponseType.SUCCESSFUL))
+                if (_response.Reponse.Equals(UseCodeResponse.ResponseType.CodeRegisterSuccess))
                 {
                     currentActivity.OnBackPressed();
                 }
