@@ -24,14 +24,14 @@ namespace GuessBinaryAndroidApp.Activities
 		public void SetEnvironment(TextView tv, Activity activity) {
 			this.tv = tv;
 			this.activity = activity;
-			updateView ();
+			UpdateView ();
 		}
 
 		private static PreciseTimer.TimerOutputDescriptor getDescriptor(Activity activity) {
 			return new PreciseTimer.TimerOutputDescriptor {
-				chronoUninitialised = activity.GetText(Resource.String.game_timer_preview),
-				chronoFormatHrs = activity.GetText(Resource.String.game_timer_format_hrs),
-				chronoFormatBase = activity.GetText(Resource.String.game_timer_format_base)
+				ChronoUninitialised = activity.GetString(Resource.String.game_timer_preview),
+				ChronoFormatHrs = activity.GetString(Resource.String.game_timer_format_hrs),
+				ChronoFormatBase = activity.GetString(Resource.String.game_timer_format_base)
 			};
 		}
 
@@ -39,22 +39,22 @@ namespace GuessBinaryAndroidApp.Activities
 			base.OnUpdateChronometer ();
 
 			// Skips redraws once not running, as a tick may still fire after stopping.
-			if (status != Status.Running)
+			if (Status != TimerStatus.Running)
 				return;
-			updateView ();
+			UpdateView ();
 		}
 
 		// finish of adding the value to textView (needs to be threaded, as the view gets redrawn)
-		protected override void updateView() {
-			base.updateView ();
+		protected override void UpdateView() {
+			base.UpdateView ();
 			// Timer callbacks run off the UI thread, and TextView may only be changed on it.
 			activity.RunOnUiThread (() => {
-				tv.Text = getPreciseTimeSpanDescription ();
+				tv.Text = GetPreciseTimeSpanDescription ();
 			});
 		}
 
-		public override void stopTimer() {
-			base.stopTimer ();
+		public override void StopTimer() {
+			base.StopTimer ();
 			_stopTimer ();
 		}
 
@@ -77,9 +77,9 @@ namespace GuessBinaryAndroidApp.Activities
 		/// <summary>
 		/// Stops first so a restart never leaves a second timer running and leaking.
 		/// </summary>
-		public override void startTimer() {
-			stopTimer ();
-			base.startTimer ();
+		public override void StartTimer() {
+			StopTimer ();
+			base.StartTimer ();
 			_startTimer ();
 		}
 	}

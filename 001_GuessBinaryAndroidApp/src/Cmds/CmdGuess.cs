@@ -4,14 +4,13 @@ using Android.Content;
 using GuessBinaryAndroidApp.Activities.GuessActivity;
 using GuessBinarySharedLib.Model;
 using GuessBinaryAndroidApp.Helper;
-using GuessBinarySharedLib.Helper;
 
 namespace GuessBinaryAndroidApp.Cmds
 {
     /// <summary>
     /// Starts the guess screen with the serialized setup and picks the slide direction.
     /// </summary>
-    public class CmdGuess : Cmd
+    public class CmdGuess : ICmd
 	{
 		Activity CmdActivity;
 		GuessValueSetup Setup;

@@ -1,14 +1,13 @@
 using Android.App;
 using Android.Content;
 using GuessBinaryAndroidApp.Helper;
-using GuessBinarySharedLib.Helper;
 
 namespace GuessBinaryAndroidApp.Cmds
 {
     /// <summary>
     /// Opens the system share chooser with plain text; the share is tracked before starting.
     /// </summary>
-    public class CmdShare : Cmd
+    public class CmdShare : ICmd
 	{
 		
 		private Activity activity;

@@ -72,7 +72,7 @@ namespace GuessBinaryAndroidApp.Helper
         {
             // NUMBER input is excluded, so the walkthrough only runs for the input methods that
             // can mark the correct value.
-            if (Setup.NumberOfDigits == 8 && (!Setup.SelectedInputMethod.Equals(GuessValueSetup.InputMethod.NUMBER)))
+            if (Setup.NumberOfDigits == 8 && (!Setup.SelectedInputMethod.Equals(GuessValueSetup.InputMethod.Insane)))
             {
                 // The counter is kept per base, so each of binary, base 4 and hex gets its own two
                 // explanations.

@@ -33,7 +33,7 @@ namespace GuessBinaryAndroidApp.Helper
         private Dictionary<BestScoreItem.TimeFrame, string> _scoreTexts;
         private ValueAnimator _valueAnimator;
         private int _lastScore;
-        private BestScoreItem.TimeFrame _currentTimeFrame = BestScoreItem.TimeFrame.Overall;
+        private BestScoreItem.TimeFrame _currentTimeFrame = BestScoreItem.TimeFrame.AllTime;
 
         public ScoreRunner(Activity activity, LinearLayout container, GuessValueSetup setup)
         {
@@ -47,8 +47,8 @@ namespace GuessBinaryAndroidApp.Helper
             LoadTexts();
             LoadData();
 
-            // The current frame starts at Overall and is advanced before display, so the first
-            // score shown is the frame after Overall, counted up from 0.
+            // The current frame starts at AllTime and is advanced before display, so the first
+            // score shown is the frame after AllTime, counted up from 0.
             ShowNextScore();
         }
 
@@ -59,10 +59,10 @@ namespace GuessBinaryAndroidApp.Helper
             _bestScoreLabel2 = _container.FindViewById<TextSwitcher>(Resource.Id.TextSwitcherBestScoreLabel2);
             _bestScoreText = _container.FindViewById<TextView>(Resource.Id.TextViewBestScore);
 
-            FontManager.ApplyFontBoldBlue(_bestScoreLabel1);
-            FontManager.ApplyNumberFont(_bestScoreText);
-            TextSwitchHelper.GetInstance().InitTextSwitcher(_activity, _bestScoreLabel2, _activity.Resources.GetDimension(Resource.Dimension.medium_text), GravityFlags.Center, Resource.Animation.slide_in_top, Resource.Animation.slide_out_bottom, true);
-            TextSwitchHelper.GetInstance().ApplyBlueBoldFont(_bestScoreLabel2);
+            FontManager.applyFontBoldBlue(_bestScoreLabel1);
+            FontManager.applyNumberFont(_bestScoreText);
+            TextSwitchHelper.getInstance().initTextSwitcher(_activity, _bestScoreLabel2, _activity.Resources.GetDimension(Resource.Dimension.medium_text), GravityFlags.Center, Resource.Animation.slide_in_top, Resource.Animation.slide_out_bottom, true);
+            TextSwitchHelper.getInstance().applyBlueBoldFont(_bestScoreLabel2);
 
             _container.Click += (sender, args) => {
                 SoundManager.GetInstance().PlaySecondClick();
@@ -74,9 +74,9 @@ namespace GuessBinaryAndroidApp.Helper
         private void LoadTexts()
         {
             _scoreTexts = new Dictionary<BestScoreItem.TimeFrame, string> {
-                {BestScoreItem.TimeFrame.Youreka, _activity.GetString(GuessBinaryPCL.Resource.String.BestScoreYoureka)},
-                {BestScoreItem.TimeFrame.Overall, _activity.GetString(GuessBinaryPCL.Resource.String.BestScoreOverAll)},
-                {BestScoreItem.TimeFrame.LastGame, _activity.GetString(GuessBinaryPCL.Resource.String.BestScoreLastGame)}
+                {BestScoreItem.TimeFrame.Today, _activity.GetString(Resource.String.best_scores_label_today)},
+                {BestScoreItem.TimeFrame.AllTime, _activity.GetString(Resource.String.best_scores_label_all_time)},
+                {BestScoreItem.TimeFrame.ThisWeek, _activity.GetString(Resource.String.best_scores_label_this_week)}
             };
         }
 
@@ -87,9 +87,9 @@ namespace GuessBinaryAndroidApp.Helper
         public void LoadData()
         {
             _bestScores = new Dictionary<BestScoreItem.TimeFrame, int>{
-                {BestScoreItem.TimeFrame.Youreka, ProfileManagerBase.Instance.GetBestScore(_setup, BestScoreItem.TimeFrame.Youreka)},
-                {BestScoreItem.TimeFrame.Overall, ProfileManagerBase.Instance.GetBestScore(_setup, BestScoreItem.TimeFrame.Overall)},
-                {BestScoreItem.TimeFrame.LastGame, ProfileManagerBase.Instance.GetBestScore(_setup, BestScoreItem.TimeFrame.LastGame)}
+                {BestScoreItem.TimeFrame.Today, ProfileManagerBase.Instance.GetBestScore(_setup, BestScoreItem.TimeFrame.Today)},
+                {BestScoreItem.TimeFrame.AllTime, ProfileManagerBase.Instance.GetBestScore(_setup, BestScoreItem.TimeFrame.AllTime)},
+                {BestScoreItem.TimeFrame.ThisWeek, ProfileManagerBase.Instance.GetBestScore(_setup, BestScoreItem.TimeFrame.ThisWeek)}
             };
         }
 

@@ -83,7 +83,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
 		{
 			setup = new GuessValueSetup
 				();
-			setup.SelectedInputMethod = (GuessValueSetup.InputMethod) this.Arguments.GetInt (INPUT_METHOD, (int) GuessValueSetup.InputMethod.TOUCH);
+			setup.SelectedInputMethod = (GuessValueSetup.InputMethod) this.Arguments.GetInt (INPUT_METHOD, (int) GuessValueSetup.InputMethod.Assisted);
 			setup.NumberOfDigits = Convert.ToUInt16(this.Arguments.GetInt (NUMBER_OF_BITS, 8));
 			setup.ValueBase = Convert.ToUInt32(this.Arguments.GetInt (VALUE_BASE, 2));
 		}
@@ -150,7 +150,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
 			TextView content1Text = fragment.FindViewById<TextView> (Resource.Id.content1);
 			TextView content2Text = fragment.FindViewById<TextView> (Resource.Id.content2);
 
-			string modeName = AchievementNameHandler.GetModeName (setup);
+			string modeName = AchievementNameHandler.GetModeName (setup, false);
 			String contentText = String.Format( Resources.GetString(Resource.String.achievement_content_all_mode_alert_1), modeName);
 			FontManager.applySeparateColoredText (contentText, content1Text);
 
@@ -171,7 +171,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
 			GuessValueSetup nextSetup = GuessBinarySharedLib.ViewController.ProfileManager.GetNextSetup (
 				                           this.setup,
 				                           submitResult);
-			String modeName = AchievementNameHandler.GetModeName (nextSetup);
+			String modeName = AchievementNameHandler.GetModeName (nextSetup, false);
 
 			String contentText = "";
 			if (digitsFirstTimeUnlocked) {
@@ -188,7 +188,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
 			TextView content2Text = fragment.FindViewById<TextView> (Resource.Id.content2);
 
 			string inputMethod = AchievementNameHandler.GetInputmethodName (GuessBinarySharedLib
-				.ViewController.ProfileManager.GetNextInputMethod(this.setup.SelectedInputMethod));
+				.ViewController.ProfileManager.GetNextInputMethod(this.setup.SelectedInputMethod), false);
 
 			string stringId = "";
 			if (isThisAnAdditionalText) {
@@ -277,10 +277,10 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
 			// An input method other than TOUCH or SWIPE leaves the image unchanged.
 			switch((GuessValueSetup.InputMethod)this.Arguments.GetInt(INPUT_METHOD))
 			{
-			case GuessValueSetup.InputMethod.TOUCH:
+			case GuessValueSetup.InputMethod.Assisted:
 				inputUnlockedImage.SetImageDrawable (Activity.Resources.GetDrawable (Resource.Drawable.achievements_tap));
 				break;
-			case GuessValueSetup.InputMethod.SWIPE:
+			case GuessValueSetup.InputMethod.Pure:
 				inputUnlockedImage.SetImageDrawable (Activity.Resources.GetDrawable (Resource.Drawable.achievements_swipe));
 				break;
 			}

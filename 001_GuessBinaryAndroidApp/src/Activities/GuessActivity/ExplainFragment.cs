@@ -9,7 +9,7 @@ using Android.Views;
 using Android.Widget;
 using GuessBinaryAndroidApp.Activities.GuessActivity.Interfaces;
 using GuessBinaryAndroidApp.Activities.Helper;
-using GuessBinaryAndroidApp.Activities.Helper.Explanator;
+using static GuessBinaryAndroidApp.Activities.Helper.Explanator;
 using GuessBinaryAndroidApp.Cmds;
 using GuessBinaryAndroidApp.Helper;
 using GuessBinarySharedLib.Model;
@@ -56,7 +56,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
             // Null guess values are stored as 0 and false, because a Bundle cannot hold nullable
             // values.
             args.PutLong(GUESSED_VALUE, System.Convert.ToInt64(guessValue.GuessedValue ?? 0));
-            args.PutBoolean(GUESSED_RIGHT, guessValue.guessedRight ?? false);
+            args.PutBoolean(GUESSED_RIGHT, guessValue.GuessedRight ?? false);
             // The segment data is copied out of the segment fragment's own arguments, so these
             // keys must match the ones that fragment writes.
             args.PutIntArray("digits", segmentFragment.Arguments.GetIntArray("digits"));
@@ -181,7 +181,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
 
             // In edit mode the typed end result is shown, set only if it differs so the switcher
             // does not fade the same text again.
-            if (Arguments.GetInt("inputMethod").Equals((int)GameSetup.InputMethod.EDIT))
+            if (Arguments.GetInt("inputMethod").Equals((int)GuessValueSetup.InputMethod.Insane))
             {
                 if (!((TextView)guessResultView.CurrentView).Text.Equals(Arguments.GetString(END_RESULT)))
                 {

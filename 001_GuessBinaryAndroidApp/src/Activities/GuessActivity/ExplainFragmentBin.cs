@@ -59,7 +59,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
 			bitViewFrames[3] = view.FindViewById<FrameLayout>(Resource.Id.bin_8_Frame);
 			foreach (TextSwitcher x in bitViews)
 			{
-				helper.initTextSwitcher(Activity, x, Resources.GetDimension(Resource.Dimen.explain_hex_width), GravityFlags.Center, Resource.Animation.fade_in, Resource.Animation.fade_out, true);
+				helper.initTextSwitcher(Activity, x, Resources.GetDimension(Resource.Dimension.explain_hex_width), GravityFlags.Center, Resource.Animation.fade_in, Resource.Animation.fade_out, true);
 			}
 			bitViewFrames[0].Click += OnBitResultClicked;
 			bitViewFrames[1].Click += OnBitResultClicked;

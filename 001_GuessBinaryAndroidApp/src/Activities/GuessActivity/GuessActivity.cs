@@ -8,7 +8,6 @@ using Android.Widget;
 using GuessBinaryAndroidApp.Activities.Helper;
 using GuessBinaryAndroidApp.Activities.SetupActivity;
 using GuessBinaryPCL.Helper;
-using GuessBinarySharedLib.Enum;
 using GuessBinarySharedLib.Model;
 using Java.Lang;
 using Android.Support.V4.App;
@@ -132,7 +131,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity {
 
 			// ApplyGui puts the timer text into the score view and the score into the ptv view, so
 			// the arguments are passed in that order.
-			ApplyGui (ptv.getPreciseTimeSpanDescription (), guessValue.guessingScore.ToString (), savedInstanceState.GetString (GuessActivity.RESULT_STRING));
+			ApplyGui (ptv.GetPreciseTimeSpanDescription (), guessValue.GuessingScore.ToString (), savedInstanceState.GetString (GuessActivity.RESULT_STRING));
 		}
 
 		private void StartNewGuess()
@@ -160,7 +159,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity {
 			// built, because both InitSegments and InitInputMethod take its result.
 			var explanationWasPlayed = inGameExplanator.HandlePossibleInGameExplanation();
 
-			ptv.startTimer ();
+			ptv.StartTimer ();
 
 			List<SegmentFragment> segList = segmentManager.InitSegments (guessValue, StateController.State.GUESSING, explanationWasPlayed);
 			// The input method is bound to the first segment, so InitSegments has to return at
@@ -177,7 +176,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity {
 			this.Window.SetFlags(WindowManagerFlags.Fullscreen, WindowManagerFlags.Fullscreen);
 
 			TextSwitchHelper textSwitchHelper = TextSwitchHelper.getInstance();
-			textSwitchHelper.initTextSwitcher(this, FindViewById<TextSwitcher> (Resource.Id.textSwitcherValues),
+			textSwitchHelper.initTextSwitcher(this, FindViewById<TextSwitcher> (Resource.Id.resultValueTextSwitcher),
 				this.Resources.GetDimension (Resource.Dimension.font_size_secondlevel),
 				GravityFlags.CenterHorizontal | GravityFlags.CenterVertical, Resource.Animation.fadein_top,
 				Resource.Animation.fadeout_bottom, true);
@@ -212,7 +211,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity {
 				this.FindViewById<TextView> (Resource.Id.score).Text = chrono;
 			}
 			if (result != null) {
-				((TextView)FindViewById<TextSwitcher> (Resource.Id.textSwitcherValues).CurrentView).Text = result;
+				((TextView)FindViewById<TextSwitcher> (Resource.Id.resultValueTextSwitcher).CurrentView).Text = result;
 			}
 			if (score != null) {
 				this.FindViewById<TextView> (Resource.Id.ptv).Text = score;	
@@ -221,15 +220,15 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity {
 			// image key binding
 			switch (setup.ValueBase)
 			{
-			case (uint)GuessValueSetup.Base.BINARY:
+			case 2:
 				FindViewById<ImageView> (Resource.Id.guess_type).SetImageDrawable (this.Resources.GetDrawable (
 					Resource.Drawable.Button_guess));
 				break;
-			case (uint)GuessValueSetup.Base.HEXADECIMAL:
+			case 16:
 				FindViewById<ImageView> (Resource.Id.guess_type).SetImageDrawable (this.Resources.GetDrawable (
 					Resource.Drawable.Button_guess_24));
 				break;
-			case (uint)GuessValueSetup.Base.DECIMAL:
+			case 4:
 				FindViewById<ImageView> (Resource.Id.guess_type).SetImageDrawable (this.Resources.GetDrawable (
 					Resource.Drawable.Button_guess_48));
 				break;
@@ -237,9 +236,9 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity {
 				
 			// Only keyboard input swaps in the spin animations for the result text; the fade
 			// animations from InitGui stay for segment input.
-			if (guessValue.Setup.SelectedInputMethod.Equals (GuessValueSetup.InputMethod.KEYBOARD)) {
+			if (guessValue.Setup.SelectedInputMethod.Equals (GuessValueSetup.InputMethod.Insane)) {
 				// resultanimation
-				TextSwitchHelper.getInstance().applyAnimations (FindViewById<TextSwitcher> (Resource.Id.textSwitcherValues), 
+				TextSwitchHelper.getInstance().applyAnimations (FindViewById<TextSwitcher> (Resource.Id.resultValueTextSwitcher), 
 					Resource.Animation.spin_from_left, Resource.Animation.spin_to_left);
 			}
 		}
@@ -249,7 +248,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity {
 			// Segment count, result text and state are saved without null checks, so the segment
 			// manager and state controller must exist whenever state is saved.
 			outState.PutInt (GuessActivity.NUMBER_OF_SEGMENTS, segmentManager.NumberOfSegments);
-			outState.PutString (GuessActivity.RESULT_STRING, ((TextView)FindViewById<TextSwitcher>(Resource.Id.textSwitcherValues).CurrentView).Text);
+			outState.PutString (GuessActivity.RESULT_STRING, ((TextView)FindViewById<TextSwitcher>(Resource.Id.resultValueTextSwitcher).CurrentView).Text);
 			outState.PutInt (GuessActivity.STATE, (int)stateController.state);
 
 			// The setup, guess value and timer are only saved when present; RestoreInstanceState
@@ -282,7 +281,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity {
 		public void OnInputValueSubmited(string value) {
 			// Keyboard input writes the whole result at once, while segment input fills only the
 			// marked segment.
-			if (guessValue.Setup.SelectedInputMethod.Equals (GuessValueSetup.InputMethod.KEYBOARD)) {
+			if (guessValue.Setup.SelectedInputMethod.Equals (GuessValueSetup.InputMethod.Insane)) {
 				segmentManager.submitValueToResult (value);
 			} else {
 				segmentManager.submitValueToSegment (value);	
@@ -290,7 +289,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity {
 		}
 
 		public void OnInputAccepted() {
-			if (guessValue.Setup.SelectedInputMethod.Equals (GuessValueSetup.InputMethod.KEYBOARD)) {
+			if (guessValue.Setup.SelectedInputMethod.Equals (GuessValueSetup.InputMethod.Insane)) {
 				// user does not need to acknowledged input for result
 				// automaticly collapse soft keyboard and proceed to result
 				onResultRequested (null, null);
@@ -340,7 +339,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity {
 			// The timer is stopped before the setup command runs, so no more ticks reach the score
 			// view.
 			if (ptv != null) {
-				ptv.stopTimer ();
+				ptv.StopTimer ();
 			}
 
 			GuessBinaryAndroidApp.Cmds.CmdSetup cmd = new GuessBinaryAndroidApp.Cmds.CmdSetup (this, 
@@ -423,7 +422,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity {
 			if (ptv != null) {
 				// Only the display updates pause with the activity; the timer is left running, so
 				// time spent paused still counts.
-				ptv.stopTimerUpdates ();
+				ptv.StopTimerUpdates ();
 			}
 			base.OnPause ();
 		}
@@ -432,7 +431,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity {
 		{
 			base.OnResume ();
 			if (ptv != null) {
-				ptv.resumeTimerUpdates ();
+				ptv.ResumeTimerUpdates ();
 			}
 		}
 

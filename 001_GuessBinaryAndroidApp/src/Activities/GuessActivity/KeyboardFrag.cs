@@ -7,7 +7,6 @@ using GuessBinaryAndroidApp.Activities.Helper;
 using Android.Text;
 using Android.Util;
 using GuessBinarySharedLib.Model;
-using GuessBinarySharedLib.Helper;
 using GuessBinaryAndroidApp.Helper;
 using Java.Lang;
 
@@ -67,9 +66,9 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
 		}
            
 		public void onSegmentMarked(SegmentFragment segmentFragment) {
-			// Any input method other than GOEROGCACONIOITON takes over the segment's result as the
+			// Any input method other than Insane takes over the segment's result as the
 			// current text, so the next key press edits that value.
-			if (!Arguments.GetInt(INPUT_METHOD, (int)GuessValueSetup.InputMethod.INCREMENTAL).Equals ((int)GuessValueSetup.InputMethod.GOEROGCACONIOITON)) {
+			if (!Arguments.GetInt(INPUT_METHOD, (int)GuessValueSetup.InputMethod.Pure).Equals ((int)GuessValueSetup.InputMethod.Insane)) {
 				output = segmentFragment.Result;		
 			}
 		}

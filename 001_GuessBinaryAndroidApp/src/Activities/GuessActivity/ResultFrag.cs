@@ -12,12 +12,10 @@ using GuessBinaryAndroidApp.Activities.SetupActivity;
 using GuessBinaryAndroidApp.Cmds;
 using GuessBinaryAndroidApp.Helper;
 using GuessBinaryPCL.Model;
-using GuessBinarySharedLib.Enum;
 using GuessBinarySharedLib.Model;
 using GuessBinarySharedLib.ViewController;
 using Java.Lang;
 using Android.Runtime;
-using GuessBinaryAndroidApp.Cmds.Communicator;
 
 namespace GuessBinaryAndroidApp.Activities.GuessActivity
 {
@@ -43,12 +41,12 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
 		{
 			ResultFrag frag = new ResultFrag ();
 
-			ProfileManager profileManager = ProfileManager.GetInstance();
+			var profileManager = GuessBinaryPCL.ViewController.ProfileManagerBase.Instance;
 
 			Bundle args = new Bundle ();
 			args.PutShort(NUMBER_OF_BITS, Convert.ToInt16(guessValue.Setup.NumberOfDigits));
 			// An undecided guess, where guessedRight is null, is stored as wrong.
-			args.PutBoolean(CORRECT_GUESS, guessValue.guessedRight ?? false);
+			args.PutBoolean(CORRECT_GUESS, guessValue.GuessedRight ?? false);
 			args.PutInt(INPUT_METHOD, (int) guessValue.Setup.SelectedInputMethod);
 			args.PutInt (VALUE_BASE, Convert.ToInt32(guessValue.Setup.ValueBase));
 			if (submitResult != null) {
@@ -98,7 +96,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
 			// Missing arguments fall back to zero digits, the first input method and binary.
 			Setup.NumberOfDigits = Convert.ToUInt16 (this.Arguments.GetShort (NUMBER_OF_BITS, 0));
 			Setup.SelectedInputMethod = (GuessValueSetup.InputMethod) this.Arguments.GetInt (INPUT_METHOD, 0);
-			Setup.ValueBase = Convert.ToUInt32 (this.Arguments.GetInt (VALUE_BASE, (int) GuessValueSetup.Base.BINARY));
+			Setup.ValueBase = Convert.ToUInt32 (this.Arguments.GetInt (VALUE_BASE, 2));
 		}
 
 		private void LoadSubmitResult()
@@ -162,7 +160,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
 				LoadNewHighScoreText (contentLayout);
 			} else {
 				// Otherwise a ScoreRunner fills the content layout with the score display.
-				new ScoreRunner (Activity, contentLayout, Setup);
+				new Helper.ScoreRunner (Activity, contentLayout, Setup);
 			}
 		}
 
@@ -199,11 +197,11 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
 		private string GetTimeFrameName(BestScoreItem.TimeFrame timeFrame)
 		{
 			switch (timeFrame) {
-			case (BestScoreItem.TimeFrame.DAY):
+			case (BestScoreItem.TimeFrame.Today):
 				return Activity.Resources.GetString (Resource.String.best_score_today);
-			case (BestScoreItem.TimeFrame.WEEK):
+			case (BestScoreItem.TimeFrame.ThisWeek):
 				return Activity.Resources.GetString (Resource.String.best_score_this_week);
-			case (BestScoreItem.TimeFrame.TOTAL):
+			case (BestScoreItem.TimeFrame.AllTime):
 				return Activity.Resources.GetString (Resource.String.best_score_all_time);
 			default:
 				// Any unknown time frame is shown as today.
@@ -226,7 +224,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
 
 		private void OnLeaderboardClicked(object sender, EventArgs e) {
 			SoundManager.GetInstance().PlayMainClick();
-			Cmd cmdLeaderboard = new CmdLeaderboard (Activity, Setup);
+			ICmd cmdLeaderboard = new CmdLeaderboard (Activity, Setup);
 			cmdLeaderboard.Execute ();
 		}
 	}

@@ -29,10 +29,10 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
 			this.scoreView = scoreView;
 			this.activity = activity;
 
-			this.updateView ();
+			this.UpdateView ();
 		}
 
-		protected override void updateView()
+		protected override void UpdateView()
 		{
 			activity.RunOnUiThread (() => {
 				// animationPlayed is set once the score is below 1001, but nothing here reads it.

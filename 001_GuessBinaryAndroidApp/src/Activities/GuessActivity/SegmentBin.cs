@@ -6,7 +6,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
     using Android.Views;
     using Android.Widget;
 
-    using Helper.Explanator;
+    using static Helper.Explanator;
     using GuessBinarySharedLib.Model;
 
     /// <summary>
@@ -96,7 +96,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
                 case 0:
                 case 12:
                     Helper.TextSwitchHelper.getInstance().applyAnimations(
-                        fragmentView.FindViewById<TextSwitcher>(Resource.Id.segment_bin_result),
+                        fragmentView.FindViewById<TextSwitcher>(Resource.Id.segmentResult),
                         Resource.Animation.fade_in,
                         Resource.Animation.fade_out);
                     break;
@@ -199,14 +199,14 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
             // Step 0 clears the running sum so the first bit starts it over.
             if (step == 0)
             {
-                this.fragmentView.FindViewById<TextSwitcher>(Resource.Id.segment_bin_result).SetText(string.Empty);
+                this.fragmentView.FindViewById<TextSwitcher>(Resource.Id.segmentResult).SetText(string.Empty);
                 return;
             }
 
             // Step 12 replaces the sum with the total and returns before the concatenation below.
             if (step == 12)
             {
-                this.fragmentView.FindViewById<TextSwitcher>(Resource.Id.segment_bin_result).SetText(Arguments.GetLong(CORRECT_VALUE).ToString("#,0"));
+                this.fragmentView.FindViewById<TextSwitcher>(Resource.Id.segmentResult).SetText(Arguments.GetLong(CORRECT_VALUE).ToString("#,0"));
                 this.Arguments.PutString(GUESS_RESULT, this.Arguments.GetLong(CORRECT_VALUE).ToString());
                 return;
             }
@@ -214,7 +214,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
             // The running sum is read back from the visible text, so its display is the only
             // record of it. New terms go at the front. Example: the texts "16" and then "32"
             // become "32 + 16".
-            string text = ((TextView)this.fragmentView.FindViewById<TextSwitcher>(Resource.Id.segment_bin_result).CurrentView).Text;
+            string text = ((TextView)this.fragmentView.FindViewById<TextSwitcher>(Resource.Id.segmentResult).CurrentView).Text;
             string resultString = string.Empty;
             // The first term has nothing to join, so no leading " + " is added.
             if (text.Equals(string.Empty))
@@ -226,7 +226,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
                 resultString = result.ToString("#,0") + " + " + text;
             }
 
-            this.fragmentView.FindViewById<TextSwitcher>(Resource.Id.segment_bin_result).SetText(resultString);
+            this.fragmentView.FindViewById<TextSwitcher>(Resource.Id.segmentResult).SetText(resultString);
         }
 
         /// <summary>

@@ -159,10 +159,10 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
             args.PutString(GUESS_VALUE_FULLSTATUS, guessValue.FullStatus);
             // BINARY_TAP disables segment marking. proceedResultState turns it back on for input
             // method 2.
-            args.PutBoolean(ACTIVE_MARKING, !guessValue.Setup.SelectedInputMethod.Equals(GuessBinarySharedLib.Model.GuessValueSetup.InputMethod.BINARY_TAP));
+            args.PutBoolean(ACTIVE_MARKING, !guessValue.Setup.SelectedInputMethod.Equals(GuessBinarySharedLib.Model.GuessValueSetup.InputMethod.Insane));
             args.PutBoolean(INGAME_TUTORIAL_IS_STARTED, inGameExplanationStarts);
 
-            args.PutLongArray(SUGGESTIONS, guessValue.GetSuggestions((int)segmentPosition));
+            args.PutLongArray(SUGGESTIONS, guessValue.GetSuggestions((int)segmentPosition, 9));
 
             myFragment.Arguments = args;
             return myFragment;
@@ -316,7 +316,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
         {
             // The state is saved before HandleResultIfEmpty and isSegmentGuessCorrect run, so a
             // recreated fragment restores into RESULT.
-            Arguments.PutInt(ATTACHED_ACTIVITY_STATE, (int)GuessBinaryAndroidApp.Activities.StateController.State.RESULT);
+            Arguments.PutInt(ATTACHED_ACTIVITY_STATE, (int)GuessBinaryAndroidApp.Activities.GuessActivity.StateController.State.RESULT);
 
             // For input method 2, marking is re-enabled and the segment is cleared, skipping all
             // result colouring.
@@ -364,7 +364,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
 
         private void proceedExplainState(StateController.State oldState)
         {
-            Arguments.PutInt(ATTACHED_ACTIVITY_STATE, (int)GuessBinaryAndroidApp.Activities.StateController.State.EXPLAIN);
+            Arguments.PutInt(ATTACHED_ACTIVITY_STATE, (int)GuessBinaryAndroidApp.Activities.GuessActivity.StateController.State.EXPLAIN);
             HandleResultIfEmpty();
 
             // Input method 2 always shows the correct value, because its segments were cleared in

@@ -9,7 +9,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
 
     using GuessBinarySharedLib.Model;
 
-    using GuessBinaryAndroidApp.Activities.Helper.Explanator;
+    using static GuessBinaryAndroidApp.Activities.Helper.Explanator;
 
     /// <summary>
     /// Shows one four-digit segment as a single hex digit in the centre view, with the neighbouring
@@ -173,7 +173,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
                 case 0:
                 case 6:
                     Helper.TextSwitchHelper.getInstance().applyAnimations(
-                        this.fragmentView.FindViewById<TextSwitcher>(Resource.Id.segment_bin_result),
+                        this.fragmentView.FindViewById<TextSwitcher>(Resource.Id.segmentResult),
                         Resource.Animation.fade_in,
                         Resource.Animation.fade_out);
                     break;
@@ -214,7 +214,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
             switch (step)
             {
                 case 0:
-                    this.fragmentView.FindViewById<TextSwitcher>(Resource.Id.segment_bin_result).SetText(string.Empty);
+                    this.fragmentView.FindViewById<TextSwitcher>(Resource.Id.segmentResult).SetText(string.Empty);
                     break;
 
                 case 1:
@@ -236,13 +236,13 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
                         result = this.GetDecValue().ToString() + " x " + Math.Pow(16, Arguments.GetInt(STARTING_DIGIT, 0) / 4).ToString("#,0");
                     }
 
-                    this.fragmentView.FindViewById<TextSwitcher>(Resource.Id.segment_bin_result).SetText(result);
+                    this.fragmentView.FindViewById<TextSwitcher>(Resource.Id.segmentResult).SetText(result);
                     break;
 
                 case 6:
                     // The last step shows the full correct value with group separators. The
                     // ungrouped value is stored as GUESS_RESULT.
-                    this.fragmentView.FindViewById<TextSwitcher>(Resource.Id.segment_bin_result).SetText(this.Arguments.GetLong(CORRECT_VALUE).ToString("#,0"));
+                    this.fragmentView.FindViewById<TextSwitcher>(Resource.Id.segmentResult).SetText(this.Arguments.GetLong(CORRECT_VALUE).ToString("#,0"));
                     Arguments.PutString(GUESS_RESULT, this.Arguments.GetLong(CORRECT_VALUE).ToString());
                     break;
 

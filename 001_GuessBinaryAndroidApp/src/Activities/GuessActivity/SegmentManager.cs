@@ -142,10 +142,10 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
 
         public void submitValueToResult(string value)
         {
-            // The value is read as hex; an empty string counts as zero.
+            // The value is read as the "#,0" text the keypad writes; an empty string counts as zero.
             if (value.Length > 0)
             {
-                GuessValue.GuessedValue = UInt64.Parse(value, System.Globalization.NumberStyles.HexNumber);
+                GuessValue.GuessedValue = UInt64.Parse(value, System.Globalization.NumberStyles.AllowThousands);
             }
             else
             {
@@ -244,13 +244,13 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
         }
 
         /// <summary>
-        /// Adds up each segment's hex result. Each segment's result is expected to hold its value
+        /// Adds up each segment's "#,0" result. Each segment's result is expected to hold its value
         /// at its own position already, so a plain sum gives the whole number. Summing into UInt64
         /// does not check for overflow.
         /// </summary>
         public void updateResultFromSegments(GuessValueSetup setup)
         {
-            if (setup.SelectedInputMethod == GuessValueSetup.InputMethod.TEXTFIELD)
+            if (setup.SelectedInputMethod == GuessValueSetup.InputMethod.Insane)
             {
                 return;
             }
@@ -260,7 +260,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
             {
                 if (activity.FragmentManager.FindFragmentByTag<SegmentFragment>(i + "").Result.Length > 0)
                 {
-                    result += UInt64.Parse(activity.FragmentManager.FindFragmentByTag<SegmentFragment>(i + "").Result, System.Globalization.NumberStyles.HexNumber);
+                    result += UInt64.Parse(activity.FragmentManager.FindFragmentByTag<SegmentFragment>(i + "").Result, System.Globalization.NumberStyles.AllowThousands);
                 }
             }
             GuessValue.GuessedValue = result;

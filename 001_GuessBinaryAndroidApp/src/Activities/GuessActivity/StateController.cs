@@ -7,7 +7,6 @@ using GuessBinaryAndroidApp.Helper;
 using GuessBinaryAndroidApp.Helper.GooglePlayServices;
 using GuessBinaryPCL.Model;
 using GuessBinarySharedLib.Model;
-using GuessBinarySharedLib.Model.ScoreModel;
 using System;
 using System.Collections.Generic;
 
@@ -55,7 +54,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
         public void InitInputMethod(SegmentFragment segmentFragment, bool willStartInGameTutorial)
         {
             Fragment inputFragment;
-            if (guessValue.Setup.SelectedInputMethod == GuessValueSetup.InputMethod.SUGGESTIONVIEW)
+            if (guessValue.Setup.SelectedInputMethod == GuessValueSetup.InputMethod.Assisted)
             {
                 inputFragment = SuggestionFrag.NewInstance(segmentFragment, willStartInGameTutorial);
             }
@@ -230,7 +229,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
                         explanator.cancelExplanation();
                     }
 
-                    if (guessValue.guessedRight == true)
+                    if (guessValue.GuessedRight == true)
                     {
                         if (oldState.Equals(State.GUESSING))
                         {
@@ -263,7 +262,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
                 case State.EXPLAIN:
                     // Only a wrong guess switches the display to the true value, in the inactive
                     // color.
-                    if (guessValue.guessedRight == false)
+                    if (guessValue.GuessedRight == false)
                     {
                         AnimationHelper.animateTextColor(ref this.colorAnimation, resultValueTextView.CurrentTextColor, this.activity.Resources.GetColor(Resource.Color.bit_inactive).ToArgb(), resultValueTextView);
                         numberSwitcher.SetText(guessValue.TheValue.ToString("#,0"));

@@ -10,7 +10,6 @@ using Android.Widget;
 using GuessBinaryAndroidApp.Activities.Helper;
 using Java.Lang;
 using GuessBinarySharedLib.Model;
-using GuessBinarySharedLib.Helper;
 using GuessBinaryAndroidApp.Helper;
 
 

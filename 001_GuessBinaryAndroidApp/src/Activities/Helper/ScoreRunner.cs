@@ -12,14 +12,14 @@ using Android.Widget;
 using GuessBinarySharedLib.Model;
 using GuessBinaryAndroidApp.Helper;
 using Java.Lang;
-using GuessBinarySharedLib.ViewController;
+using GuessBinaryPCL.ViewController;
 using GuessBinaryPCL.Model;
 
 
 namespace GuessBinaryAndroidApp.Activities.Helper
 {
 	/// <summary>
-	/// Shows the week, month and all-time best scores in one view and cycles through them on each
+	/// Shows the today, week and all-time best scores in one view and cycles through them on each
 	/// tap, counting the number up or down from the previously shown score.
 	/// </summary>
 	internal class ScoreRunner
@@ -39,10 +39,10 @@ namespace GuessBinaryAndroidApp.Activities.Helper
         private Dictionary<BestScoreItem.TimeFrame, string> scoreTexts;
 
         /// <summary>
-        /// Starts at month so the first ShowNextScore in the constructor advances to the next time
-        /// frame; with week, month, total declared in that order that is total.
+        /// Starts at ThisWeek so the first ShowNextScore in the constructor advances to the next time
+        /// frame; with Today, ThisWeek, AllTime declared in that order that is AllTime.
         /// </summary>
-        private BestScoreItem.TimeFrame currentTimeFrame = BestScoreItem.TimeFrame.month;
+        private BestScoreItem.TimeFrame currentTimeFrame = BestScoreItem.TimeFrame.ThisWeek;
         private ValueAnimator valueAnimator;
 
         /// <summary>
@@ -93,9 +93,9 @@ namespace GuessBinaryAndroidApp.Activities.Helper
         private void LoadTexts()
         {
             this.scoreTexts = new Dictionary<BestScoreItem.TimeFrame, string>();
-            this.scoreTexts.Add(BestScoreItem.TimeFrame.week, this.activity.GetString(Resource.String.best_scores_label_this_week));
-            this.scoreTexts.Add(BestScoreItem.TimeFrame.month, this.activity.GetString(Resource.String.best_scores_label_this_month));
-            this.scoreTexts.Add(BestScoreItem.TimeFrame.total, this.activity.GetString(Resource.String.best_scores_label_all_time));
+            this.scoreTexts.Add(BestScoreItem.TimeFrame.ThisWeek, this.activity.GetString(Resource.String.best_scores_label_this_week));
+            this.scoreTexts.Add(BestScoreItem.TimeFrame.Today, this.activity.GetString(Resource.String.best_scores_label_today));
+            this.scoreTexts.Add(BestScoreItem.TimeFrame.AllTime, this.activity.GetString(Resource.String.best_scores_label_all_time));
         }
 
         /// <summary>
@@ -105,12 +105,12 @@ namespace GuessBinaryAndroidApp.Activities.Helper
         public void LoadData()
         {
             this.bestScores = new Dictionary<BestScoreItem.TimeFrame, int>();
-            this.bestScores.Add(BestScoreItem.TimeFrame.week, 
-                ProfileManager.GetInstance().GetBestScore(this.Setup, BestScoreItem.TimeFrame.week));
-            this.bestScores.Add(BestScoreItem.TimeFrame.month, 
-                ProfileManager.GetInstance().GetBestScore(this.Setup, BestScoreItem.TimeFrame.month));
-            this.bestScores.Add(BestScoreItem.TimeFrame.total, 
-                ProfileManager.GetInstance().GetBestScore(this.Setup, BestScoreItem.TimeFrame.total));
+            this.bestScores.Add(BestScoreItem.TimeFrame.ThisWeek, 
+                ProfileManagerBase.Instance.GetBestScore(this.Setup, BestScoreItem.TimeFrame.ThisWeek));
+            this.bestScores.Add(BestScoreItem.TimeFrame.Today, 
+                ProfileManagerBase.Instance.GetBestScore(this.Setup, BestScoreItem.TimeFrame.Today));
+            this.bestScores.Add(BestScoreItem.TimeFrame.AllTime, 
+                ProfileManagerBase.Instance.GetBestScore(this.Setup, BestScoreItem.TimeFrame.AllTime));
         }
 
         public void ShowNextScore()
@@ -147,17 +147,16 @@ namespace GuessBinaryAndroidApp.Activities.Helper
 
 
         /// <summary>
-        /// Steps to the next enum value; on the last one it jumps to total, not back to the first
-        /// value.
+        /// Steps to the next enum value; after the last one it goes back to the first value.
         /// </summary>
         private void IncrementTimeFrame()
         {
-            // With three names the bound is 2, so week(0) goes to month(1), month goes to
-            // total(2), and total stays total.
+            // With three names the bound is 2, so Today(0) goes to ThisWeek(1), ThisWeek goes to
+            // AllTime(2), and AllTime goes back to Today.
             if ((int)this.currentTimeFrame < typeof(BestScoreItem.TimeFrame).GetEnumNames().Length - 1)
                 this.currentTimeFrame = this.currentTimeFrame + 1;
             else
-                this.currentTimeFrame = BestScoreItem.TimeFrame.total;
+                this.currentTimeFrame = BestScoreItem.TimeFrame.Today;
         }
     }
 }
