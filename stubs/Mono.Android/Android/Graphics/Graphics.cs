@@ -15,18 +15,6 @@ namespace Android.Graphics
 			this.argb = argb;
 		}
 
-		public Color (byte r, byte g, byte b) : this (r, g, b, 255) { }
-
-		public Color (byte r, byte g, byte b, byte a)
-		{
-			argb = (a << 24) | (r << 16) | (g << 8) | b;
-		}
-
-		public byte A => (byte)(argb >> 24);
-		public byte R => (byte)(argb >> 16);
-		public byte G => (byte)(argb >> 8);
-		public byte B => (byte)argb;
-
 		public int ToArgb () => argb;
 
 		public static Color Transparent => new Color (0);
@@ -101,8 +89,6 @@ namespace Android.Graphics
 
 		public string Path { get; }
 
-		public static Typeface Default { get; } = new Typeface (null);
-
 		public static Typeface CreateFromAsset (Android.Content.Res.AssetManager mgr, string path) => new Typeface (path);
 
 		public override string ToString () => Path ?? "default";
@@ -117,10 +103,6 @@ namespace Android.Graphics
 		}
 
 		public string ResourceName { get; }
-
-		public int Width => 0;
-
-		public int Height => 0;
 
 		public override string ToString () => ResourceName ?? "bitmap";
 	}

@@ -92,11 +92,6 @@ namespace Android.Text
 			return this;
 		}
 
-		public SpannableStringBuilder Append (string text)
-		{
-			Chars.Append (text);
-			return this;
-		}
 	}
 
 	public static class Html
@@ -115,8 +110,6 @@ namespace Android.Text
 
 	public static class TextUtils
 	{
-		public static bool IsEmpty (string str) => string.IsNullOrEmpty (str);
-
 		public enum TruncateAt
 		{
 			None = -1,
@@ -171,15 +164,5 @@ namespace Android.Text
 		public int Start { get; }
 		public int BeforeCount { get; }
 		public int AfterCount { get; }
-	}
-
-	public class AfterTextChangedEventArgs : EventArgs
-	{
-		public AfterTextChangedEventArgs (IEditable editable)
-		{
-			Editable = editable;
-		}
-
-		public IEditable Editable { get; }
 	}
 }

@@ -15,7 +15,6 @@ namespace Android.Views
 	{
 		Dictionary<int, Java.Lang.Object> keyedTags;
 		IOnTouchListener touchListener;
-		IOnClickListener clickListener;
 
 		public View (Context context)
 		{
@@ -61,8 +60,6 @@ namespace Android.Views
 		public float ScaleX { get; set; } = 1f;
 
 		public float ScaleY { get; set; } = 1f;
-
-		public float Rotation { get; set; }
 
 		public bool Focusable { get; set; }
 
@@ -115,8 +112,6 @@ namespace Android.Views
 
 		public void SetBackgroundColor (Color color) { Background = new ColorDrawable (color); }
 
-		public void SetBackgroundResource (int resid) { Background = Context.Resources.GetDrawable (resid); }
-
 		public float GetX () => X;
 
 		public void SetX (float x) { X = x; }
@@ -126,20 +121,10 @@ namespace Android.Views
 
 		public float Y { get; set; }
 
-		public float GetY () => Y;
-
-		public void SetY (float y) { Y = y; }
-
 		/// <summary>Runs on the next step of the virtual clock (the next device settle).</summary>
 		public bool Post (Action action)
 		{
 			Host.VirtualClock.Schedule (0, action, this);
-			return true;
-		}
-
-		public bool PostDelayed (Action action, long delayMillis)
-		{
-			Host.VirtualClock.Schedule (delayMillis, action, this);
 			return true;
 		}
 
@@ -161,8 +146,6 @@ namespace Android.Views
 			Animation = null;
 		}
 
-		public void Invalidate () { }
-
 		public bool RequestFocus ()
 		{
 			if (Context is Android.App.Activity a)
@@ -170,11 +153,7 @@ namespace Android.Views
 			return true;
 		}
 
-		public void ClearFocus () { }
-
 		public void SetOnTouchListener (IOnTouchListener l) { touchListener = l; }
-
-		public void SetOnClickListener (IOnClickListener l) { clickListener = l; }
 
 		public void SetPadding (int left, int top, int right, int bottom)
 		{
@@ -184,22 +163,14 @@ namespace Android.Views
 			PaddingBottom = bottom;
 		}
 
-		public bool HasOnClickListeners => Click != null || clickListener != null;
-
-		/// <summary>What a tap ends in: the click listener and the Click handlers.</summary>
+		/// <summary>What a tap ends in: the Click handlers.</summary>
 		public virtual bool PerformClick ()
 		{
-			bool handled = false;
-			if (clickListener != null) {
-				clickListener.OnClick (this);
-				handled = true;
-			}
 			var h = Click;
-			if (h != null) {
-				h (this, EventArgs.Empty);
-				handled = true;
-			}
-			return handled;
+			if (h == null)
+				return false;
+			h (this, EventArgs.Empty);
+			return true;
 		}
 
 		public virtual bool PerformLongClick ()
@@ -249,11 +220,6 @@ namespace Android.Views
 		public interface IOnTouchListener : Android.Runtime.IJavaObject
 		{
 			bool OnTouch (View v, MotionEvent e);
-		}
-
-		public interface IOnClickListener : Android.Runtime.IJavaObject
-		{
-			void OnClick (View v);
 		}
 
 		public class LongClickEventArgs : EventArgs
@@ -350,8 +316,6 @@ namespace Android.Views
 				OnChildRemoved (child);
 			}
 		}
-
-		public virtual void RemoveViewAt (int index) => RemoveView (GetChildAt (index));
 
 		public virtual void RemoveAllViews ()
 		{
@@ -511,25 +475,14 @@ namespace Android.Views
 			EventTime = eventTime;
 		}
 
-		public static MotionEvent Obtain (long downTime, long eventTime, MotionEventActions action, float x, float y, int metaState)
-		{
-			return new MotionEvent (action, x, y, eventTime) { DownTime = downTime };
-		}
-
 		public MotionEventActions Action { get; }
 
 		public MotionEventActions ActionMasked => Action;
 
 		public long EventTime { get; }
 
-		public long DownTime { get; private set; }
-
 		public float GetX () => x;
 
 		public float GetY () => y;
-
-		public float RawX => x;
-
-		public float RawY => y;
 	}
 }

@@ -19,8 +19,6 @@ namespace Android.Widget
 		public void SetImageDrawable (Drawable drawable) { Drawable = drawable; }
 
 		public void SetImageResource (int resId) { Drawable = Drawable.FromResource (Context, resId); }
-
-		public void SetImageBitmap (Bitmap bm) { Drawable = new BitmapDrawable (bm) { ResourceName = bm?.ResourceName }; }
 	}
 
 	public class ImageButton : ImageView
@@ -39,8 +37,6 @@ namespace Android.Widget
 		public ProgressBar (Context context, IAttributeSet attrs) : base (context, attrs) { }
 
 		public Drawable IndeterminateDrawable { get; set; } = new Drawable ();
-
-		public bool Indeterminate { get; set; } = true;
 
 		public int Max { get; set; } = 100;
 

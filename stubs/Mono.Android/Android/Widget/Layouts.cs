@@ -12,8 +12,6 @@ namespace Android.Widget
 
 		public LinearLayout (Context context, IAttributeSet attrs) : base (context, attrs) { }
 
-		public Orientation Orientation { get; set; }
-
 		protected override ViewGroup.LayoutParams GenerateDefaultLayoutParams () => new LayoutParams (ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
 
 		protected override ViewGroup.LayoutParams GenerateLayoutParams (ViewGroup.LayoutParams p) => new LayoutParams (p);
@@ -24,23 +22,12 @@ namespace Android.Widget
 		{
 			public LayoutParams (int width, int height) : base (width, height) { }
 
-			public LayoutParams (int width, int height, float weight) : base (width, height)
-			{
-				Weight = weight;
-			}
-
 			public LayoutParams (ViewGroup.LayoutParams source) : base (source) { }
 
 			public float Weight { get; set; }
 
 			public GravityFlags Gravity { get; set; }
 		}
-	}
-
-	public enum Orientation
-	{
-		Horizontal = 0,
-		Vertical = 1,
 	}
 
 	public class FrameLayout : ViewGroup
@@ -97,14 +84,5 @@ namespace Android.Widget
 			ScrollY = direction == FocusSearchDirection.Up ? 0 : int.MaxValue;
 			return true;
 		}
-
-		public void ScrollTo (int x, int y) { ScrollY = y; }
-	}
-
-	public class HorizontalScrollView : FrameLayout
-	{
-		public HorizontalScrollView (Context context) : base (context) { }
-
-		public HorizontalScrollView (Context context, IAttributeSet attrs) : base (context, attrs) { }
 	}
 }

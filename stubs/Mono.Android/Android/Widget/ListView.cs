@@ -35,8 +35,6 @@ namespace Android.Widget
 
 		public abstract View GetView (int position, View convertView, ViewGroup parent);
 
-		public virtual long GetItemId (int position) => position;
-
 		public virtual void NotifyDataSetChanged ()
 		{
 			foreach (var list in lists.ToArray ())
@@ -54,8 +52,6 @@ namespace Android.Widget
 
 	public class ArrayAdapter : BaseAdapter
 	{
-		readonly List<object> items = new List<object> ();
-
 		public ArrayAdapter (Context context, int textViewResourceId)
 		{
 			Context = context;
@@ -66,27 +62,12 @@ namespace Android.Widget
 
 		int ResourceId { get; }
 
-		public override int Count => items.Count;
+		/// <summary>The app's adapters hold their own items (they override Count and GetView).</summary>
+		public override int Count => 0;
 
-		public void Add (Java.Lang.Object item)
-		{
-			items.Add (item);
-			NotifyDataSetChanged ();
-		}
-
-		public void Clear ()
-		{
-			items.Clear ();
-			NotifyDataSetChanged ();
-		}
-
-		/// <summary>A TextView (or the given row layout) showing the item's text.</summary>
 		public override View GetView (int position, View convertView, ViewGroup parent)
 		{
-			var view = convertView ?? (ResourceId != 0 ? LayoutInflater.From (Context).Inflate (ResourceId, parent, false) : new TextView (Context));
-			var text = view as TextView;
-			if (text != null)
-				text.Text = items [position]?.ToString ();
+			var view = convertView ?? LayoutInflater.From (Context).Inflate (ResourceId, parent, false);
 			return view;
 		}
 	}
@@ -153,8 +134,6 @@ namespace Android.Widget
 			Refresh ();
 			Host.VirtualClock.Schedule (0, () => scrollListener?.OnScrollStateChanged (this, ScrollState.Idle), this);
 		}
-
-		public void SetSelection (int position) => SmoothScrollToPosition (position);
 
 		public interface IOnScrollListener : Android.Runtime.IJavaObject
 		{

@@ -24,7 +24,6 @@ namespace Android.Widget
 		public TextView (Context context, IAttributeSet attrs) : base (context, attrs) { }
 
 		public event EventHandler<TextChangedEventArgs> TextChanged;
-		public event EventHandler<AfterTextChangedEventArgs> AfterTextChanged;
 
 		/// <summary>The shown text (plain).</summary>
 		public virtual string Text {
@@ -49,11 +48,7 @@ namespace Android.Widget
 
 		public void SetText (int resid) => Text = Context.Resources.GetString (resid);
 
-		public void SetHint (int resid) => Hint = Context.Resources.GetString (resid);
-
-		public void Append (string more) => Text = text + more;
-
-		/// <summary>Filters the text (EditText), stores it, raises TextChanged and AfterTextChanged.</summary>
+		/// <summary>Filters the text (EditText), stores it, raises TextChanged.</summary>
 		void SetTextCore (string value, ICharSequence spans)
 		{
 			value = Filter (value ?? "");
@@ -61,7 +56,6 @@ namespace Android.Widget
 			text = value;
 			formatted = spans != null && spans.ToString () == value ? spans : null;
 			TextChanged?.Invoke (this, new TextChangedEventArgs (new SpannableString (value), 0, before.Length, value.Length));
-			AfterTextChanged?.Invoke (this, new AfterTextChangedEventArgs (new SpannableStringBuilder (value)));
 		}
 
 		protected virtual string Filter (string value) => value;
@@ -137,8 +131,6 @@ namespace Android.Widget
 			this.filters = filters ?? new IInputFilter[0];
 		}
 
-		public IInputFilter[] GetFilters () => filters;
-
 		protected override string Filter (string value)
 		{
 			foreach (var f in filters) {
@@ -168,16 +160,9 @@ namespace Android.Widget
 
 		public CompoundButton (Context context, IAttributeSet attrs) : base (context, attrs) { }
 
-		public event EventHandler<CheckedChangeEventArgs> CheckedChange;
-
 		public virtual bool Checked {
 			get { return isChecked; }
-			set {
-				if (isChecked == value)
-					return;
-				isChecked = value;
-				CheckedChange?.Invoke (this, new CheckedChangeEventArgs (value));
-			}
+			set { isChecked = value; }
 		}
 
 		public virtual void Toggle () { Checked = !Checked; }
@@ -187,12 +172,6 @@ namespace Android.Widget
 		{
 			Toggle ();
 			return base.PerformClick ();
-		}
-
-		public class CheckedChangeEventArgs : EventArgs
-		{
-			public CheckedChangeEventArgs (bool isChecked) { IsChecked = isChecked; }
-			public bool IsChecked { get; }
 		}
 	}
 
@@ -209,24 +188,10 @@ namespace Android.Widget
 
 		public RadioButton (Context context, IAttributeSet attrs) : base (context, attrs) { }
 
-		/// <summary>A radio button only turns on when tapped; a RadioGroup parent turns the others off.</summary>
+		/// <summary>A radio button only turns on when tapped.</summary>
 		public override void Toggle ()
 		{
-			if (Checked)
-				return;
 			Checked = true;
-			var group = Parent as RadioGroup;
-			if (group != null)
-				for (int i = 0; i < group.ChildCount; i++)
-					if (group.GetChildAt (i) is RadioButton other && other != this)
-						other.Checked = false;
 		}
-	}
-
-	public class RadioGroup : LinearLayout
-	{
-		public RadioGroup (Context context) : base (context) { }
-
-		public RadioGroup (Context context, IAttributeSet attrs) : base (context, attrs) { }
 	}
 }

@@ -41,8 +41,6 @@ namespace Android.Widget
 
 		public void SetGravity (GravityFlags gravity, int xOffset, int yOffset) { Gravity = gravity; }
 
-		public void SetText (string s) => ((TextView)View.FindViewById (Android.Resource.Id.Message)).Text = s;
-
 		/// <summary>Records the toast's text and hides it again after its duration (2 s short, 3.5 s long).</summary>
 		public void Show ()
 		{

@@ -24,12 +24,6 @@ namespace Android.Widget
 
 		public Animation OutAnimation { get; set; }
 
-		public void SetInAnimation (Context context, int resourceID) { InAnimation = AnimationUtils.LoadAnimation (context, resourceID); }
-
-		public void SetOutAnimation (Context context, int resourceID) { OutAnimation = AnimationUtils.LoadAnimation (context, resourceID); }
-
-		public bool AnimateFirstView { get; set; } = true;
-
 		public View CurrentView => GetChildAt (displayed);
 
 		public int DisplayedChild {
@@ -87,17 +81,8 @@ namespace Android.Widget
 		}
 	}
 
-	public class ViewFlipper : ViewAnimator
-	{
-		public ViewFlipper (Context context) : base (context) { }
-
-		public ViewFlipper (Context context, IAttributeSet attrs) : base (context, attrs) { }
-	}
-
 	public class ViewSwitcher : ViewAnimator
 	{
-		IViewFactory factory;
-
 		public ViewSwitcher (Context context) : base (context) { }
 
 		public ViewSwitcher (Context context, IAttributeSet attrs) : base (context, attrs) { }
@@ -105,23 +90,11 @@ namespace Android.Widget
 		/// <summary>The child that shows after the next ShowNext.</summary>
 		public View NextView => GetChildAt (DisplayedChild == 0 ? 1 : 0);
 
-		public void SetFactory (IViewFactory factory)
-		{
-			this.factory = factory;
-			while (ChildCount < 2)
-				AddView (factory.MakeView ());
-		}
-
 		public override void AddView (View child, int index)
 		{
 			if (ChildCount >= 2)
 				throw new InvalidOperationException ("Can't add more than 2 views to a ViewSwitcher");
 			base.AddView (child, index);
-		}
-
-		public interface IViewFactory : Android.Runtime.IJavaObject
-		{
-			View MakeView ();
 		}
 	}
 
@@ -150,9 +123,5 @@ namespace Android.Widget
 			((TextView)NextView).SetText (text);
 			ShowNext ();
 		}
-
-		public void SetCurrentText (string text) => ((TextView)CurrentView).Text = text;
-
-		public void SetCurrentText (ICharSequence text) => ((TextView)CurrentView).SetText (text);
 	}
 }

@@ -31,10 +31,6 @@ namespace Android.Graphics.Drawables
 			ColorFilterMode = mode;
 		}
 
-		public void SetColorFilter (int color, PorterDuff.Mode mode) => SetColorFilter (new Color (color), mode);
-
-		public void ClearColorFilter () { ColorFilter = null; }
-
 		public override string ToString () => ResourceName ?? GetType ().Name;
 
 		/// <summary>A drawable resource for a layout or the app: a &lt;transition&gt; xml in Resources/drawable
@@ -101,10 +97,6 @@ namespace Android.Graphics.Drawables
 			this.layers = layers;
 		}
 
-		public int NumberOfLayers => layers.Length;
-
-		public Drawable GetDrawable (int index) => layers [index];
-
 		public bool CrossFadeEnabled { get; set; }
 
 		/// <summary>The layer showing now (0 before a transition, 1 after StartTransition).</summary>
@@ -115,8 +107,6 @@ namespace Android.Graphics.Drawables
 		public void StartTransition (int durationMillis) { ShownLayer = Math.Min (1, layers.Length - 1); }
 
 		public void ReverseTransition (int duration) { ShownLayer = ShownLayer == 0 ? Math.Min (1, layers.Length - 1) : 0; }
-
-		public void ResetTransition () { ShownLayer = 0; }
 
 		public override string ToString () => ResourceName ?? (layers.Length > 0 ? layers [ShownLayer].ToString () : "transition");
 	}

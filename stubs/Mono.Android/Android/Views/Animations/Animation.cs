@@ -26,17 +26,12 @@ namespace Android.Views.Animations
 
 		public int RepeatCount { get; set; }
 
-		public IInterpolator Interpolator { get; set; }
-
 		public bool HasStarted { get; private set; }
 
 		public bool HasEnded { get; private set; }
 
 		public event EventHandler<AnimationStartEventArgs> AnimationStart;
 		public event EventHandler<AnimationEndEventArgs> AnimationEnd;
-		public event EventHandler<AnimationRepeatEventArgs> AnimationRepeat;
-
-		public void SetInterpolator (IInterpolator i) { Interpolator = i; }
 
 		/// <summary>The time the whole animation takes after its start offset.</summary>
 		public virtual long ComputeDurationHint () => StartOffset + Duration * (RepeatCount < 0 ? 1 : RepeatCount + 1);
@@ -66,14 +61,6 @@ namespace Android.Views.Animations
 			Finish ();
 		}
 
-		public void Reset ()
-		{
-			if (pending != null)
-				Host.VirtualClock.Cancel (pending);
-			pending = null;
-			HasStarted = HasEnded = false;
-		}
-
 		public class AnimationStartEventArgs : EventArgs
 		{
 			public AnimationStartEventArgs (Animation animation) { Animation = animation; }
@@ -83,12 +70,6 @@ namespace Android.Views.Animations
 		public class AnimationEndEventArgs : EventArgs
 		{
 			public AnimationEndEventArgs (Animation animation) { Animation = animation; }
-			public Animation Animation { get; }
-		}
-
-		public class AnimationRepeatEventArgs : EventArgs
-		{
-			public AnimationRepeatEventArgs (Animation animation) { Animation = animation; }
 			public Animation Animation { get; }
 		}
 	}
@@ -111,26 +92,6 @@ namespace Android.Views.Animations
 		}
 	}
 
-	public class AlphaAnimation : Animation
-	{
-		public AlphaAnimation (float fromAlpha, float toAlpha) { }
-	}
-
-	public class TranslateAnimation : Animation
-	{
-		public TranslateAnimation (float fromXDelta, float toXDelta, float fromYDelta, float toYDelta) { }
-	}
-
-	public class ScaleAnimation : Animation
-	{
-		public ScaleAnimation (float fromX, float toX, float fromY, float toY) { }
-	}
-
-	public class RotateAnimation : Animation
-	{
-		public RotateAnimation (float fromDegrees, float toDegrees) { }
-	}
-
 	public static class AnimationUtils
 	{
 		static readonly XNamespace android = "http://schemas.android.com/apk/res/android";
@@ -150,19 +111,13 @@ namespace Android.Views.Animations
 		static Animation Parse (XElement e)
 		{
 			Animation a;
-			switch (e.Name.LocalName) {
-			case "set":
+			if (e.Name.LocalName == "set") {
 				var set = new AnimationSet (true);
 				foreach (var child in e.Elements ())
 					set.AddAnimation (Parse (child));
 				a = set;
-				break;
-			case "alpha": a = new AlphaAnimation (0, 1); break;
-			case "translate": a = new TranslateAnimation (0, 0, 0, 0); break;
-			case "scale": a = new ScaleAnimation (1, 1, 1, 1); break;
-			case "rotate": a = new RotateAnimation (0, 0); break;
-			default: a = new Animation (); break;
-			}
+			} else
+				a = new Animation ();
 			a.Duration = Long (e, "duration");
 			a.StartOffset = Long (e, "startOffset");
 			a.RepeatCount = (int)Long (e, "repeatCount");
@@ -187,10 +142,5 @@ namespace Android.Views.Animations
 		public AccelerateDecelerateInterpolator () { }
 
 		public float GetInterpolation (float input) => (float)(Math.Cos ((input + 1) * Math.PI) / 2.0) + 0.5f;
-	}
-
-	public class LinearInterpolator : Java.Lang.Object, IInterpolator
-	{
-		public float GetInterpolation (float input) => input;
 	}
 }

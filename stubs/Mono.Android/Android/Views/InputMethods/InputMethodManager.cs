@@ -9,18 +9,9 @@ namespace Android.Views.InputMethods
 	{
 		InputMethodManager () { }
 
-		/// <summary>The one soft keyboard of the device (what GetSystemService("input_method") returns).</summary>
-		public static InputMethodManager Instance { get; } = new InputMethodManager ();
-
 		public bool KeyboardShown { get; private set; }
 
 		public void ToggleSoftInput (ShowFlags showFlags, HideSoftInputFlags hideFlags) { KeyboardShown = !KeyboardShown; }
-
-		public bool ShowSoftInput (View view, ShowFlags flags)
-		{
-			KeyboardShown = true;
-			return true;
-		}
 
 		public bool HideSoftInputFromWindow (IBinder windowToken, HideSoftInputFlags flags)
 		{
