@@ -195,6 +195,8 @@ namespace Android.App
 	/// <summary>The application context.</summary>
 	public class Application : Context
 	{
+		/// <summary>The application context of the run.</summary>
+		public static Context Context => Host.AppHost.Application;
 	}
 
 	[AttributeUsage (AttributeTargets.Class, Inherited = false)]

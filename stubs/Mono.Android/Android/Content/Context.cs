@@ -11,6 +11,7 @@ namespace Android.Content
 		public const string AlarmService = "alarm";
 		public const string NotificationService = "notification";
 		public const string InputMethodService = "input_method";
+		public const string ClipboardService = "clipboard";
 
 		static readonly Dictionary<string, Java.Lang.Object> services = new Dictionary<string, Java.Lang.Object> ();
 
@@ -41,6 +42,9 @@ namespace Android.Content
 					break;
 				case NotificationService:
 					service = new NotificationManager ();
+					break;
+				case ClipboardService:
+					service = new ClipboardManager ();
 					break;
 				case InputMethodService:
 					var type = Host.AppHost.FindType ("Android.Views.InputMethods.InputMethodManager");
@@ -77,6 +81,42 @@ namespace Android.Content
 	{
 		void Cancel ();
 		void Dismiss ();
+	}
+
+	/// <summary>The device clipboard: empty until something puts a clip on it.</summary>
+	public class ClipboardManager : Java.Lang.Object
+	{
+		internal ClipboardManager () { }
+
+		public ClipData PrimaryClip { get; set; }
+
+		public bool HasPrimaryClip => PrimaryClip != null;
+	}
+
+	public class ClipData : Java.Lang.Object
+	{
+		readonly Item item;
+
+		ClipData (Item item)
+		{
+			this.item = item;
+		}
+
+		public static ClipData NewPlainText (string label, string text) => new ClipData (new Item (text));
+
+		public int ItemCount => 1;
+
+		public Item GetItemAt (int index) => index == 0 ? item : throw new System.IndexOutOfRangeException ();
+
+		public class Item : Java.Lang.Object
+		{
+			public Item (string text)
+			{
+				Text = text;
+			}
+
+			public string Text { get; }
+		}
 	}
 
 	public class ContentResolver : Java.Lang.Object

@@ -186,6 +186,9 @@ namespace Android.Content.Res
 			return drawable;
 		}
 
+		/// <summary>The id of a resource by name and kind ("string", "drawable" ...), 0 if none.</summary>
+		public int GetIdentifier (string name, string defType, string defPackage) => Host.AppHost.IdOf (defType, name);
+
 		public string GetResourceEntryName (int id)
 		{
 			string name = Host.AppHost.NameOf (id);
