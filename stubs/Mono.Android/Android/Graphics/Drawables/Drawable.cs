@@ -15,7 +15,7 @@ namespace Android.Graphics.Drawables
 		public Drawable () { }
 
 		/// <summary>The resource this placeholder stands for ("drawable/name"), if any.</summary>
-		public string ResourceName { get; set; }
+		public virtual string ResourceName { get; set; }
 
 		public virtual Drawable Current => this;
 
@@ -104,10 +104,18 @@ namespace Android.Graphics.Drawables
 
 		public override Drawable Current => this;
 
+		string name;
+
+		/// <summary>Its own resource name, else that of the layer showing now.</summary>
+		public override string ResourceName {
+			get { return name ?? (layers.Length > 0 ? layers [ShownLayer]?.ResourceName : null); }
+			set { name = value; }
+		}
+
 		public void StartTransition (int durationMillis) { ShownLayer = Math.Min (1, layers.Length - 1); }
 
 		public void ReverseTransition (int duration) { ShownLayer = ShownLayer == 0 ? Math.Min (1, layers.Length - 1) : 0; }
 
-		public override string ToString () => ResourceName ?? (layers.Length > 0 ? layers [ShownLayer].ToString () : "transition");
+		public override string ToString () => ResourceName ?? "transition";
 	}
 }
