@@ -40,6 +40,9 @@ namespace Host
 			set { dataDir = value; }
 		}
 
+		/// <summary>The device's (UI) thread; RunOnUiThread from any other thread queues on the clock.</summary>
+		public static System.Threading.Thread UiThread { get; set; }
+
 		/// <summary>The application context (one for the run).</summary>
 		public static Application Application { get; set; } = new Application ();
 

@@ -21,6 +21,7 @@ namespace Host
 		{
 			AppHost.Reset ();
 			AppHost.App = app;
+			AppHost.UiThread = System.Threading.Thread.CurrentThread;
 			AppHost.DataDir = Path.GetFullPath (dataDir ?? Environment.GetEnvironmentVariable ("GUESSBINARY_DATA") ?? "device-data");
 			AppHost.ResourceDir = resourceDir ?? Path.Combine (Path.GetDirectoryName (app.Location), "Resources");
 			// As on Xamarin, the app's "Personal" folder is its data folder (the database lives there).
@@ -84,7 +85,7 @@ namespace Host
 				if (words.Length < 2 || !long.TryParse (words [1], NumberStyles.Integer, CultureInfo.InvariantCulture, out ms) || ms < 0)
 					sb.AppendLine ("usage: wait MS");
 				else
-					Act (sb, () => VirtualClock.Advance (ms));
+					Act (sb, () => Wait (ms));
 				break;
 			case "quit":
 				Quit = true;
@@ -94,6 +95,27 @@ namespace Host
 				break;
 			}
 			return sb.ToString ();
+		}
+
+		/// <summary>Longest stretch of a `wait` that also passes in real time (the game's own timers run on the wall clock).</summary>
+		public const long RealTimeLimitMs = 60000;
+
+		/// <summary>Advances the virtual clock by ms; up to RealTimeLimitMs of it also pass in real time, in 50 ms steps.</summary>
+		public static void Wait (long ms)
+		{
+			long real = Math.Min (ms, RealTimeLimitMs);
+			var watch = System.Diagnostics.Stopwatch.StartNew ();
+			long done = 0;
+			while (done < real) {
+				long step = Math.Min (50, real - done);
+				long due = done + step;
+				long sleep = due - watch.ElapsedMilliseconds;
+				if (sleep > 0)
+					System.Threading.Thread.Sleep ((int)sleep);
+				VirtualClock.Advance (step);
+				done = due;
+			}
+			VirtualClock.Advance (ms - done);
 		}
 
 		/// <summary>Runs the action, lets what it posted run, and prints any exception the app threw.</summary>

@@ -124,10 +124,14 @@ namespace Android.App
 			Host.VirtualClock.Schedule (0, () => Host.ActivityHost.Remove (this));
 		}
 
-		/// <summary>The stand-in runs everything on one thread: the action runs now.</summary>
+		/// <summary>On the device's thread the action runs now; from another thread it waits for the device's next clock step.</summary>
 		public void RunOnUiThread (Action action)
 		{
-			action ();
+			var ui = Host.AppHost.UiThread;
+			if (ui == null || ui == System.Threading.Thread.CurrentThread)
+				action ();
+			else
+				Host.VirtualClock.Schedule (0, action);
 		}
 
 		// Lifecycle steps, run by Host.ActivityHost.
