@@ -166,6 +166,12 @@ namespace Android.Gms.Analytics.HitBuilders
 			Fields ["&ea"] = action;
 			return this;
 		}
+
+		public EventBuilder SetLabel (string label)
+		{
+			Fields ["&el"] = label;
+			return this;
+		}
 	}
 }
 
