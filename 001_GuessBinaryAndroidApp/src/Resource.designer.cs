@@ -5650,6 +5650,12 @@ namespace GuessBinaryAndroidApp
 			
 			// aapt resource value: 0x7f020758
 			public const int toast_frame = 2130839384;
+			
+			// aapt resource value: 0x7f020759
+			public const int result_ok = 2130839385;
+			
+			// aapt resource value: 0x7f02075a
+			public const int result_wrong = 2130839386;
 		}
 		
 		public partial class Animation
@@ -7672,6 +7678,12 @@ namespace GuessBinaryAndroidApp
 			
 			// aapt resource value: 0x7f080216
 			public const int ValFragmentPageView = 2131231254;
+			
+			// aapt resource value: 0x7f080217
+			public const int best_scores_label_today = 2131231255;
+			
+			// aapt resource value: 0x7f080218
+			public const int licence_server_url = 2131231256;
 		}
 		
 		public partial class Xml
