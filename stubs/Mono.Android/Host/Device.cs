@@ -266,11 +266,21 @@ namespace Host
 				sb.AppendLine (line.ToString ());
 			}
 			foreach (var child in Children (view))
-				Print (sb, child, invisible);
+				if (!(view is ViewAnimator && FoldedText (child) != null))
+					Print (sb, child, invisible);
+		}
+
+		/// <summary>The text of a switcher's shown child that has no id of its own (printed on the switcher's line).</summary>
+		static string FoldedText (View child)
+		{
+			return child is TextView && child.Id <= 0 ? TextOf (child) ?? "" : null;
 		}
 
 		static string TextOf (View view)
 		{
+			var animator = view as ViewAnimator;
+			if (animator != null && animator.CurrentView != null)
+				return FoldedText (animator.CurrentView);
 			var tv = view as TextView;
 			if (tv != null) {
 				string text = tv.Text;
