@@ -23,7 +23,7 @@ namespace GuessBinaryAndroidApp.Activities
             base.OnCreate(bundle);
 
             // Apply common Activity settings
-            InitHelper.initStuff(ApplicationContext);
+            GuessBinaryAndroidApp.Helper.InitHelper.InitStuff(ApplicationContext);
         }
 
         protected override void OnPause()
@@ -52,7 +52,7 @@ namespace GuessBinaryAndroidApp.Activities
 
             // The splash screen is kept out of the game-service start and stop calls, and the
             // exclusion has to match in OnStop so the two stay paired.
-            if (!GetType().Equals(typeof (SplashActivity)))
+            if (!GetType().Equals(typeof (SplashActivity.SplashActivity)))
             {
                 GameServicesHelper.GetInstance(this).OnActivityStart(this);
             }
@@ -69,7 +69,7 @@ namespace GuessBinaryAndroidApp.Activities
 
             base.OnStop();
 
-            if (!GetType().Equals(typeof (SplashActivity)))
+            if (!GetType().Equals(typeof (SplashActivity.SplashActivity)))
             {
                 GameServicesHelper.GetInstance(this).OnActivityStop();
             }

@@ -6,7 +6,7 @@ using Android.Runtime;
 using Android.Widget;
 using Android.Content;
 using GuessBinaryAndroidApp.Activities.Helper;
-using GuessBinaryPCL.Model.PreferenceHelper;
+using static GuessBinaryPCL.Model.PreferenceHelper;
 using GuessBinarySharedLib;
 using GuessBinaryAndroidApp.Helper;
 using GuessBinaryAndroidApp.Activities.SetupActivity;
@@ -146,7 +146,7 @@ namespace GuessBinaryAndroidApp.Activities
                 // Convert.ToInt32 throws on empty or non-numeric text. Unlike the forced value,
                 // this parse has no try/catch around it.
                 var score = Convert.ToInt32(FindViewById<EditText>(Resource.Id.etScore).Text);
-                TestHelper.addScore(score);
+                TestHelper.AddScore(score);
             }
             // The forced value is only written when the box is checked.
             if (FindViewById<CheckBox>(Resource.Id.CbForceValue).Checked)

@@ -6,7 +6,7 @@ using GuessBinaryAndroidApp.Helper;
 
 namespace GuessBinaryAndroidApp.Cmds
 {
-    public class CmdInfo : Cmd
+    public class CmdInfo : ICmd
 	{
 		Activity CmdActivity;
 

@@ -7,7 +7,7 @@ using GuessBinaryAndroidApp.Helper;
 
 namespace GuessBinaryAndroidApp.Cmds
 {
-    public class CmdSetup : Cmd
+    public class CmdSetup : ICmd
 	{
         public const string OVERRIDE_BACKSTACK = "overrideBackstack";
         public const string FIRST_START = "firstStart";

@@ -5,7 +5,7 @@ using GuessBinaryAndroidApp.Helper;
 
 namespace GuessBinaryAndroidApp.Cmds
 {
-    public class CmdTutorial : Cmd
+    public class CmdTutorial : ICmd
     {
         public const string FROM_SPLASH = "fromSplash";
         private Activity CmdActivity;

@@ -7,6 +7,7 @@ using GuessBinaryPCL.Model;
 using GuessBinaryAndroidApp.Activities;
 using GuessBinaryAndroidApp.Activities.Helper;
 using GuessBinarySharedLib.ViewController;
+using GuessBinaryPCL.ViewController;
 using Java.Util;
 using Debug = System.Diagnostics.Debug;
 using Exception = System.Exception;
@@ -75,14 +76,14 @@ namespace GuessBinaryAndroidApp.Helper
         {
             // Runs on a fresh process as well, so the helpers get set up before preferences and
             // profile are read.
-            InitHelper.initStuff(ApplicationContext);
+            InitHelper.InitStuff(ApplicationContext);
             ShowNotification(BuildNotificationText());
         }
 
         private string BuildNotificationText()
         {
             var setup = SetupHelper.LoadSetup();
-            bool unlocked = ProfileManager.GetInstance().isAchievementUnlocked(setup.GameType, setup.SelectedInputMethod);
+            bool unlocked = ProfileManagerBase.Instance.IsAchievementUnlocked(setup.GameType, setup.SelectedInputMethod);
             if (unlocked)
             {
                 return ApplicationContext.Resources.GetString(Resource.String.notification_unlocked);
@@ -91,7 +92,7 @@ namespace GuessBinaryAndroidApp.Helper
             {
                 // Assumes a score of 10000 or more means done: a score of 2500 gives
                 // (10000-2500)*100/10000 = 75, the percent still remaining.
-                int percentage = (10000 - (ProfileManager.GetInstance().GetAchievementScore(setup))) * 100 / 10000;
+                int percentage = (10000 - (ProfileManagerBase.Instance.GetAchievementScore(setup))) * 100 / 10000;
                 return string.Format(ApplicationContext.Resources.GetString(Resource.String.notification_locked), percentage.ToString("#,0"), AchievementNameHandler.GetModeName(setup, false));
             }
         }
@@ -109,7 +110,7 @@ namespace GuessBinaryAndroidApp.Helper
             nb.SetDefaults(NotificationDefaults.Sound);
             nb.SetStyle(new Notification.BigTextStyle().BigText(text));
 
-            Intent intent = new Intent(ApplicationContext, typeof (SplashActivity));
+            Intent intent = new Intent(ApplicationContext, typeof (Activities.SplashActivity.SplashActivity));
             PendingIntent pIntent = PendingIntent.GetActivity(ApplicationContext, 0, intent, 0);
             nb.SetContentIntent(pIntent);
 

@@ -30,9 +30,9 @@ namespace GuessBinaryAndroidApp.Helper
             var databasePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Profile.db3");
 
             ProfileManager.InitProfileManager(databasePath);
-            FontManager.InitFonts(context);
-            TextSwitchHelper.InitTextSwitchHelper(context);
-            SoundManager.InitSoundManager(context);
+            FontManager.initFonts(context);
+            TextSwitchHelper.initTextSwitchHelper(context);
+            SoundManager.initSoundManager(context);
 
             // Must follow SoundManager initialisation, since GetInstance is used for the shared
             // audio manager.

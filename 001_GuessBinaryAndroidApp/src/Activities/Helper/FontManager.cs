@@ -65,6 +65,12 @@ namespace GuessBinaryAndroidApp.Activities.Helper
             view.SetTextColor(textColorBlue);
         }
 
+        public static void applyFontBoldWhite(TextView view)
+        {
+            view.SetTypeface(fontBold, Android.Graphics.TypefaceStyle.Normal);
+            view.SetTextColor(textColorWhite);
+        }
+
         public static void applyFontLocked(TextView view)
         {
             view.SetTypeface(fontReg, Android.Graphics.TypefaceStyle.Normal);

@@ -6,7 +6,7 @@ using Android.Views;
 using Android.Widget;
 
 using GuessBinarySharedLib.ViewController;
-using SQLite.Net.Platform.XamarinAndroid;
+using SQLitePlatformAndroid = SQLitePCL.SQLite3Provider_e_sqlite3;
 using System.IO;
 using GuessBinaryAndroidApp.Helper;
 using GuessBinaryPCL.Model;
@@ -26,7 +26,7 @@ namespace GuessBinaryAndroidApp.Activities.Helper
             // The profile database lives in the app's personal folder as Profile.db3.
             String dbPath = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), 
                 "Profile.db3");        
-            ProfileManager.initProfileManager(sqlLitePlatformAndroid, dbPath);
+            ProfileManager.InitProfileManager(sqlLitePlatformAndroid, dbPath);
             FontManager.initFonts(context);
             TextSwitchHelper.initTextSwitchHelper(context);
             SoundManager.initSoundManager(context);

@@ -13,7 +13,7 @@ using Android.Widget;
 using Java.Net;
 using Org.Apache.Http.Client.Methods;
 using Org.Apache.Http.Impl.Client;
-using GuessBinaryPCL.Model.PreferenceHelper;
+using static GuessBinaryPCL.Model.PreferenceHelper;
 using GuessBinaryAndroidApp.Activities.Helper;
 using Android.Graphics.Drawables;
 using Android.Graphics;
@@ -133,7 +133,7 @@ namespace GuessBinaryAndroidApp.Activities.SetupActivity
             GuessBinaryAndroidApp.Helper.AnalyticsHelper.GetInstance(Activity.ApplicationContext).TrackCategoryEvent("Tutorial");
 			DisableAutoCategoryDialog (Activity);
             Dismiss();
-			((SplashActivity)Activity).ProceedToNextActivity (shouldStartTutorial: true);
+			((SplashActivity.SplashActivity)Activity).ProceedToNextActivity (tutorial: true);
         }
 
 		private void OnSetupClicked(object sender, EventArgs args)
@@ -142,7 +142,7 @@ namespace GuessBinaryAndroidApp.Activities.SetupActivity
             GuessBinaryAndroidApp.Helper.AnalyticsHelper.GetInstance(Activity.ApplicationContext).TrackCategoryEvent("Setup");
 			DisableAutoCategoryDialog (Activity);
             Dismiss();
-			((SplashActivity)Activity).ProceedToNextActivity (shouldStartTutorial: false);
+			((SplashActivity.SplashActivity)Activity).ProceedToNextActivity (tutorial: false);
         }
 
         private void OnEmailSubmitClicked(object sender, EventArgs args)

@@ -20,7 +20,7 @@ namespace GuessBinaryAndroidApp.Activities.SetupActivity
         public static bool ShouldShowDialog()
         {
             var now = DateTime.Now;
-            return TimingsHelper.ShouldShowDiscountDialog(now);
+            return TimingsHelper.ShouldShowDiscountDialog(now) != TimingsHelper.DiscountDialogType.None;
         }
 
         public static DiscountFragment NewInstance()

@@ -9,7 +9,6 @@ using GuessBinarySharedLib.Model;
 using GuessBinaryPCL.Helper;
 using GuessBinaryAndroidApp.Activities.Helper;
 using GuessBinarySharedLib.ViewController;
-using GuessBinarySharedLib.Model.Achievements.Interfaces;
 using GuessBinaryAndroidApp.Helper;
 
 namespace GuessBinaryAndroidApp.Activities.SetupActivity
@@ -158,10 +157,12 @@ namespace GuessBinaryAndroidApp.Activities.SetupActivity
 
 		void OnValueBaseChanged()
 		{
-			// Replaces the whole setup with the one stored for the newly chosen base, so digit
-			// count and input method come back as last saved for that base rather than carrying
+			// Replaces the whole setup with the stored one and keeps the newly chosen base, so digit
+			// count and input method come back as last saved rather than carrying
 			// over.
-			Setup = SetupHelper.LoadSetup (Setup.ValueBase);
+			uint valueBase = Setup.ValueBase;
+			Setup = SetupHelper.LoadSetup ();
+			Setup.ValueBase = valueBase;
 
 			// Must follow the reload so the checked buttons and the selected digit button match
 			// the new setup before the circle target is computed from that selection.
@@ -250,7 +251,7 @@ namespace GuessBinaryAndroidApp.Activities.SetupActivity
 		/// </summary>
 		void lockOrUnlockBase ()
 		{
-			Boolean hex = UnlockHelper.IsGameModeUnlocked (ProfileManager.GameType.HexToBinary);
+			Boolean hex = UnlockHelper.IsGameModeUnlocked (ProfileManager.GameType.Hex4);
 			ValueBaseHexButton.Enabled = hex;
 			LineToHex.Enabled = hex;
 			if (hex) {
@@ -260,7 +261,7 @@ namespace GuessBinaryAndroidApp.Activities.SetupActivity
 				ValueBaseHexButton.SetTextColor (Resources.GetColor (Resource.Color.SetupButtonActiveTextColor));
 			}
 
-			Boolean quat = UnlockHelper.IsGameModeUnlocked (ProfileManager.GameType.QaternaryToBinary);
+			Boolean quat = UnlockHelper.IsGameModeUnlocked (ProfileManager.GameType.Quat4);
 			ValueBaseQatButton.Enabled = quat;
 			LineToQat.Enabled = quat;
 			if (quat) {
@@ -285,7 +286,7 @@ namespace GuessBinaryAndroidApp.Activities.SetupActivity
 
 		void lockOrUnlockInputMethod ()
 		{
-			Boolean pure = UnlockHelper.isInputMethodUnlocked (GuessValueSetup.InputMethod.Pure);
+			Boolean pure = UnlockHelper.IsInputMethodUnlocked (GuessValueSetup.InputMethod.Pure);
 			InputPureButton.Enabled = pure;
 			LineToPure.Enabled = pure;
 			if (pure == true) {
@@ -294,7 +295,7 @@ namespace GuessBinaryAndroidApp.Activities.SetupActivity
 				InputPureButton.SetTextColor (Resources.GetColor (Resource.Color.SetupButtonActiveTextColor));
 			}
 
-			Boolean insane = UnlockHelper.isInputMethodUnlocked (GuessValueSetup.InputMethod.Insane);
+			Boolean insane = UnlockHelper.IsInputMethodUnlocked (GuessValueSetup.InputMethod.Insane);
 			InputInsaneButton.Enabled = insane;
 			LineToInsane.Enabled = insane;
 			if (insane == true) {

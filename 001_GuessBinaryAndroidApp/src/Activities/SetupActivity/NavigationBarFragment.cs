@@ -117,14 +117,14 @@ namespace GuessBinaryAndroidApp.Activities.SetupActivity
         void InfoButtonClicked(object sender, EventArgs args)
         {
             SoundManager.GetInstance().PlayMainClick();
-            Cmd command = new CmdInfo(Activity, InfoActivity.InfoType.INTERACT);
+            ICmd command = new CmdInfo(Activity, InfoActivity.InfoType.INTERACT);
             command.Execute();
         }
 
         void TutorialButtonClicked(object sender, EventArgs args)
         {
             SoundManager.GetInstance().PlayMainClick();
-            Cmd command = new CmdTutorial(Activity, false);
+            ICmd command = new CmdTutorial(Activity, false);
             command.Execute();
             
         }
@@ -132,14 +132,14 @@ namespace GuessBinaryAndroidApp.Activities.SetupActivity
         void LeaderboardButtonClicked(object sender, EventArgs args)
         {
             SoundManager.GetInstance().PlayMainClick();
-            Cmd command = new CmdLeaderboard(Activity, Setup);
+            ICmd command = new CmdLeaderboard(Activity, Setup);
             command.Execute();
         }
 
         void AchievementButtonClicked(object sender, EventArgs args)
         {
             SoundManager.GetInstance().PlayMainClick();
-            Cmd command = new CmdAchievement(Activity, Setup);
+            ICmd command = new CmdAchievement(Activity, Setup);
             command.Execute();
         }
 
@@ -149,7 +149,7 @@ namespace GuessBinaryAndroidApp.Activities.SetupActivity
             // Saved before the guess command runs so the chosen setup survives into the next
             // screen and the next launch.
             GuessBinaryPCL.Helper.SetupHelper.SaveSetup(Setup);
-            Cmd command = new CmdGuess(Activity, Setup, false);
+            ICmd command = new CmdGuess(Activity, Setup, false);
             command.Execute();
            
         }
@@ -163,7 +163,7 @@ namespace GuessBinaryAndroidApp.Activities.SetupActivity
         {
             SoundManager.GetInstance().PlaySecondClick();
             // The cast assumes the hosting activity is a BaseActivity; any other host throws here.
-            GuessBinaryAndroidApp.Helper.GooglePlayServices.GameServicesHelper.GetInstance(Activity).RequestSignInOut((GuessBinaryAndroidApp.Activities.Helper.BaseActivity)Activity);
+            GuessBinaryAndroidApp.Helper.GooglePlayServices.GameServicesHelper.GetInstance(Activity).RequestSignInOut((BaseActivity)Activity);
         }
 
         void MenuButtonClicked(object sender, EventArgs args)

@@ -7,7 +7,7 @@ using Android.Widget;
 using Android.Animation;
 using GuessBinaryAndroidApp.Activities.Helper;
 using GuessBinarySharedLib.Model;
-using GuessBinaryPCL.ViewModel;
+using GuessBinaryPCL.ViewController;
 using GuessBinaryPCL.Helper;
 using GuessBinarySharedLib.ViewController;
 using GuessBinaryAndroidApp.Helper;
@@ -95,7 +95,7 @@ namespace GuessBinaryAndroidApp.Activities.SetupActivity
 
         private void LoadData()
         {          
-            ProfileManager manager = ProfileManager.GetInstance();          
+            ProfileManagerBase manager = ProfileManagerBase.Instance;          
             points = manager.GetAchievementScore(Setup);          
             // Score before the last submission; with 5200 points and 300 last submitted it is
             // 4900, so only 49.00% to 52.00% animates.

@@ -28,7 +28,7 @@ namespace GuessBinaryAndroidApp.Activities.SetupActivity
 
         public static bool ShouldShowDialog()
         {
-            return TimingsHelper.ShouldShowRateUsDialog();
+            return TimingsHelper.ShouldShowRateUsDialog(DateTime.Now);
         }
 
         /// <summary>

@@ -9,12 +9,8 @@ using Android.Provider;
 using Android.Views;
 using Android.Widget;
 using GuessBinaryAndroidApp.
-Activities.GoogleAPI;
-using GuessBinaryAndroidApp.
 Activities.Helper;
 using GuessBinaryAndroidApp.Helper;
-using GuessBinarySharedLib.
-Activities.Helper;
 using GuessBinarySharedLib.Model;
 using Android.Animation;
 

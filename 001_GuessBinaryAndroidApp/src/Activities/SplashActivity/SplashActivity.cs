@@ -11,7 +11,6 @@ using Android.Support.V4.Graphics.Drawable;
 using Android.Views;
 using GuessBinaryAndroidApp.Activities.Helper;
 using GuessBinaryAndroidApp.Cmds;
-using GuessBinaryAndroidApp.Helper.Audio;
 using Java.Lang;
 using GuessBinaryPCL.Helper;
 using GuessBinaryPCL.Model;
@@ -59,7 +58,7 @@ namespace GuessBinaryAndroidApp.Activities.SplashActivity
       ShowForwardButton();
 
 
-      AnalyticsHelper.Instance.SendScreenView(GetString(Resource.String.analytics_screen_intro));
+      GuessBinaryPCL.Helper.AnalyticsHelper.Instance.SendScreenView(GetString(Resource.String.analytics_screen_intro));
 
       PreferenceHelper.Prefs.SetBool("firstStart", false);
     }
@@ -69,8 +68,8 @@ namespace GuessBinaryAndroidApp.Activities.SplashActivity
       var title = (TextView)FindViewById(Resource.Id.title);
       var subTitle = (TextView)FindViewById(Resource.Id.subTitle);
 
-      FontManager.ApplyFont(title);
-      FontManager.ApplyFontBlue(subTitle);
+      FontManager.applyFont(title);
+      FontManager.applyFontBlue(subTitle);
     }
 
     private void CycleSplash(SplashStep step)
@@ -174,7 +173,7 @@ namespace GuessBinaryAndroidApp.Activities.SplashActivity
       }
       else
       {
-        CmdSetup cmd = new CmdSetup(this);
+        CmdSetup cmd = new CmdSetup(this, false);
         cmd.Execute();
       }
 
@@ -185,6 +184,10 @@ namespace GuessBinaryAndroidApp.Activities.SplashActivity
     {
       SoundManager.GetInstance().PlayMainClick();
       FinishSplashScreen();
+    }
+
+    public override void OnSignInSucceeded(bool success)
+    {
     }
 
     protected override void OnStop()

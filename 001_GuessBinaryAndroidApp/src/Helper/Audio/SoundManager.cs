@@ -103,10 +103,10 @@ namespace GuessBinaryAndroidApp.Helper.Audio
 
         private void InitMusic()
         {
-            _bcMusic?.Release();
+            _bcMusic?.release();
             _bcMusic = new BcMusic(Context);
             if (MusicActive)
-                _bcMusic.PlayMusic();
+                _bcMusic.playMusic();
         }
 
         /// <summary>
@@ -166,7 +166,7 @@ namespace GuessBinaryAndroidApp.Helper.Audio
 
             if (animate)
             {
-                Activities.Helper.AnimationHelper.AnimateImageTransition(newImage,
+                Activities.Helper.AnimationHelper.animateImageTransition(newImage,
                     otherImage, imageView, 300);
             }
             else
@@ -184,44 +184,44 @@ namespace GuessBinaryAndroidApp.Helper.Audio
         {
             // The null check covers the time between OnPause and the next InitSoundManager.
             if (MusicActive && _bcMusic != null)
-                _bcMusic.PlayMusic();
+                _bcMusic.playMusic();
         }
 
         public void StopMusic()
         {
-            _bcMusic?.StopMusic();
+            _bcMusic?.stopMusic();
         }
 
         public void PlayMainClick()
         {
-            PlaySound(BcSound.Sounds.ClickMain);
+            PlaySound(BcSound.Sounds.CLICK_MAIN);
         }
 
         public void PlaySecondClick()
         {
-            PlaySound(BcSound.Sounds.ClickSecond);
+            PlaySound(BcSound.Sounds.CLICK_SECOND);
         }
 
         public void PlayCorrectGuess()
         {
-            PlaySound(BcSound.Sounds.CorrectGuess);
+            PlaySound(BcSound.Sounds.CORRECT_GUESS);
         }
 
         public void PlayWrongGuess()
         {
-            PlaySound(BcSound.Sounds.WrongGuess);
+            PlaySound(BcSound.Sounds.WRONG_GUESS);
         }
 
         public void PlayAchievementUnlocked()
         {
-            PlaySound(BcSound.Sounds.Achievement);
+            PlaySound(BcSound.Sounds.ACHIEVEMENT);
         }
 
         private void PlaySound(BcSound.Sounds sound)
         {
             if (_sounds.ContainsKey(sound) && SoundActive)
             {
-                _sounds[sound].Play(1);
+                _sounds[sound].play(1);
             }
         }
 
@@ -245,7 +245,7 @@ namespace GuessBinaryAndroidApp.Helper.Audio
         {
             if (!KeepPlaying)
             {
-                _bcMusic?.Release();
+                _bcMusic?.release();
                 _bcMusic = null;
 
                 _soundPool?.Release();
