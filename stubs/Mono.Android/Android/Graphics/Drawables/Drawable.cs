@@ -34,7 +34,7 @@ namespace Android.Graphics.Drawables
 		public override string ToString () => ResourceName ?? GetType ().Name;
 
 		/// <summary>A drawable resource for a layout or the app: a &lt;transition&gt; xml in Resources/drawable
-		/// becomes a TransitionDrawable of its items; any other comes from Resources.GetDrawable.</summary>
+		/// becomes a TransitionDrawable of its items (named by the layer it shows); any other comes from Resources.GetDrawable.</summary>
 		public static Drawable FromResource (Context context, int id)
 		{
 			string name = Host.AppHost.NameOf (id);
@@ -49,7 +49,7 @@ namespace Android.Graphics.Drawables
 							int layer = src.Contains ("/") ? Host.AppHost.IdOf (src.Substring (1, src.IndexOf ('/') - 1), src.Substring (src.IndexOf ('/') + 1)) : 0;
 							return layer == 0 ? new Drawable { ResourceName = src } : FromResource (context, layer);
 						}).ToArray ();
-						return new TransitionDrawable (layers) { ResourceName = name };
+						return new TransitionDrawable (layers);
 					}
 				}
 			}
