@@ -142,14 +142,6 @@ namespace Android.Widget
 			}
 			return value;
 		}
-
-		/// <summary>The device typing a key: Enter goes to the KeyPress handlers (down, then up).</summary>
-		public bool PressKey (Keycode code)
-		{
-			bool down = DispatchKeyEvent (new KeyEvent (KeyEventActions.Down, code));
-			bool up = DispatchKeyEvent (new KeyEvent (KeyEventActions.Up, code));
-			return down || up;
-		}
 	}
 
 	public class CompoundButton : Button
