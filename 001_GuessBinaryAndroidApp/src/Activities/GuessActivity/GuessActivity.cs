@@ -186,7 +186,6 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity {
 			// bind font to views
 			FontManager.applyFontBlue(this.FindViewById<TextView>(Resource.Id.input_method));
 			FontManager.applyFontBlue(this.FindViewById<TextView>(Resource.Id.bit_length));
-			FontManager.applyFontBlue(this.FindViewById<TextView>(Resource.Id.guess_type));
 			FontManager.applyNumberFont (this.FindViewById<TextView>(Resource.Id.ptv));
 			FontManager.applyNumberFont (this.FindViewById<TextView> (Resource.Id.score));
 			FontManager.applyFont (FindViewById<Button> (Resource.Id.demo_cancel_button));
