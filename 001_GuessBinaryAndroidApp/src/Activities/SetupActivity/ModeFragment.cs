@@ -31,7 +31,7 @@ namespace GuessBinaryAndroidApp.Activities.SetupActivity
 
 		public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
 		{
-			FragmentView = inflater.Inflate(Resource.Layout.Fragment_Setup_Mode, container);
+			FragmentView = inflater.Inflate(Resource.Layout.Fragment_Setup_Mode, container, false);
 
 			// Loads the stored setup before any handler or configuration step reads it.
 			Setup = SetupHelper.LoadSetup();

@@ -34,7 +34,7 @@ namespace GuessBinaryAndroidApp.Activities.SetupActivity
 
 			this.SetContentView (Resource.Layout.activity_setup);
 
-			// The jump animation targets btn_start, so this must run after SetContentView.
+			// The jump animation targets the start button, so this must run after SetContentView.
 			HandleInputParameters ();
 
 			// The discount dialog is shown before the rate-us dialog. If both apply, both are
@@ -50,7 +50,7 @@ namespace GuessBinaryAndroidApp.Activities.SetupActivity
 		{
 			if (Intent.GetBooleanExtra ("firstStart", false)) {
 				var buttonJump = (AnimatorSet)AnimatorInflater.LoadAnimator (this, Resource.Animator.short_jump_animation);
-				buttonJump.SetTarget(FindViewById<Button>(Resource.Id.btn_start));
+				buttonJump.SetTarget(FindViewById<Button>(Resource.Id.ActivitySetup_CommandStart));
 				buttonJump.Start ();
 			}
 		}
