@@ -9,6 +9,7 @@ namespace Device
 		public static int Main (string[] args)
 		{
 			var device = new Host.Device (typeof (GuessBinaryAndroidApp.Resource).Assembly);
+			StartServers ();
 			Console.Write (device.Start ());
 			string line;
 			while (!device.Quit && (line = Console.ReadLine ()) != null) {
@@ -16,6 +17,18 @@ namespace Device
 				Console.Write (device.Run (line));
 			}
 			return 0;
+		}
+
+		/// <summary>The stand-in licence and sign-up servers at the addresses the app's settings name.</summary>
+		static void StartServers ()
+		{
+			var res = Android.App.Application.Context.Resources;
+			int licence = Host.AppHost.IdOf ("string", "licence_server_url");
+			int signUp = Host.AppHost.IdOf ("string", "email_url");
+			if (licence != 0)
+				new Servers.LicenceServer (res.GetString (licence), s => Host.AppHost.Record ("server", s)).Start ();
+			if (signUp != 0)
+				new Servers.SignUpServer (res.GetString (signUp), s => Host.AppHost.Record ("server", s)).Start ();
 		}
 	}
 }

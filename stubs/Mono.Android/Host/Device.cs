@@ -24,8 +24,10 @@ namespace Host
 			AppHost.UiThread = System.Threading.Thread.CurrentThread;
 			AppHost.DataDir = Path.GetFullPath (dataDir ?? Environment.GetEnvironmentVariable ("GUESSBINARY_DATA") ?? "device-data");
 			AppHost.ResourceDir = resourceDir ?? Path.Combine (Path.GetDirectoryName (app.Location), "Resources");
-			// As on Xamarin, the app's "Personal" folder is its data folder (the database lives there).
+			// As on Xamarin, the app's "Personal" folder is in its data folder (the database lives there):
+			// .NET on Linux takes HOME/Documents, if that folder exists.
 			Environment.SetEnvironmentVariable ("HOME", AppHost.DataDir);
+			Directory.CreateDirectory (Path.Combine (AppHost.DataDir, "Documents"));
 		}
 
 		public bool Quit { get; private set; }
