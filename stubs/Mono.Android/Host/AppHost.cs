@@ -15,6 +15,7 @@ namespace Host
 	{
 		static Assembly app;
 		static Dictionary<int, string> names;
+		static Dictionary<string, string> kindNames;
 		static Dictionary<string, int> ids;
 		static readonly List<string> records = new List<string> ();
 		static readonly List<Exception> errors = new List<Exception> ();
@@ -78,6 +79,7 @@ namespace Host
 			if (names != null)
 				return;
 			var n = new Dictionary<int, string> ();
+			var k = new Dictionary<string, string> ();
 			var i = new Dictionary<string, int> ();
 			var resource = App?.GetTypes ().FirstOrDefault (t => t.Name == "Resource" && !t.IsNested && t.Namespace == App.GetName ().Name)
 				?? App?.GetTypes ().FirstOrDefault (t => t.Name == "Resource" && !t.IsNested);
@@ -91,13 +93,16 @@ namespace Host
 						string full = kind + "/" + f.Name;
 						if (!n.ContainsKey (value))
 							n [value] = full;
+						if (!k.ContainsKey (kind + "/" + value))
+							k [kind + "/" + value] = full;
 						if (!i.ContainsKey (full))
 							i [full] = value;
 					}
 				}
 			}
-			n [Android.Resource.Color.Transparent] = "android:color/transparent";
-			n [Android.Resource.Id.Message] = "android:id/message";
+			n [Android.Resource.Color.Transparent] = k ["color/" + Android.Resource.Color.Transparent] = "android:color/transparent";
+			n [Android.Resource.Id.Message] = k ["id/" + Android.Resource.Id.Message] = "android:id/message";
+			kindNames = k;
 			ids = i;
 			names = n;
 		}
@@ -108,6 +113,14 @@ namespace Host
 			LoadNames ();
 			string name;
 			return names.TryGetValue (id, out name) ? name : null;
+		}
+
+		/// <summary>The name of a resource of that kind ("id", "string", "color" ...) with that id, else of any kind; null if unknown.</summary>
+		public static string NameOf (int id, string kind)
+		{
+			LoadNames ();
+			string name;
+			return kindNames.TryGetValue (KindOf (kind) + "/" + id, out name) ? name : NameOf (id);
 		}
 
 		/// <summary>The id of a resource ("id", "layout", "string" ... and the name), 0 if none.</summary>

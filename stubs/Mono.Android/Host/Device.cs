@@ -250,7 +250,7 @@ namespace Host
 			if (view == null || view.Visibility == ViewStates.Gone)
 				return;
 			invisible |= view.Visibility == ViewStates.Invisible;
-			string name = view.Id > 0 ? AppHost.NameOf (view.Id) : null;
+			string name = view.Id > 0 ? AppHost.NameOf (view.Id, "id") : null;
 			string text = TextOf (view);
 			if (name != null || text != null) {
 				var line = new StringBuilder ("  ");

@@ -96,7 +96,7 @@ namespace Android.Content.Res
 
 		string Value (int id, string kind)
 		{
-			string name = Host.AppHost.NameOf (id);
+			string name = Host.AppHost.NameOf (id, kind);
 			string value;
 			if (name == null || !values.TryGetValue (name, out value))
 				throw new NotFoundException (kind + " resource " + NameOrNumber (id) + " not found");
@@ -124,7 +124,7 @@ namespace Android.Content.Res
 
 		public string[] GetStringArray (int id)
 		{
-			string name = Host.AppHost.NameOf (id);
+			string name = Host.AppHost.NameOf (id, "array");
 			string[] items;
 			if (name == null || !arrays.TryGetValue (name, out items))
 				throw new NotFoundException ("array resource " + NameOrNumber (id) + " not found");
@@ -177,7 +177,7 @@ namespace Android.Content.Res
 		/// <summary>A colour resource as a ColorDrawable, any other a blank placeholder bitmap; both remember the resource name.</summary>
 		public Drawable GetDrawable (int id)
 		{
-			string name = Host.AppHost.NameOf (id);
+			string name = Host.AppHost.NameOf (id, "drawable");
 			if (name == null)
 				throw new NotFoundException ("drawable resource " + NameOrNumber (id) + " not found");
 			Drawable drawable = name.StartsWith ("color/", StringComparison.Ordinal) || name.StartsWith ("android:color/", StringComparison.Ordinal)
