@@ -102,7 +102,10 @@ namespace Host
 				a.PerformStop ();
 			a.PerformDestroy ();
 			if (AppHost.Activities.Count == 0)
-				AppHost.Record ("device", "the app has no screen left (home screen)");
+				VirtualClock.Schedule (0, () => {
+					if (AppHost.Activities.Count == 0)
+						AppHost.Record ("device", "the app has no screen left (home screen)");
+				});
 		}
 
 		/// <summary>The back button: closes the top dialog if it may be cancelled, else the activity's OnBackPressed.</summary>
