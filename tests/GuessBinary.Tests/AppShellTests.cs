@@ -1,0 +1,171 @@
+using System;
+using System.Linq;
+using Xunit;
+
+namespace GuessBinary.Tests
+{
+    /// <summary>Splash, tutorial, setup screen with its menu and dialogs, info, reminder (helper app-a).</summary>
+    public class AppShellTests : AppTestBase
+    {
+        const string Prefs = "GuessBinaryPCL.Model.PreferenceHelper";
+
+        static string Line(string screen, string id) =>
+            screen.Split('\n').FirstOrDefault(l => l.StartsWith("  " + id + "  ")) ?? "";
+
+        /// <summary>Second start: splash, then the setup screen.</summary>
+        string StartOnSetup()
+        {
+            StartApp();
+            Run("tap forwardButton");
+            StartApp();
+            return Run("tap forwardButton", "wait 500", "show");
+        }
+
+        void SetDate(string pref, DateTime value) => Call("GuessBinaryPCL", Prefs, "SetDateTime", pref, value);
+
+        [Fact]
+        public void Splash_CyclesImagesWithTheClock_AndShowsTheForwardButton()
+        {
+            var screen = StartApp();
+            Assert.Contains("android:color/transparent", Line(screen, "splashImage"));
+            Assert.DoesNotContain("invisible", Line(screen, "forwardButton"));
+            Assert.Contains("drawable/splash_start", Line(Run("wait 1500", "show"), "splashImage"));
+            Assert.Contains("drawable/splash0", Line(Run("wait 1500", "show"), "splashImage"));
+            Assert.Contains("== TutorialActivity ==", Run("tap forwardButton", "show"));
+            Assert.DoesNotContain("SplashActivity", Run("back", "show"));
+        }
+
+        [Fact]
+        public void Tutorial_FivePages_NextBecomesStart_FirstStartGoesToSetup()
+        {
+            StartApp();
+            var screen = Run("tap forwardButton", "show");
+            Assert.Contains("\"Next\"", Line(screen, "tsNext"));
+            Assert.Contains("drawable/step2", Line(Run("tap ibForwardButton", "show"), "ivTutorialSteps"));
+            Assert.Contains("drawable/step1", Line(Run("tap ibBackwardButton", "show"), "ivTutorialSteps"));
+            screen = Run("tap tsNext", "tap tsNext", "tap ibForwardButton", "tap tsNext", "show");
+            Assert.Contains("drawable/step6", Line(screen, "ivTutorialSteps"));
+            Assert.Contains("\"Start\"", Line(screen, "tsNext"));
+            Assert.Contains("drawable/step6", Line(Run("tap ibForwardButton", "show"), "ivTutorialSteps"));
+            Assert.Contains("== SetupActivity ==", Run("tap tsNext", "show"));
+        }
+
+        [Fact]
+        public void Setup_NewProfileLocksModes_LongPressExplains_StartSavesAndPlays()
+        {
+            var screen = StartOnSetup();
+            Assert.Contains("checked", Line(screen, "binButton"));
+            Assert.Contains("disabled", Line(screen, "hexButton"));
+            Assert.Contains("disabled", Line(screen, "pureButton"));
+            Assert.Contains("BINARY 4-BIT ASSISTED", Line(screen, "ActivitySetup_ProgressTitle"));
+            Assert.Contains("0.00%", Line(screen, "ActivitySetup_AchievementPercentageView"));
+            Assert.Contains("toast: Assisted", Run("longtap assistedButton", "show"));
+            Assert.Contains("== GuessActivity ==", Run("tap ActivitySetup_CommandStart", "show"));
+            var prefs = Call("GuessBinaryPCL", Prefs, "get_Prefs");
+            Assert.Equal(2, prefs.GetType().GetMethod("GetInt").Invoke(prefs, new object[] { "lastBase", 0 }));
+        }
+
+        [Fact]
+        public void Setup_FreeplayUnlocksModes_BaseChoiceReachesProgressLabel()
+        {
+            StartOnSetup();
+            var prefs = Call("GuessBinaryPCL", Prefs, "get_Prefs");
+            prefs.GetType().GetMethod("SetBool").Invoke(prefs, new object[] { "unlockedFreeplay", true });
+            StartApp();
+            var screen = Run("tap forwardButton", "wait 500", "show");
+            Assert.DoesNotContain("disabled", Line(screen, "hexButton"));
+            Assert.Equal("", Line(screen, "purchaseButton"));
+            screen = Run("tap hexButton", "tap digits16_button", "tap pureButton", "wait 2500", "show");
+            Assert.Contains("HEXADECIMAL 16-BIT PURE", Line(screen, "ActivitySetup_ProgressTitle"));
+        }
+
+        [Fact]
+        public void Menu_AudioCycles_LoginGatesLeaderboard_ScreensOpen()
+        {
+            StartOnSetup();
+            var screen = Run("tap ActivitySetup_CommandMenu", "wait 2000", "show");
+            Assert.DoesNotContain("invisible", Line(screen, "Activitysetup_CommandInfo"));
+            Assert.Contains("headline_active", Line(screen, "Activitysetup_CommandAudio"));
+            Assert.Contains("drawable/headline]", Line(Run("tap Activitysetup_CommandAudio", "wait 400", "show"), "Activitysetup_CommandAudio"));
+            Assert.Contains("headline_inactive", Line(Run("tap Activitysetup_CommandAudio", "wait 400", "show"), "Activitysetup_CommandAudio"));
+            Assert.Contains("headline_active", Line(Run("tap Activitysetup_CommandAudio", "wait 400", "show"), "Activitysetup_CommandAudio"));
+            Assert.DoesNotContain("disabled", Line(screen, "Activitysetup_CommandLeaderboard"));
+            screen = Run("tap Activitysetup_CommandLogin", "show");
+            Assert.Contains("disabled", Line(screen, "Activitysetup_CommandLeaderboard"));
+            Assert.Contains("toast:", screen);
+            Assert.DoesNotContain("disabled", Line(Run("tap Activitysetup_CommandLogin", "show"), "Activitysetup_CommandLeaderboard"));
+            Assert.Contains("== InfoActivity ==", Run("tap Activitysetup_CommandInfo", "show"));
+            Assert.Contains("== SetupActivity ==", Run("back", "tap ActivitySetup_CommandMenu", "wait 2000", "show"));
+            Assert.Contains("== AchievementActivity ==", Run("tap Activitysetup_CommandAchievement", "show"));
+            Run("back", "tap ActivitySetup_CommandMenu", "wait 2000");
+            Assert.Contains("== TutorialActivity ==", Run("tap Activitysetup_CommandTutorial", "show"));
+            Assert.Contains("== SetupActivity ==", Run("tap ibBackButton", "show"));
+        }
+
+        [Fact]
+        public void Setup_FromCancelledRound_IgnoresBack_DeveloperGateClosed()
+        {
+            StartOnSetup();
+            Assert.Contains("== SetupActivity ==", Run("tap viewTestStart", "show"));
+            Run("tap ActivitySetup_CommandStart", "wait 300", "tap cancel", "wait 300");
+            Assert.Contains("== SetupActivity ==", Run("back", "back", "show"));
+        }
+
+        [Fact]
+        public void Info_TabsSwitchPageText()
+        {
+            StartOnSetup();
+            Run("tap ActivitySetup_CommandMenu", "wait 2000", "tap Activitysetup_CommandInfo");
+            var interact = Line(Run("show"), "informationsText");
+            var learn = Line(Run("tap button_learn", "wait 400", "show"), "informationsText");
+            var credits = Line(Run("tap button_credits", "wait 400", "show"), "informationsText");
+            Assert.NotEqual(interact, learn);
+            Assert.NotEqual(learn, credits);
+            Assert.Contains("== SetupActivity ==", Run("tap backButton", "show"));
+        }
+
+        [Fact]
+        public void Reminder_AfterFourDays_TapOpensSplash()
+        {
+            StartOnSetup();
+            Call("Mono.Android", "Host.VirtualClock", "Advance", 4L * 24 * 3600 * 1000 + 60000);
+            var screen = Run("show");
+            Assert.Contains("notification: #1", screen);
+            Assert.Contains("binary 4-bit assisted", screen);
+            Assert.Contains("== SplashActivity ==", Run("tap notification", "show"));
+        }
+
+        [Fact]
+        public void DiscountDialog_OnALaterDay_YesOpensTheDiscountedShop()
+        {
+            StartOnSetup();
+            SetDate("initialDiscountDate", DateTime.Now.AddDays(-3));
+            StartApp();
+            var screen = Run("tap forwardButton", "wait 500", "show");
+            Assert.Contains("-- dialog DiscountFragment --", screen);
+            screen = Run("tap discountYes", "wait 300", "show");
+            Assert.Contains("-- dialog PurchaseFragment --", screen);
+            Assert.Contains("freeplay_discounted", screen);
+            StartApp();
+            Assert.DoesNotContain("DiscountFragment", Run("tap forwardButton", "wait 500", "show"));
+        }
+
+        [Fact]
+        public void RateUsDialog_AfterARound_LikeItOpensTheStore_WellSendsMail()
+        {
+            StartOnSetup();
+            SetDate("rateUsDate", DateTime.Now.AddDays(-3));
+            Run("tap ActivitySetup_CommandStart", "wait 300", "tap cancel", "wait 300");
+            Assert.Contains("-- dialog RateUsFragment --", Run("show"));
+            var screen = Run("tap rateusLikeIt", "show");
+            Assert.Contains("market://details?id=", screen);
+            Assert.DoesNotContain("RateUsFragment", screen);
+
+            SetDate("rateUsDate", DateTime.Now.AddDays(-8000));
+            Run("tap ActivitySetup_CommandStart", "wait 300", "tap cancel", "wait 300");
+            screen = Run("tap rateusWell", "type rateUsFeedback Great", "tap rateusSubmit", "show");
+            Assert.Contains("mailto:", screen);
+            Assert.Contains("Great", screen);
+        }
+    }
+}
