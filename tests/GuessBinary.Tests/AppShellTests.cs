@@ -150,6 +150,25 @@ namespace GuessBinary.Tests
             Assert.DoesNotContain("DiscountFragment", Run("tap forwardButton", "wait 500", "show"));
         }
 
+        /// <summary>Nothing on the device opens it (only the gated developer screen): shown here on the splash it serves.</summary>
+        [Fact]
+        public void CategoryDialog_EmailSignUp_ThenTutorial()
+        {
+            StartApp();
+            var activity = Call("Mono.Android", "Host.AppHost", "get_CurrentActivity");
+            var type = activity.GetType().Assembly.GetType("GuessBinaryAndroidApp.Activities.SetupActivity.CategoryFragment");
+            var fragmentManager = activity.GetType().GetProperty("FragmentManager").GetValue(activity);
+            type.GetMethod("Show", new[] { fragmentManager.GetType(), typeof(string) })
+                .Invoke(type.GetMethod("newInstance").Invoke(null, null), new[] { fragmentManager, "Category" });
+            Assert.Contains("-- dialog CategoryFragment --", Run("show"));
+            var asked = Line(Run("tap FirstCategoryLayout", "show"), "FirstCategoryIntroductionText");
+            Assert.Contains("FirstCategoryEmailInput", Run("show"));
+            var answer = Run("type FirstCategoryEmailInput nobody@example.org", "tap FirstCategoryEmailSubmit", "wait 1500", "show");
+            Assert.Contains("ea=Send Email", answer);
+            Assert.NotEqual(asked, Line(answer, "FirstCategoryIntroductionText"));
+            Assert.Contains("== TutorialActivity ==", Run("tap SecondCategoryLayout", "show"));
+        }
+
         [Fact]
         public void RateUsDialog_AfterARound_LikeItOpensTheStore_WellSendsMail()
         {
