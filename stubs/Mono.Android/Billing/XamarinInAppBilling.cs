@@ -67,14 +67,8 @@ namespace Xamarin.InAppBilling
 	{
 		object connecting;
 
-		public InAppBillingServiceConnection (Activity activity, string publicKey)
-		{
-			Activity = activity;
-			PublicKey = publicKey;
-		}
-
-		public Activity Activity { get; }
-		public string PublicKey { get; }
+		/// <summary>The public key is not used: the stand-in's purchases carry no signature to check.</summary>
+		public InAppBillingServiceConnection (Activity activity, string publicKey) { }
 
 		public bool Connected { get; private set; }
 
@@ -90,7 +84,7 @@ namespace Xamarin.InAppBilling
 				return;
 			connecting = VirtualClock.Schedule (0, () => {
 				connecting = null;
-				BillingHandler = new InAppBillingHandler (Activity);
+				BillingHandler = new InAppBillingHandler ();
 				Connected = true;
 				OnConnected?.Invoke ();
 			});
@@ -109,9 +103,7 @@ namespace Xamarin.InAppBilling
 
 	public class InAppBillingHandler
 	{
-		readonly Activity activity;
-
-		internal InAppBillingHandler (Activity activity) { this.activity = activity; }
+		internal InAppBillingHandler () { }
 
 		public event InAppBillingProcessingErrorDelegate InAppBillingProcesingError;
 		public event OnGetProductsErrorDelegate OnGetProductsError;

@@ -13,21 +13,12 @@ namespace Android.Gms.Ads
 		/// <summary>The id the real library gives the emulator as a test device.</summary>
 		public const string DeviceIdEmulator = "B3EEABB8EE11C2BE770B684D95219ECB";
 
-		AdRequest (List<string> testDevices) { TestDevices = testDevices; }
-
-		public IReadOnlyList<string> TestDevices { get; }
-
 		public class Builder : Java.Lang.Object
 		{
-			readonly List<string> testDevices = new List<string> ();
+			/// <summary>Accepted; every stand-in ad is a test ad.</summary>
+			public Builder AddTestDevice (string deviceId) => this;
 
-			public Builder AddTestDevice (string deviceId)
-			{
-				testDevices.Add (deviceId);
-				return this;
-			}
-
-			public AdRequest Build () => new AdRequest (new List<string> (testDevices));
+			public AdRequest Build () => new AdRequest ();
 		}
 	}
 
@@ -42,17 +33,13 @@ namespace Android.Gms.Ads
 	{
 		object loading;
 
-		public InterstitialAd (Context context) { Context = context; }
-
-		public Context Context { get; }
+		public InterstitialAd (Context context) { }
 
 		public string AdUnitId { get; set; }
 
 		public AdListener AdListener { get; set; }
 
 		public bool IsLoaded { get; private set; }
-
-		public bool IsLoading => loading != null;
 
 		public void LoadAd (AdRequest request)
 		{

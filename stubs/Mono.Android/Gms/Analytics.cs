@@ -39,12 +39,10 @@ namespace Android.Gms.Analytics
 
 		public ILogger Logger { get; } = new AnalyticsLogger ();
 
-		/// <summary>Kept; the stand-in records each hit at once.</summary>
-		public int LocalDispatchPeriod { get; private set; } = 1800;
+		internal bool DryRun { get; private set; }
 
-		public bool DryRun { get; private set; }
-
-		public void SetLocalDispatchPeriod (int seconds) { LocalDispatchPeriod = seconds; }
+		/// <summary>Accepted; the stand-in records each hit at once.</summary>
+		public void SetLocalDispatchPeriod (int seconds) { }
 
 		/// <summary>In a dry run hits are dropped, not recorded.</summary>
 		public void SetDryRun (bool dryRun) { DryRun = dryRun; }

@@ -32,7 +32,7 @@ namespace Android.Gms.Common
 
 namespace Android.Gms.Common.Data
 {
-	/// <summary>A list of results; the data is managed memory, so Release only marks it released.</summary>
+	/// <summary>A list of results; the data is managed memory, so Release has nothing to free.</summary>
 	public abstract class DataBuffer : Java.Lang.Object
 	{
 		protected readonly List<Java.Lang.Object> Items;
@@ -43,9 +43,7 @@ namespace Android.Gms.Common.Data
 
 		public Java.Lang.Object Get (int position) => Items [position];
 
-		public bool IsReleased { get; private set; }
-
-		public void Release () { IsReleased = true; }
+		public void Release () { }
 	}
 }
 
@@ -53,14 +51,12 @@ namespace Android.Gms.Common.Apis
 {
 	public class Api : Java.Lang.Object
 	{
-		public Api (string name) { Name = name; }
-		public string Name { get; }
+		public Api (string name) { }
 	}
 
 	public class Scope : Java.Lang.Object
 	{
-		public Scope (string uri) { ScopeUri = uri; }
-		public string ScopeUri { get; }
+		public Scope (string uri) { }
 	}
 
 	/// <summary>The result of calls that only report success (e.g. sign-out).</summary>
@@ -131,15 +127,10 @@ namespace Android.Gms.Common.Apis
 
 		GoogleApiClient (Builder builder)
 		{
-			Context = builder.Context;
 			connectionCallbacks = new List<IConnectionCallbacks> (builder.ConnectionCallbacks);
 		}
 
-		public Context Context { get; }
-
 		public bool IsConnected { get; private set; }
-
-		public bool IsConnecting => pendingConnect != null;
 
 		/// <summary>Connects asynchronously (on the virtual clock); the stand-in sign-in always succeeds.</summary>
 		public void Connect ()
@@ -164,11 +155,10 @@ namespace Android.Gms.Common.Apis
 
 		public class Builder
 		{
-			internal readonly Context Context;
 			internal readonly List<IConnectionCallbacks> ConnectionCallbacks = new List<IConnectionCallbacks> ();
 			internal readonly List<IOnConnectionFailedListener> FailedListeners = new List<IOnConnectionFailedListener> ();
 
-			public Builder (Context context) { Context = context; }
+			public Builder (Context context) { }
 
 			public Builder AddConnectionCallbacks (IConnectionCallbacks callbacks)
 			{
