@@ -80,6 +80,20 @@ namespace GuessBinary.Tests
         }
 
         [Fact]
+        public void Setup_ProgressShowsTheAchievementScoreOfTheSetup()
+        {
+            StartOnSetup();
+            const string manager = "GuessBinaryPCL.ViewController.ProfileManagerBase";
+            var setup = Call("GuessBinaryPCL", "GuessBinaryPCL.Helper.SetupHelper", "LoadSetup");
+            var needed = (int)Call("GuessBinaryPCL", manager, "GetScorePointsNeededForAchievement", setup);
+            var profile = Call("GuessBinaryPCL", manager, "get_Instance");
+            profile.GetType().GetMethod("SubmitScore").Invoke(profile, new[] { setup, needed / 2 });
+            StartApp();
+            var screen = Run("tap forwardButton", "wait 2500", "show");
+            Assert.Contains("50.00%", Line(screen, "ActivitySetup_AchievementPercentageView"));
+        }
+
+        [Fact]
         public void Menu_AudioCycles_LoginGatesLeaderboard_ScreensOpen()
         {
             StartOnSetup();
