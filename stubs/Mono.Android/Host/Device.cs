@@ -123,14 +123,34 @@ namespace Host
 		/// <summary>Runs the action, lets what it posted run, and prints any exception the app threw.</summary>
 		static void Act (StringBuilder sb, Action action)
 		{
+			// While the app runs, an await on the device thread comes back to it (on the clock), as on the UI thread of a device.
+			var outer = System.Threading.SynchronizationContext.Current;
+			System.Threading.SynchronizationContext.SetSynchronizationContext (UiContext.Instance);
 			try {
-				action?.Invoke ();
-			} catch (Exception ex) {
-				AppHost.ReportError (ex);
+				try {
+					action?.Invoke ();
+				} catch (Exception ex) {
+					AppHost.ReportError (ex);
+				}
+				VirtualClock.Advance (0);
+			} finally {
+				System.Threading.SynchronizationContext.SetSynchronizationContext (outer);
 			}
-			VirtualClock.Advance (0);
 			foreach (var ex in AppHost.TakeErrors ())
 				sb.Append (Describe (ex));
+		}
+
+		/// <summary>The device thread's synchronization context: posts run on the virtual clock's next step.</summary>
+		sealed class UiContext : System.Threading.SynchronizationContext
+		{
+			public static readonly UiContext Instance = new UiContext ();
+
+			public override void Post (System.Threading.SendOrPostCallback d, object state)
+			{
+				VirtualClock.Schedule (0, () => d (state));
+			}
+
+			public override System.Threading.SynchronizationContext CreateCopy () => this;
 		}
 
 		/// <summary>Type, message and the top stack frames (also of inner exceptions).</summary>
