@@ -50,6 +50,39 @@ namespace GuessBinary.Tests
             Assert.Contains("== SetupActivity ==", Run("tap tsNext", "show"));
         }
 
+        /// <summary>A horizontal swipe over the view with that id (the device has no swipe command).</summary>
+        void Swipe(string id, float fromX, float toX)
+        {
+            var activity = Call("Mono.Android", "Host.AppHost", "get_CurrentActivity");
+            var view = activity.GetType().GetMethods().First(m => m.Name == "FindViewById" && !m.IsGenericMethod)
+                .Invoke(activity, new object[] { Call("Mono.Android", "Host.AppHost", "IdOf", "id", id) });
+            var android = view.GetType().Assembly;
+            var actions = android.GetType("Android.Views.MotionEventActions");
+            var motionEvent = android.GetType("Android.Views.MotionEvent");
+            var dispatch = view.GetType().GetMethod("DispatchTouchEvent");
+            var steps = new[] { ("Down", fromX, 0L), ("Move", (fromX + toX) / 2, 50L), ("Up", toX, 100L) };
+            foreach (var (action, x, time) in steps)
+                dispatch.Invoke(view, new[] { Activator.CreateInstance(motionEvent, Enum.Parse(actions, action), x, 100f, time) });
+        }
+
+        [Fact]
+        public void Tutorial_And_Info_SwipeTurnsThePage()
+        {
+            StartApp();
+            Run("tap forwardButton");
+            Swipe("laTutorialContent", 500, 100);
+            Assert.Contains("drawable/step2", Line(Run("show"), "ivTutorialSteps"));
+            Swipe("laTutorialContent", 100, 500);
+            Assert.Contains("drawable/step1", Line(Run("show"), "ivTutorialSteps"));
+
+            Run("tap tsNext", "tap tsNext", "tap tsNext", "tap tsNext", "tap tsNext", "wait 500", "tap ActivitySetup_CommandMenu", "wait 2000", "tap Activitysetup_CommandInfo");
+            var interact = Line(Run("show"), "informationsText");
+            Swipe("informationsTextScrollView", 500, 100);
+            Assert.NotEqual(interact, Line(Run("show"), "informationsText"));
+            Swipe("informationsTextScrollView", 100, 500);
+            Assert.Equal(interact, Line(Run("show"), "informationsText"));
+        }
+
         [Fact]
         public void Setup_NewProfileLocksModes_LongPressExplains_StartSavesAndPlays()
         {
