@@ -158,6 +158,23 @@ namespace GuessBinary.Tests
             Assert.Contains("== SetupActivity ==", Run("back", "back", "show"));
         }
 
+        /// <summary>Behind the gate (a developer's device): the options are kept and Finish returns to the setup screen.</summary>
+        [Fact]
+        public void DeveloperScreen_FreeplayOptionUnlocksModes()
+        {
+            StartOnSetup();
+            var activity = Call("Mono.Android", "Host.AppHost", "get_CurrentActivity");
+            var intent = Activator.CreateInstance(activity.GetType().BaseType.BaseType.Assembly.GetType("Android.Content.Intent"),
+                activity, activity.GetType().Assembly.GetType("GuessBinaryAndroidApp.Activities.TestActivity"));
+            activity.GetType().GetMethod("StartActivity", new[] { intent.GetType() }).Invoke(activity, new[] { intent });
+            Assert.Contains("== TestActivity ==", Run("show"));
+            Assert.Contains("-- dialog RateUsFragment --", Run("tap tvRateUs", "show"));
+            Run("back", "tap CbFreeplay", "tap btFinish", "wait 500");
+            var screen = Run("show");
+            Assert.Contains("== SetupActivity ==", screen);
+            Assert.DoesNotContain("disabled", Line(screen, "hexButton"));
+        }
+
         [Fact]
         public void Info_TabsSwitchPageText()
         {
