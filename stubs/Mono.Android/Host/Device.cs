@@ -99,13 +99,14 @@ namespace Host
 			return sb.ToString ();
 		}
 
-		/// <summary>Longest stretch of a `wait` that also passes in real time (the game's own timers run on the wall clock).</summary>
+		/// <summary>Longest `wait` that also passes in real time (the game's own timers run on the wall clock).</summary>
 		public const long RealTimeLimitMs = 60000;
 
-		/// <summary>Advances the virtual clock by ms; up to RealTimeLimitMs of it also pass in real time, in 50 ms steps.</summary>
+		/// <summary>Advances the virtual clock by ms; a wait up to RealTimeLimitMs also passes in real time, in 50 ms steps
+		/// (a longer one, such as days for a reminder, only moves the virtual clock).</summary>
 		public static void Wait (long ms)
 		{
-			long real = Math.Min (ms, RealTimeLimitMs);
+			long real = ms <= RealTimeLimitMs ? ms : 0;
 			var watch = System.Diagnostics.Stopwatch.StartNew ();
 			long done = 0;
 			while (done < real) {
