@@ -45,8 +45,6 @@ namespace Android.Views
 		/// <summary>No layout pass runs: the width is what was set (0 if never).</summary>
 		public int Width { get; set; }
 
-		public int Height { get; set; }
-
 		public ViewGroup.LayoutParams LayoutParameters { get; set; }
 
 		public string ContentDescription { get; set; }
@@ -64,8 +62,6 @@ namespace Android.Views
 		public bool Focusable { get; set; }
 
 		public bool FocusableInTouchMode { get; set; }
-
-		public bool IsFocused => Context is Android.App.Activity a ? ReferenceEquals (Focus.Of (a), this) : false;
 
 		public bool HorizontalFadingEdgeEnabled { get; set; }
 
@@ -146,12 +142,8 @@ namespace Android.Views
 			Animation = null;
 		}
 
-		public bool RequestFocus ()
-		{
-			if (Context is Android.App.Activity a)
-				Focus.Set (a, this);
-			return true;
-		}
+		/// <summary>No keyboard focus is tracked (the device types into a view by its id).</summary>
+		public bool RequestFocus () => Focusable || FocusableInTouchMode;
 
 		public void SetOnTouchListener (IOnTouchListener l) { touchListener = l; }
 
@@ -256,20 +248,6 @@ namespace Android.Views
 		{
 			public SystemUiVisibilityChangeEventArgs (StatusBarVisibility visibility) { Visibility = visibility; }
 			public StatusBarVisibility Visibility { get; }
-		}
-
-		/// <summary>The focused view of each activity (for typing and RequestFocus).</summary>
-		internal static class Focus
-		{
-			static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Context, View> focused = new System.Runtime.CompilerServices.ConditionalWeakTable<Context, View> ();
-
-			public static View Of (Context c) => focused.TryGetValue (c, out var v) ? v : null;
-
-			public static void Set (Context c, View v)
-			{
-				focused.Remove (c);
-				focused.Add (c, v);
-			}
 		}
 	}
 
