@@ -29,7 +29,7 @@ namespace GuessBinaryAndroidApp.Helper
         /// <param name="setup">Setup.</param>
         public static String GetAchievementName(GuessValueSetup setup, bool caps)
         {
-            // Example: "BINARY 8-BIT DROPDOWN" followed by the localized suffix, with the mode
+            // Example: "BINARY 8-BIT ASSISTED" followed by the localized suffix, with the mode
             // name in the form built by GetModeName.
             String achievementName = "";
             achievementName = GetModeName(setup, caps);

@@ -148,7 +148,7 @@ namespace GuessBinaryAndroidApp.Activities.AchievementActivity
 		/// <summary>
 		/// Adds one progress fragment for each digit count and input method in a single
 		/// transaction. Each fragment is tagged with the digit count followed by the method name,
-		/// such as "8NORMAL", and UpdateProgress looks fragments up by exactly that tag. The two
+		/// such as "8Assisted", and UpdateProgress looks fragments up by exactly that tag. The two
 		/// must stay in step.
 		/// </summary>
 		private void InitFragments()

@@ -70,7 +70,7 @@ namespace GuessBinaryAndroidApp.Helper.GooglePlayServices
                     var eventDelegates = new[] {
                             new GameServicesHelper.LeaderboardReceivedDelegate(OnLeaderboardScoresReceivedForSync)
                     };
-                    // Daily with one result is enough because every returned leaderboard lists all
+                    // Today with one result is enough because every returned leaderboard lists all
                     // its variants, and the callback reads the player's raw score from those.
                     this.GetLeaderboardCentered(tmpSetup, BestScoreItem.TimeFrame.Today, eventDelegates, 1);
 
@@ -189,7 +189,7 @@ namespace GuessBinaryAndroidApp.Helper.GooglePlayServices
 
         /// <summary>
         /// Each value base and input mode maps to its own leaderboard id string resource; any mode
-        /// other than NORMAL or WILDCARD falls through to the third id.
+        /// other than Assisted or Pure falls through to the third id.
         /// </summary>
         private string GetLeaderBoardId(GuessValueSetup setup)
         {
