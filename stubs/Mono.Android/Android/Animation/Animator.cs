@@ -448,7 +448,7 @@ namespace Android.Animation
 		/// <summary>Resources/animator|anim/NAME.xml (set, objectAnimator, animator), or an empty AnimatorSet placeholder.</summary>
 		public static Animator LoadAnimator (Context context, int id)
 		{
-			string name = Host.AppHost.NameOf (id);
+			string name = Host.AppHost.NameOf (id, "animator");
 			if (name == null)
 				throw new Android.Content.Res.Resources.NotFoundException ("animator resource 0x" + id.ToString ("x8", CultureInfo.InvariantCulture) + " not found");
 			string file = Host.AppHost.ResourceDir == null ? null : Path.Combine (Host.AppHost.ResourceDir, name + ".xml");

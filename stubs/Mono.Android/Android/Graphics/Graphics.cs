@@ -111,7 +111,7 @@ namespace Android.Graphics
 	{
 		public static Bitmap DecodeResource (Android.Content.Res.Resources res, int id)
 		{
-			string name = Host.AppHost.NameOf (id);
+			string name = Host.AppHost.NameOf (id, "drawable");
 			if (name == null)
 				throw new Android.Content.Res.Resources.NotFoundException ("resource 0x" + id.ToString ("x8", CultureInfo.InvariantCulture) + " not found");
 			return new Bitmap (name);

@@ -43,7 +43,7 @@ namespace Android.Media
 		/// <summary>A player for a raw resource (null if there is no such resource, as on a device).</summary>
 		public static MediaPlayer Create (Context context, int resid)
 		{
-			string resource = Host.AppHost.NameOf (resid);
+			string resource = Host.AppHost.NameOf (resid, "raw");
 			return resource == null ? null : new MediaPlayer (resource.Substring (resource.IndexOf ('/') + 1));
 		}
 
@@ -113,7 +113,7 @@ namespace Android.Media
 		/// <summary>Loads a raw resource: returns its sample id now; LoadComplete follows on the next clock step.</summary>
 		public int Load (Context context, int resId, int priority)
 		{
-			string resource = Host.AppHost.NameOf (resId) ?? resId.ToString (CultureInfo.InvariantCulture);
+			string resource = Host.AppHost.NameOf (resId, "raw") ?? resId.ToString (CultureInfo.InvariantCulture);
 			int sampleId = samples.Count + 1;
 			samples [sampleId] = resource.Substring (resource.IndexOf ('/') + 1);
 			Host.VirtualClock.Schedule (0, () => {

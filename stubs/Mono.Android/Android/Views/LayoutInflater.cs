@@ -50,7 +50,7 @@ namespace Android.Views
 
 		static XDocument Load (int resource)
 		{
-			string name = Host.AppHost.NameOf (resource);
+			string name = Host.AppHost.NameOf (resource, "layout");
 			if (name == null || !name.StartsWith ("layout/", StringComparison.Ordinal))
 				throw new InflateException ("no layout resource 0x" + resource.ToString ("x8", CultureInfo.InvariantCulture));
 			string dir = Path.Combine (Host.AppHost.ResourceDir ?? "Resources", "layout");

@@ -37,7 +37,7 @@ namespace Android.Graphics.Drawables
 		/// becomes a TransitionDrawable of its items (named by the layer it shows); any other comes from Resources.GetDrawable.</summary>
 		public static Drawable FromResource (Context context, int id)
 		{
-			string name = Host.AppHost.NameOf (id);
+			string name = Host.AppHost.NameOf (id, "drawable");
 			if (name != null && name.StartsWith ("drawable/", StringComparison.Ordinal) && Host.AppHost.ResourceDir != null) {
 				string file = Path.Combine (Host.AppHost.ResourceDir, "drawable", name.Substring (9) + ".xml");
 				if (File.Exists (file)) {

@@ -25,7 +25,7 @@ namespace Android.Text.Style
 	{
 		public ImageSpan (Context context, int resourceId, SpanAlign verticalAlignment)
 		{
-			Source = Host.AppHost.NameOf (resourceId);
+			Source = Host.AppHost.NameOf (resourceId, "drawable");
 			VerticalAlignment = verticalAlignment;
 		}
 

@@ -99,7 +99,7 @@ namespace Android.Views.Animations
 		/// <summary>Resources/anim/NAME.xml (set, alpha, translate, scale, rotate) or an empty AnimationSet placeholder.</summary>
 		public static Animation LoadAnimation (Context context, int id)
 		{
-			string name = Host.AppHost.NameOf (id);
+			string name = Host.AppHost.NameOf (id, "anim");
 			if (name == null)
 				throw new Android.Content.Res.Resources.NotFoundException ("animation resource 0x" + id.ToString ("x8", CultureInfo.InvariantCulture) + " not found");
 			string file = Host.AppHost.ResourceDir == null ? null : Path.Combine (Host.AppHost.ResourceDir, name + ".xml");
