@@ -331,7 +331,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
 			Drawable from = Activity.Resources.GetDrawable(Resource.Drawable.explain_optimization_enabled);
 			if (isOptimizationPossible())
 			{
-				fragmentView.FindViewById<ImageButton>(Resource.Id.win_explainOptimizationButton).Enabled = true;
+				fragmentView.FindViewById<ImageButton>(Resource.Id.optimizeBtn).Enabled = true;
 				if (PreferenceHelper.Prefs.GetBool("explainShowOptimization", false))
 				{
 					from = Activity.Resources.GetDrawable(Resource.Drawable.explain_optimization_enabled);
@@ -345,7 +345,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
 			{
 				// When the digits do not allow the shortcut, the button is disabled but still
 				// shows the saved preference through the "ignored" images.
-				fragmentView.FindViewById<ImageButton>(Resource.Id.win_explainOptimizationButton).Enabled = false;
+				fragmentView.FindViewById<ImageButton>(Resource.Id.optimizeBtn).Enabled = false;
 				if (PreferenceHelper.Prefs.GetBool("explainShowOptimization", false))
 				{
 					from = Activity.Resources.GetDrawable(Resource.Drawable.explain_optimization_ignored_enabled);
@@ -355,7 +355,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
 					from = Activity.Resources.GetDrawable(Resource.Drawable.explain_optimization_ignored);
 				}
 			}
-			ImageButton optButton = fragmentView.FindViewById<ImageButton>(Resource.Id.win_explainOptimizationButton);
+			ImageButton optButton = fragmentView.FindViewById<ImageButton>(Resource.Id.optimizeBtn);
 			Drawable currentDrawable;
 			if (optButton.Drawable != null)
 			{
