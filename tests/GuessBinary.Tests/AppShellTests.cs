@@ -141,6 +141,12 @@ namespace GuessBinary.Tests
             Assert.Contains("disabled", Line(screen, "Activitysetup_CommandLeaderboard"));
             Assert.Contains("toast:", screen);
             Assert.DoesNotContain("disabled", Line(Run("tap Activitysetup_CommandLogin", "show"), "Activitysetup_CommandLeaderboard"));
+            StartApp();
+            screen = Run("tap forwardButton", "wait 500", "tap ActivitySetup_CommandMenu", "wait 2000", "tap Activitysetup_CommandLogin", "show");
+            Assert.Contains("disabled", Line(screen, "Activitysetup_CommandLeaderboard"));
+            StartApp();
+            screen = Run("tap forwardButton", "wait 500", "tap ActivitySetup_CommandMenu", "wait 2000", "show");
+            Assert.Contains("disabled", Line(screen, "Activitysetup_CommandLeaderboard"));
             Assert.Contains("== InfoActivity ==", Run("tap Activitysetup_CommandInfo", "show"));
             Assert.Contains("== SetupActivity ==", Run("back", "tap ActivitySetup_CommandMenu", "wait 2000", "show"));
             Assert.Contains("== AchievementActivity ==", Run("tap Activitysetup_CommandAchievement", "show"));
