@@ -71,16 +71,16 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
         protected override void showExpo()
         {
             describerView.SetText(Activity.Resources.GetString(Resource.String.selected_segment2));
-            FontManager.applyPowerString(fragmentView.FindViewById<TextSwitcher>(Resource.Id.mainBitValue1Container), 4, GetDigitPosition(0));
-            FontManager.applyPowerString(fragmentView.FindViewById<TextSwitcher>(Resource.Id.mainBitValue0Container), 4, GetDigitPosition(1));
+            FontManager.applyPowerString(fragmentView.FindViewById<TextSwitcher>(Resource.Id.mainBitValue1Container), 4, GetDigitPosition(1));
+            FontManager.applyPowerString(fragmentView.FindViewById<TextSwitcher>(Resource.Id.mainBitValue0Container), 4, GetDigitPosition(0));
         }
 
         protected override void showBits()
         {
             describerView.SetText(Activity.Resources.GetString(Resource.String.selected_segment3));
             int[] qatValues = GetQatValues();
-            FontManager.applyBitValueString(fragmentView.FindViewById<TextSwitcher>(Resource.Id.mainBitValue1Container), 4, GetDigitPosition(0), qatValues[0]);
-            FontManager.applyBitValueString(fragmentView.FindViewById<TextSwitcher>(Resource.Id.mainBitValue0Container), 4, GetDigitPosition(1), qatValues[1]);
+            FontManager.applyBitValueString(fragmentView.FindViewById<TextSwitcher>(Resource.Id.mainBitValue1Container), 4, GetDigitPosition(1), qatValues[1]);
+            FontManager.applyBitValueString(fragmentView.FindViewById<TextSwitcher>(Resource.Id.mainBitValue0Container), 4, GetDigitPosition(0), qatValues[0]);
         }
         
         protected override void showBitResults()
@@ -92,8 +92,8 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
             int[] qatValues = GetQatValues();
             // Each cell shows digit times 4 to its position; digit 3 at position 2 gives 3 * 16 =
             // 48.
-            fragmentView.FindViewById<TextSwitcher>(Resource.Id.mainBitValue1Container).SetText(((Math.Pow(4, GetDigitPosition(0)) * qatValues[0]).ToString("#,0")));
-            fragmentView.FindViewById<TextSwitcher>(Resource.Id.mainBitValue0Container).SetText(((Math.Pow(4, GetDigitPosition(1)) * qatValues[1]).ToString("#,0")));
+            fragmentView.FindViewById<TextSwitcher>(Resource.Id.mainBitValue1Container).SetText(((Math.Pow(4, GetDigitPosition(1)) * qatValues[1]).ToString("#,0")));
+            fragmentView.FindViewById<TextSwitcher>(Resource.Id.mainBitValue0Container).SetText(((Math.Pow(4, GetDigitPosition(0)) * qatValues[0]).ToString("#,0")));
         }
 
         public override bool optimizeExplanation()
