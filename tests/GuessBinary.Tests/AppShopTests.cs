@@ -1,0 +1,102 @@
+using System;
+using System.Linq;
+using Xunit;
+
+namespace GuessBinary.Tests
+{
+    /// <summary>Shop dialog, discount offer into the shop, interstitial ads (issue 8; the rate-us dialog is in AppShellTests).</summary>
+    public class AppShopTests : AppTestBase
+    {
+        const string Prefs = "GuessBinaryPCL.Model.PreferenceHelper";
+
+        static string Line(string screen, string id) =>
+            screen.Split('\n').FirstOrDefault(l => l.StartsWith("  " + id + "  ")) ?? "";
+
+        /// <summary>The third product's line of that view (the shop lists ads, numsystems, freeplay).</summary>
+        static string Third(string screen, string id) => screen.Split('\n').Where(l => l.StartsWith("  " + id + "  ")).ElementAt(2);
+
+        /// <summary>Second start: splash, then the setup screen.</summary>
+        string StartOnSetup()
+        {
+            StartApp();
+            Run("tap forwardButton");
+            StartApp();
+            return Run("tap forwardButton", "wait 500", "show");
+        }
+
+        bool Pref(string name)
+        {
+            var prefs = Call("GuessBinaryPCL", Prefs, "get_Prefs");
+            return (bool)prefs.GetType().GetMethod("GetBool").Invoke(prefs, new object[] { name, false });
+        }
+
+        void MarkOwned(string sku) => Call("Mono.Android", "StandIn.BillingStandIn", "MarkOwned", sku);
+
+        void SetDate(string pref, DateTime value) => Call("GuessBinaryPCL", Prefs, "SetDateTime", pref, value);
+
+        [Fact]
+        public void Shop_ListsProducts_PurchaseEndsCancelled_NothingUnlocks()
+        {
+            StartOnSetup();
+            var screen = Run("tap purchaseButton", "wait 500", "show");
+            Assert.Contains("-- dialog PurchaseFragment --", screen);
+            Assert.Contains("\"freeplay\"", Third(screen, "purchaseItemTitle"));
+            screen = Run("tap purchaseItemLayout:3", "wait 300", "show");
+            Assert.Contains("billing: purchase flow #1 for freeplay: cancelled by the user", screen);
+            Assert.Contains("cancelled", Line(screen, "purchaseBillingMessage"));
+            Assert.False(Pref("unlockedFreeplay"));
+            screen = Run("tap purchaseCancelButton", "show");
+            Assert.DoesNotContain("PurchaseFragment", screen);
+            Assert.Contains("disabled", Line(screen, "hexButton"));
+        }
+
+        /// <summary>Only the test's own call makes a product owned; the shop restores it: stored, greyed, modes open, no discount offer.</summary>
+        [Fact]
+        public void Shop_OwnedFreeplay_IsStoredAndGreyed_UnlocksModes_EndsTheDiscountOffer()
+        {
+            StartOnSetup();
+            MarkOwned("freeplay");
+            var screen = Run("tap purchaseButton", "wait 500", "show");
+            Assert.Contains("disabled", Third(screen, "purchaseItemLayout"));
+            Assert.Contains("disabled", Line(screen, "purchaseItemLayout"));
+            Assert.True(Pref("unlockedFreeplay"));
+            SetDate("initialDiscountDate", DateTime.Now.AddDays(-3));
+            StartApp();
+            screen = Run("tap forwardButton", "wait 500", "show");
+            Assert.DoesNotContain("DiscountFragment", screen);
+            Assert.DoesNotContain("disabled", Line(screen, "hexButton"));
+            Assert.Equal("", Line(screen, "purchaseButton"));
+        }
+
+        [Fact]
+        public void Discount_NotOnTheFirstDay_LaterNoDismisses_IconThenOpensTheDiscountedShop()
+        {
+            var screen = StartOnSetup();
+            Assert.DoesNotContain("DiscountFragment", screen);
+            Assert.Contains("\"freeplay\"", Run("tap purchaseButton", "wait 500", "show"));
+            SetDate("initialDiscountDate", DateTime.Now.AddDays(-3));
+            StartApp();
+            Assert.Contains("-- dialog DiscountFragment --", Run("tap forwardButton", "wait 500", "show"));
+            Assert.DoesNotContain("DiscountFragment", Run("tap discountNo", "wait 300", "show"));
+            Assert.Contains("\"freeplay_discounted\"", Run("tap purchaseButton", "wait 500", "show"));
+        }
+
+        /// <summary>Every sixth round loads an interstitial; it shows on Play again, for non-buyers only.</summary>
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void Ads_OnTheSixthRound_ForNonBuyersOnly(bool buyer)
+        {
+            StartOnSetup();
+            if (buyer) {
+                MarkOwned("remove_ads");
+                Run("tap purchaseButton", "wait 500", "tap purchaseCancelButton");
+                Assert.True(Pref("removeAds"));
+            }
+            for (int round = 1; round < 6; round++)
+                Run("tap ActivitySetup_CommandStart", "wait 300", "tap cancel", "wait 300");
+            var screen = Run("tap ActivitySetup_CommandStart", "wait 500", "tap ts0", "tap buttonCheck", "wait 1500", "tap btn_restart", "show");
+            Assert.Equal(!buyer, screen.Contains("ad: interstitial"));
+        }
+    }
+}
