@@ -65,6 +65,7 @@ namespace GuessBinary.Tests
             Assert.NotEqual("12", guess);
             var screen = Run("tap Content", "show");
             Assert.Equal("12", Text(screen, "resultValueTextSwitcher"));
+            Assert.Equal("12", Text(screen, "segmentResult"));
             Assert.Equal("12", Text(screen, "textEndResult"));
             Assert.Equal(guess, Text(screen, "textGuessingResult"));
             Assert.Equal(new[] { "8", "4", "0", "0" }, new[] { "bin_8", "bin_4", "bin_2", "bin_1" }.Select(id => Text(screen, id)));
