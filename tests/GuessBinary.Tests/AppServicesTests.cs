@@ -136,8 +136,12 @@ namespace GuessBinary.Tests
             Assert.Contains("\"" + best + "\"", Line(screen, "leaderboard_point_value"));
             Assert.Contains("\"1\"", Line(screen, "leaderboard_rank"));
             Assert.Contains(Environment.UserName, Line(screen, "leaderboard_player_name"));
-            Run("tap pure_button", "wait 1000");
+            Assert.DoesNotContain("disabled", Line(screen, "leaderboard_own_button"));
+            Assert.Contains("\"1\"", Line(Run("tap leaderboard_own_button", "wait 1000", "show"), "leaderboard_rank"));
+            screen = Run("tap pure_button", "wait 1000", "show");
             Assert.Equal(1f, Prop(View("leaderboard_overlaytext"), "Alpha"));
+            Assert.Equal("", Line(screen, "leaderboard_rank"));
+            Assert.Contains("disabled", Line(screen, "leaderboard_own_button"));
         }
     }
 }

@@ -68,6 +68,33 @@ namespace GuessBinary.Tests
             Assert.Equal("", Line(screen, "purchaseButton"));
         }
 
+        /// <summary>Ownership is tiered (freeplay covers numsystems covers ads): the lesser products grey too, the greater stay on sale.</summary>
+        [Theory]
+        [InlineData("remove_ads", "removeAds", 1)]
+        [InlineData("numsystems", "unlockedNumericalSystems", 2)]
+        public void Shop_OwnedProduct_GreysItAndTheLesserOnes_StoresItsPreference(string sku, string pref, int greyed)
+        {
+            StartOnSetup();
+            MarkOwned(sku);
+            var screen = Run("tap purchaseButton", "wait 500", "show");
+            Assert.Equal(greyed, screen.Split('\n').Count(l => l.StartsWith("  purchaseItemLayout  ") && l.EndsWith("disabled")));
+            Assert.True(Pref(pref));
+            Assert.False(Pref("unlockedFreeplay"));
+        }
+
+        /// <summary>Bought elsewhere after the shop listed it: the store answers "already owned", which the app stores too.</summary>
+        [Fact]
+        public void Shop_PurchaseOfAnAlreadyOwnedProduct_SaysSo_AndStoresIt()
+        {
+            StartOnSetup();
+            Run("tap purchaseButton", "wait 500");
+            MarkOwned("numsystems");
+            var screen = Run("tap purchaseItemLayout:2", "wait 300", "show");
+            Assert.Contains("numsystems: already owned", screen);
+            Assert.Contains("already own", Line(screen, "purchaseBillingMessage"));
+            Assert.True(Pref("unlockedNumericalSystems"));
+        }
+
         [Fact]
         public void Discount_NotOnTheFirstDay_LaterNoDismisses_IconThenOpensTheDiscountedShop()
         {
