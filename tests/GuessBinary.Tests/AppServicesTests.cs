@@ -25,6 +25,15 @@ namespace GuessBinary.Tests
                 .Invoke(activity, new[] { Call("Mono.Android", "Host.AppHost", "IdOf", "id", id) });
         }
 
+        /// <summary>The background colour of the progress bar inside that container (unlocked and locked modes differ).</summary>
+        int BarColour(string container)
+        {
+            var view = View(container);
+            var bar = view.GetType().GetMethods().First(m => m.Name == "FindViewById" && !m.IsGenericMethod)
+                .Invoke(view, new[] { Call("Mono.Android", "Host.AppHost", "IdOf", "id", "progresAchBackground") });
+            return (int)Invoke(Prop(Prop(bar, "Background"), "Color"), "ToArgb");
+        }
+
         static object Prop(object o, string name) => o.GetType().GetProperty(name).GetValue(o);
 
         object Setup(uint valueBase, ushort digits, int method)
@@ -78,6 +87,8 @@ namespace GuessBinary.Tests
             Assert.Contains("== AchievementActivity ==", screen);
             Assert.Contains("0.00%", Percent(screen, "progress12Smart"));
             Assert.True((bool)Prop(View("resultMarker8"), "Selected"));
+            Assert.Equal(BarColour("progress8Normal"), BarColour("progress8Input"));
+            Assert.NotEqual(BarColour("progress8Normal"), BarColour("progress12Normal"));
             Assert.Contains("binary 12-bit", Line(screen, "unlockInformation"));
             Assert.Contains("Insane", Line(screen, "unlockInformation"));
             screen = Run("tap systemButtonQat", "wait 500", "show");
