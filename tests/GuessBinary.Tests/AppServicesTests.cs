@@ -116,7 +116,7 @@ namespace GuessBinary.Tests
         }
 
         [Fact]
-        public void Sync_OncePerRun_StepsBothWays_BestScoresIntoTheDb_SetupRelocks()
+        public void Sync_StepsBothWays_BestScoresIntoTheDb_SetupRelocks_AgainOnlyOnTheNextSignIn()
         {
             StartAgain();
             Invoke(Profile(), "SubmitScoreForSync", Setup(2, 16, 1), 1234);
@@ -132,6 +132,8 @@ namespace GuessBinary.Tests
             Server.GetMethod("Increment").Invoke(null, new[] { Player, "ach_binary_8bit_pure", 500 });
             Run("tap ActivitySetup_CommandMenu", "wait 2000", "tap Activitysetup_CommandAchievement", "wait 300", "tap backButton", "wait 300");
             Assert.Equal(0, Invoke(Profile(), "GetAchievementScore", Setup(2, 8, 1)));
+            Run("tap ActivitySetup_CommandMenu", "wait 2000", "tap Activitysetup_CommandLogin", "tap Activitysetup_CommandLogin", "wait 300");
+            Assert.Equal(500, Invoke(Profile(), "GetAchievementScore", Setup(2, 8, 1)));
         }
 
         [Fact]
