@@ -39,7 +39,8 @@ namespace GuessBinary.Tests
             Run("tap forwardButton");
             Pref("SetBool", "test_freeplay", true);
             Pref("SetInt", "test_forceValue", value);
-            Pref("SetInt", "numberOfInGameExplanations2", demosSeen);
+            foreach (var valueBase in new[] { 2, 4, 16 })
+                Pref("SetInt", "numberOfInGameExplanations" + valueBase, demosSeen);
             prefs?.Invoke();
             StartApp();
             Run("tap forwardButton", "wait 500");
@@ -89,6 +90,21 @@ namespace GuessBinary.Tests
             Assert.Equal("Best today", Text(Run("tap Content", "wait 1500", "show"), "bestScoreLabel_2"));
             Assert.Equal("Best this week", Text(Run("tap Content", "wait 1500", "show"), "bestScoreLabel_2"));
             Assert.Equal("Best of all time", Text(Run("tap Content", "wait 1500", "show"), "bestScoreLabel_2"));
+        }
+
+        [Theory]
+        [InlineData("qatButton", "segmentDigit1 segmentDigit0", "2 2 2 3")]
+        [InlineData("hexButton", "segment_hex_value_3", "A B")]
+        public void QuaternaryAndHex_SegmentsShowTheirDigits_RightPicksSumTheValue(string valueBase, string digitIds, string digits)
+        {
+            var screen = Round(valueBase + " digits8_button");
+            var ids = digitIds.Split(' ');
+            Assert.Equal(digits.Split(' '), Enumerable.Range(0, 2 * ids.Length).Select(i => Text(screen, ids[i % ids.Length], i / ids.Length + 1)));
+            screen = Run("tap " + Suggestion(screen, "11"), "show");
+            Assert.Equal("171", Text(Run("tap " + Suggestion(screen, "160"), "show"), "resultValueTextSwitcher"));
+            screen = Run("tap buttonCheck", "wait 300", "show");
+            Assert.Contains("btn_restart", screen);
+            Assert.DoesNotContain("wrong_guess", screen);
         }
 
         [Fact]
