@@ -190,6 +190,14 @@ namespace GuessBinary.Tests
             screen = Run("tap btn_dismiss", "show");
             Assert.DoesNotContain("AchievementOverlayInfoFragment", screen);
             Assert.Contains("btn_restart", screen);
+
+            // Hex 32 is the last mode: all modes done, dismiss all or contact us.
+            Round("hexButton digits32_button", prefs: () => { Pref("SetBool", "test_easyAchievement", true); Pref("SetBool", "test_alwaysSucced", true); });
+            screen = Run("tap buttonCheck", "wait 300", "show");
+            Assert.Equal("", Line(screen, "btn_dismiss"));
+            Assert.Contains("btn_dismissAll", screen);
+            Assert.Contains("intent: CHOOSER intent=[SENDTO mailto:", Run("tap btn_contact_us", "show"));
+            Assert.DoesNotContain("AchievementOverlayInfoFragment", Run("tap btn_dismissAll", "show"));
         }
 
         [Fact]
