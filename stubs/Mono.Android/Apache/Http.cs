@@ -9,7 +9,6 @@ namespace Org.Apache.Http
 	public interface IStatusLine
 	{
 		int StatusCode { get; }
-		string ReasonPhrase { get; }
 	}
 
 	public interface IHttpResponse
@@ -44,7 +43,6 @@ namespace Org.Apache.Http.Impl.Client
 		{
 			public IStatusLine StatusLine => this;
 			public int StatusCode { get; set; }
-			public string ReasonPhrase { get; set; }
 		}
 
 		/// <summary>Sends the request and waits for the answer; any status counts as an answer, a failed connection throws.</summary>
@@ -54,7 +52,7 @@ namespace Org.Apache.Http.Impl.Client
 			using (var message = new HttpRequestMessage (new HttpMethod (request.Method), new Uri (request.URI.ToString ())))
 			using (var answer = client.Send (message)) {
 				answer.Content.ReadAsStream ().CopyTo (System.IO.Stream.Null);
-				return new Response { StatusCode = (int)answer.StatusCode, ReasonPhrase = answer.ReasonPhrase };
+				return new Response { StatusCode = (int)answer.StatusCode };
 			}
 		}
 	}

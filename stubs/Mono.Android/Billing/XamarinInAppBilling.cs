@@ -151,15 +151,9 @@ namespace Xamarin.InAppBilling.Utilities
 	public static class Security
 	{
 		/// <summary>
-		/// The library's helper: joins the elements in the order the segment indexes give, then applies the
-		/// substitutions, read as pairs (find, replace). Generic; it knows nothing of any key.
+		/// The library's helper that puts a hidden key together from its pieces. The stand-in puts nothing
+		/// together (it decodes no hidden string): its connection checks no signature, so it needs no key.
 		/// </summary>
-		public static string Unify (string[] element, int[] segment, string[] substitutions)
-		{
-			string result = string.Concat (segment.Select (i => element [i]));
-			for (int i = 0; i + 1 < substitutions.Length; i += 2)
-				result = result.Replace (substitutions [i], substitutions [i + 1]);
-			return result;
-		}
+		public static string Unify (string[] element, int[] segment, string[] substitutions) => string.Empty;
 	}
 }

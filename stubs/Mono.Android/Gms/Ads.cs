@@ -1,6 +1,6 @@
 // Stand-in for Google Mobile Ads (not the real binding): Android.Gms.Ads, Android.Gms.Ads.Identifier.
 // An interstitial loads on request (on the virtual clock) and "shows" by being recorded via
-// Host.AppHost.Record("ad", ...); its listener then hears it opened and closed.
+// Host.AppHost.Record("ad", ...).
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -22,13 +22,6 @@ namespace Android.Gms.Ads
 		}
 	}
 
-	public class AdListener : Java.Lang.Object
-	{
-		public virtual void OnAdLoaded () { }
-		public virtual void OnAdOpened () { }
-		public virtual void OnAdClosed () { }
-	}
-
 	public class InterstitialAd : Java.Lang.Object
 	{
 		object loading;
@@ -36,8 +29,6 @@ namespace Android.Gms.Ads
 		public InterstitialAd (Context context) { }
 
 		public string AdUnitId { get; set; }
-
-		public AdListener AdListener { get; set; }
 
 		public bool IsLoaded { get; private set; }
 
@@ -50,19 +41,16 @@ namespace Android.Gms.Ads
 			loading = VirtualClock.Schedule (0, () => {
 				loading = null;
 				IsLoaded = true;
-				AdListener?.OnAdLoaded ();
 			});
 		}
 
-		/// <summary>Shows a loaded ad once: recorded as what the device shows, then opened and closed.</summary>
+		/// <summary>Shows a loaded ad once: recorded as what the device shows.</summary>
 		public void Show ()
 		{
 			if (!IsLoaded)
 				return;
 			IsLoaded = false;
 			AppHost.Record ("ad", "interstitial " + AdUnitId);
-			AdListener?.OnAdOpened ();
-			VirtualClock.Schedule (0, () => AdListener?.OnAdClosed ());
 		}
 	}
 }

@@ -12,9 +12,7 @@ namespace Android.Gms.Analytics
 	public static class LogLevel
 	{
 		public const int Verbose = 0;
-		public const int Info = 1;
 		public const int Warning = 2;
-		public const int Error = 3;
 	}
 
 	public interface ILogger
@@ -73,7 +71,8 @@ namespace Android.Gms.Analytics
 
 		internal bool AutoActivityTracking { get; private set; }
 
-		public void EnableAdvertisingIdCollection (bool enabled) { fields ["&ate"] = enabled ? "1" : "0"; }
+		/// <summary>Accepted; the stand-in sends no advertising id.</summary>
+		public void EnableAdvertisingIdCollection (bool enabled) { }
 
 		public void EnableAutoActivityTracking (bool enabled) { AutoActivityTracking = enabled; }
 
@@ -84,7 +83,7 @@ namespace Android.Gms.Analytics
 		{
 			if (analytics.DryRun)
 				return;
-			var all = new Dictionary<string, string> (fields.Where (f => f.Key != "&ate").ToDictionary (f => f.Key, f => f.Value));
+			var all = new Dictionary<string, string> (fields);
 			foreach (var pair in hit)
 				all [pair.Key] = pair.Value;
 			Host.AppHost.Record ("analytics", string.Join (" ", all.OrderBy (p => p.Key != "&t").Select (p => p.Key.TrimStart ('&') + "=" + p.Value)));

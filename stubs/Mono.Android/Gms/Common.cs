@@ -16,11 +16,6 @@ namespace Android.Gms.Common
 		public ConnectionResult (int errorCode) { ErrorCode = errorCode; }
 
 		public int ErrorCode { get; }
-
-		public bool IsSuccess => ErrorCode == Success;
-
-		/// <summary>The stand-in has nothing for the user to resolve.</summary>
-		public bool HasResolution => false;
 	}
 
 	public static class GooglePlayServicesUtil
@@ -64,7 +59,6 @@ namespace Android.Gms.Common.Apis
 	{
 		public Statuses (int statusCode) { StatusCode = statusCode; }
 		public int StatusCode { get; }
-		public bool IsSuccess => StatusCode == 0;
 	}
 
 	public interface IResultCallback : IJavaObject
@@ -86,8 +80,6 @@ namespace Android.Gms.Common.Apis
 		bool canceled;
 
 		public PendingResult (Java.Lang.Object result) { this.result = result; }
-
-		public bool IsCanceled => canceled;
 
 		public void SetResultCallback (IResultCallback callback)
 		{
@@ -156,7 +148,6 @@ namespace Android.Gms.Common.Apis
 		public class Builder
 		{
 			internal readonly List<IConnectionCallbacks> ConnectionCallbacks = new List<IConnectionCallbacks> ();
-			internal readonly List<IOnConnectionFailedListener> FailedListeners = new List<IOnConnectionFailedListener> ();
 
 			public Builder (Context context) { }
 
@@ -166,11 +157,8 @@ namespace Android.Gms.Common.Apis
 				return this;
 			}
 
-			public Builder AddOnConnectionFailedListener (IOnConnectionFailedListener listener)
-			{
-				FailedListeners.Add (listener);
-				return this;
-			}
+			/// <summary>Accepted; the stand-in's connection does not fail.</summary>
+			public Builder AddOnConnectionFailedListener (IOnConnectionFailedListener listener) => this;
 
 			/// <summary>Accepted; the stand-in serves only the Games API.</summary>
 			public Builder AddApi (Api api) => this;
