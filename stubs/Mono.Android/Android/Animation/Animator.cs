@@ -37,15 +37,12 @@ namespace Android.Animation
 		public event EventHandler AnimationStart;
 		public event EventHandler AnimationEnd;
 		public event EventHandler AnimationCancel;
-		public event EventHandler AnimationRepeat;
 
 		public virtual long Duration { get; protected set; } = 300;
 
 		public virtual long StartDelay { get; set; }
 
 		public bool IsRunning { get; protected set; }
-
-		public bool IsStarted => IsRunning;
 
 		public ITimeInterpolator Interpolator { get; protected set; }
 
@@ -81,8 +78,6 @@ namespace Android.Animation
 
 		protected void RaiseStart () => AnimationStart?.Invoke (this, EventArgs.Empty);
 
-		protected void RaiseRepeat () => AnimationRepeat?.Invoke (this, EventArgs.Empty);
-
 		protected void Finish ()
 		{
 			IsRunning = false;
@@ -98,9 +93,6 @@ namespace Android.Animation
 		ITypeEvaluator evaluator;
 		object frame;
 		long startTime;
-		int leg;
-
-		public const int Infinite = -1;
 
 		public ValueAnimator () { }
 
@@ -125,8 +117,6 @@ namespace Android.Animation
 		/// <summary>The value at the current frame (boxed int, float or the evaluator's object).</summary>
 		public Java.Lang.Object AnimatedValue { get; private set; }
 
-		public float AnimatedFraction { get; private set; }
-
 		public event EventHandler<AnimatorUpdateEventArgs> Update;
 
 		public override ValueAnimator SetDuration (long duration)
@@ -142,7 +132,6 @@ namespace Android.Animation
 			if (IsRunning)
 				Cancel ();
 			IsRunning = true;
-			leg = 0;
 			OnStarting ();
 			RaiseStart ();
 			startTime = Host.VirtualClock.NowMillis + StartDelay;
@@ -164,10 +153,6 @@ namespace Android.Animation
 				Finish ();
 				return;
 			}
-			while (leg < legNow) {
-				leg++;
-				RaiseRepeat ();
-			}
 			SetFraction (legNow, (float)(elapsed - (long)legNow * duration) / duration);
 			long next = Math.Min (FrameMs, (long)(legNow + 1) * duration - elapsed);
 			frame = Host.VirtualClock.Schedule (Math.Max (1, next), Step);
@@ -179,7 +164,6 @@ namespace Android.Animation
 				linear = 1f - linear;
 			linear = Math.Max (0f, Math.Min (1f, linear));
 			float f = Interpolator != null ? Interpolator.GetInterpolation (linear) : (float)(Math.Cos ((linear + 1) * Math.PI) / 2.0) + 0.5f;
-			AnimatedFraction = f;
 			AnimatedValue = ValueAt (f);
 			Apply (AnimatedValue);
 			Update?.Invoke (this, new AnimatorUpdateEventArgs (this));
@@ -306,8 +290,6 @@ namespace Android.Animation
 		int running;
 
 		public AnimatorSet () { }
-
-		public IList<Animator> ChildAnimations => children;
 
 		public void PlayTogether (params Animator[] items)
 		{

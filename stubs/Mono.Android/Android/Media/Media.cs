@@ -68,11 +68,6 @@ namespace Android.Media
 			});
 		}
 
-		public void Pause ()
-		{
-			StopTrack ();
-		}
-
 		public void Stop ()
 		{
 			StopTrack ();

@@ -1,6 +1,6 @@
 // Stand-in for Mono.Android (not the real binding): Android.Views.View and ViewGroup. A view holds what the
 // app sets on it (text, visibility, enabled, alpha, tags, layout params, children) and raises its events
-// when the device acts on it (PerformClick, PerformLongClick, key presses). No drawing, no measuring.
+// when the device acts on it (PerformClick, PerformLongClick, touches). No drawing, no measuring.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -136,12 +136,6 @@ namespace Android.Views
 			animation.Start ();
 		}
 
-		public void ClearAnimation ()
-		{
-			Animation?.Cancel ();
-			Animation = null;
-		}
-
 		/// <summary>No keyboard focus is tracked (the device types into a view by its id).</summary>
 		public bool RequestFocus () => Focusable || FocusableInTouchMode;
 
@@ -175,21 +169,6 @@ namespace Android.Views
 			return args.Handled;
 		}
 
-		/// <summary>A key press: KeyPress handlers first; unhandled, a view may act on it itself.</summary>
-		public virtual bool DispatchKeyEvent (KeyEvent e)
-		{
-			var h = KeyPress;
-			if (h != null) {
-				var args = new KeyEventArgs (true, e.KeyCode, e);
-				h (this, args);
-				if (args.Handled)
-					return true;
-			}
-			return OnKeyEvent (e);
-		}
-
-		protected virtual bool OnKeyEvent (KeyEvent e) => false;
-
 		/// <summary>A touch (from the device): the touch listener, then the Touch handlers.</summary>
 		public virtual bool DispatchTouchEvent (MotionEvent e)
 		{
@@ -202,11 +181,6 @@ namespace Android.Views
 				return args.Handled;
 			}
 			return false;
-		}
-
-		internal void RaiseSystemUiVisibilityChange (StatusBarVisibility v)
-		{
-			SystemUiVisibilityChange?.Invoke (this, new SystemUiVisibilityChangeEventArgs (v));
 		}
 
 		public interface IOnTouchListener : Android.Runtime.IJavaObject
@@ -454,8 +428,6 @@ namespace Android.Views
 		}
 
 		public MotionEventActions Action { get; }
-
-		public MotionEventActions ActionMasked => Action;
 
 		public long EventTime { get; }
 

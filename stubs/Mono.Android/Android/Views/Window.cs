@@ -27,8 +27,6 @@ namespace Android.Views
 			Flags = (Flags & ~mask) | (flags & mask);
 		}
 
-		public void AddFlags (WindowManagerFlags flags) { Flags |= flags; }
-
 		public void ClearFlags (WindowManagerFlags flags) { Flags &= ~flags; }
 
 		public bool RequestFeature (WindowFeatures feature)

@@ -30,19 +30,10 @@ namespace Android.Widget
 
 	public class ProgressBar : View
 	{
-		int progress;
-
 		public ProgressBar (Context context) : base (context) { }
 
 		public ProgressBar (Context context, IAttributeSet attrs) : base (context, attrs) { }
 
 		public Drawable IndeterminateDrawable { get; set; } = new Drawable ();
-
-		public int Max { get; set; } = 100;
-
-		public int Progress {
-			get { return progress; }
-			set { progress = System.Math.Max (0, System.Math.Min (Max, value)); }
-		}
 	}
 }

@@ -17,7 +17,6 @@ namespace Android.Widget
 	public class TextView : View
 	{
 		string text = "";
-		ICharSequence formatted;
 
 		public TextView (Context context) : base (context) { }
 
@@ -28,12 +27,7 @@ namespace Android.Widget
 		/// <summary>The shown text (plain).</summary>
 		public virtual string Text {
 			get { return text; }
-			set { SetTextCore (value, null); }
-		}
-
-		public ICharSequence TextFormatted {
-			get { return formatted ?? new SpannableString (text); }
-			set { SetText (value); }
+			set { SetTextCore (value); }
 		}
 
 		public string Hint { get; set; }
@@ -42,19 +36,18 @@ namespace Android.Widget
 
 		public void SetText (string value, BufferType type) => Text = value;
 
-		public void SetText (ICharSequence value) => SetTextCore (value?.ToString (), value);
+		public void SetText (ICharSequence value) => SetTextCore (value?.ToString ());
 
 		public void SetText (ICharSequence value, BufferType type) => SetText (value);
 
 		public void SetText (int resid) => Text = Context.Resources.GetString (resid);
 
 		/// <summary>Filters the text (EditText), stores it, raises TextChanged.</summary>
-		void SetTextCore (string value, ICharSequence spans)
+		void SetTextCore (string value)
 		{
 			value = Filter (value ?? "");
 			string before = text;
 			text = value;
-			formatted = spans != null && spans.ToString () == value ? spans : null;
 			TextChanged?.Invoke (this, new TextChangedEventArgs (new SpannableString (value), 0, before.Length, value.Length));
 		}
 
