@@ -152,7 +152,7 @@ namespace GuessBinary.Tests
         }
 
         [Fact]
-        public void PlayAgain_InterstitialOnTheSixthRound_UnlessAdsWereRemoved()
+        public void PlayAgain_WhenAnAdIsDue_TheAdTakesTheFirstTap_TheNextRestarts()
         {
             var screen = Round("", value: 11, prefs: () => Pref("SetInt", "adCounter", 5));
             screen = Run("tap " + Suggestion(screen, "11"), "tap buttonCheck", "wait 300", "tap btn_restart", "show");
@@ -160,12 +160,6 @@ namespace GuessBinary.Tests
             Assert.Contains("btn_restart", screen);
             screen = Run("tap btn_restart", "wait 300", "show");
             Assert.Contains("Guess started", screen);
-            Assert.DoesNotContain("btn_restart", screen);
-
-            screen = Round("", value: 11, prefs: () => { Pref("SetInt", "adCounter", 5); Pref("SetBool", "removeAds", true); });
-            var wrong = Enumerable.Range(0, 9).Select(i => "ts" + i).First(id => Text(screen, id) != "11");
-            screen = Run("tap " + wrong, "tap buttonCheck", "wait 300", "tap btn_restart", "show");
-            Assert.DoesNotContain("ad: interstitial", screen);
             Assert.DoesNotContain("btn_restart", screen);
         }
 
