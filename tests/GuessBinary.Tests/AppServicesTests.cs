@@ -108,7 +108,7 @@ namespace GuessBinary.Tests
             Assert.Contains("toast: Signed out", screen);
             Assert.Contains("disabled", Line(screen, "Activitysetup_CommandLeaderboard"));
             StartApp();
-            Run("tap forwardButton", "wait 500");
+            Assert.Contains("disabled", Line(Run("tap forwardButton", "wait 500", "show"), "Activitysetup_CommandLeaderboard"));
             Assert.False(SignedIn());
             screen = Run("tap ActivitySetup_CommandMenu", "wait 2000", "tap Activitysetup_CommandLogin", "show");
             Assert.True(SignedIn());
