@@ -63,14 +63,14 @@ namespace GuessBinaryAndroidApp.Helper
 
         /// <summary>
         /// Checks if the ingame explanation should be applied. It should be applied, if the game has
-        /// 8 digits (this is where most people fail), the game is not in NUMBER-Input mode and in this 
+        /// 8 digits (this is where most people fail), the game is not in Insane input mode and in this 
         /// GuessBase mode there havn't been 2 explanations, yet. If all these are true, the explanation is
         /// is started.
         /// </summary>
         /// <returns></returns>
         public bool HandlePossibleInGameExplanation()
         {
-            // NUMBER input is excluded, so the walkthrough only runs for the input methods that
+            // Insane input is excluded, so the walkthrough only runs for the input methods that
             // can mark the correct value.
             if (Setup.NumberOfDigits == 8 && (!Setup.SelectedInputMethod.Equals(GuessValueSetup.InputMethod.Insane)))
             {

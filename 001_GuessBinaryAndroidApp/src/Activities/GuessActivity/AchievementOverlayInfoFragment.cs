@@ -77,7 +77,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
 
 		/// <summary>
 		/// Rebuilds only the digit count, input method and base from the arguments; the defaults
-		/// (touch, 8 digits, base 2) apply only when a key is absent.
+		/// (Assisted, 8 digits, base 2) apply only when a key is absent.
 		/// </summary>
 		private void LoadSetup()
 		{
@@ -274,7 +274,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
 		private void InitInputUnlockedImage(View fragment)
 		{
 			ImageView inputUnlockedImage = fragment.FindViewById<ImageView> (Resource.Id.imv_inputMethod);
-			// An input method other than TOUCH or SWIPE leaves the image unchanged.
+			// An input method other than Assisted or Pure leaves the image unchanged.
 			switch((GuessValueSetup.InputMethod)this.Arguments.GetInt(INPUT_METHOD))
 			{
 			case GuessValueSetup.InputMethod.Assisted:

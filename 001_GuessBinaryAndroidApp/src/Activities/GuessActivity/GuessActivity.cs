@@ -233,7 +233,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity {
 				break;
 			};
 				
-			// Only keyboard input swaps in the spin animations for the result text; the fade
+			// Only Insane (whole-number) input swaps in the spin animations for the result text; the fade
 			// animations from InitGui stay for segment input.
 			if (guessValue.Setup.SelectedInputMethod.Equals (GuessValueSetup.InputMethod.Insane)) {
 				// resultanimation
@@ -278,7 +278,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity {
 		}
 
 		public void OnInputValueSubmited(string value) {
-			// Keyboard input writes the whole result at once, while segment input fills only the
+			// Insane input writes the whole result at once, while segment input fills only the
 			// marked segment.
 			if (guessValue.Setup.SelectedInputMethod.Equals (GuessValueSetup.InputMethod.Insane)) {
 				segmentManager.submitValueToResult (value);

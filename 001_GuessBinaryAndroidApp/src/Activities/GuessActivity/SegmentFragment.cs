@@ -90,7 +90,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
             }
             set
             {
-                // When marking is inactive (the BINARY_TAP input method) the setter ignores every
+                // When marking is inactive (the Insane input method) the setter ignores every
                 // assignment, including attempts to unmark.
                 if (!Arguments.GetBoolean(ACTIVE_MARKING))
                 {
@@ -157,7 +157,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
             args.PutBoolean(FIRST_CREATION, true);
             args.PutInt(SEGMENT_POSITION, segmentPosition);
             args.PutString(GUESS_VALUE_FULLSTATUS, guessValue.FullStatus);
-            // BINARY_TAP disables segment marking. proceedResultState turns it back on for input
+            // Insane disables segment marking. proceedResultState turns it back on for input
             // method 2.
             args.PutBoolean(ACTIVE_MARKING, !guessValue.Setup.SelectedInputMethod.Equals(GuessBinarySharedLib.Model.GuessValueSetup.InputMethod.Insane));
             args.PutBoolean(INGAME_TUTORIAL_IS_STARTED, inGameExplanationStarts);
