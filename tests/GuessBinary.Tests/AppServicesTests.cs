@@ -26,12 +26,13 @@ namespace GuessBinary.Tests
         }
 
         /// <summary>The background colour of the progress bar inside that container (unlocked and locked modes differ).</summary>
-        int BarColour(string container)
+        int BarColour(string container) => (int)Invoke(Prop(Prop(Inner(container, "progresAchBackground"), "Background"), "Color"), "ToArgb");
+
+        object Inner(string container, string id)
         {
             var view = View(container);
-            var bar = view.GetType().GetMethods().First(m => m.Name == "FindViewById" && !m.IsGenericMethod)
-                .Invoke(view, new[] { Call("Mono.Android", "Host.AppHost", "IdOf", "id", "progresAchBackground") });
-            return (int)Invoke(Prop(Prop(bar, "Background"), "Color"), "ToArgb");
+            return view.GetType().GetMethods().First(m => m.Name == "FindViewById" && !m.IsGenericMethod)
+                .Invoke(view, new[] { Call("Mono.Android", "Host.AppHost", "IdOf", "id", id) });
         }
 
         static object Prop(object o, string name) => o.GetType().GetProperty(name).GetValue(o);
@@ -75,7 +76,7 @@ namespace GuessBinary.Tests
         }
 
         [Fact]
-        public void Achievements_TabsSwitchGrid_PercentFromTheDb_SetupMarked_NextUnlockNamed()
+        public void Achievements_TabsSwitchGrid_PercentFromTheDb_SetupMarked_NextUnlockNamed_TapShowsPercent()
         {
             StartAgain();
             Invoke(Profile(), "SubmitFakeFullAchievementScore", Setup(2, 4, 0));
@@ -94,6 +95,10 @@ namespace GuessBinary.Tests
             screen = Run("tap systemButtonQat", "wait 500", "show");
             Assert.Contains("25.00%", Percent(screen, "progress12Smart"));
             Assert.False((bool)Prop(View("resultMarker8"), "Selected"));
+            Run("tap progressText:6", "wait 1000");
+            Assert.Equal(1f, Prop(Inner("progress12Smart", "progressText"), "Alpha"));
+            Run("wait 4100");
+            Assert.Equal(0f, Prop(Inner("progress12Smart", "progressText"), "Alpha"));
             Assert.Contains("== SetupActivity ==", Run("tap backButton", "show"));
         }
 
