@@ -1,15 +1,13 @@
 // Stand-in for Mono.Android (not the real binding): Android.Animation. Animators run on the host's virtual
 // clock: a value animator computes its value each 16 ms frame as the clock advances (Update fires, the last
-// time with the final value), an object animator sets its target's property, a set runs its children
-// together or in sequence; AnimationEnd fires when the time has passed (or at End/Cancel).
-// AnimatorInflater reads Resources/animator|anim/NAME.xml if present, else an empty AnimatorSet placeholder.
+// time with the final value), an object animator sets its target's property;
+// AnimationEnd fires when the time has passed (or at End/Cancel). The app ships no animator XML:
+// AnimatorInflater hands back an empty AnimatorSet placeholder.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Xml.Linq;
 using Android.Content;
 
 namespace Android.Animation
@@ -34,7 +32,6 @@ namespace Android.Animation
 	{
 		internal const long FrameMs = 16;
 
-		public event EventHandler AnimationStart;
 		public event EventHandler AnimationEnd;
 		public event EventHandler AnimationCancel;
 
@@ -71,12 +68,7 @@ namespace Android.Animation
 		/// <summary>Jumps to the end values, then AnimationEnd.</summary>
 		public abstract void End ();
 
-		/// <summary>The time from Start to the end (start delay and repeats included; -1 for endless).</summary>
-		internal abstract long TotalTime { get; }
-
 		protected abstract void Stop ();
-
-		protected void RaiseStart () => AnimationStart?.Invoke (this, EventArgs.Empty);
 
 		protected void Finish ()
 		{
@@ -102,13 +94,7 @@ namespace Android.Animation
 
 		public static ValueAnimator OfObject (ITypeEvaluator evaluator, params Java.Lang.Object[] values) => new ValueAnimator { evaluator = evaluator, objects = values };
 
-		public void SetIntValues (params int[] values) { ints = values; floats = null; objects = null; }
-
 		public void SetFloatValues (params float[] values) { floats = values; ints = null; objects = null; }
-
-		public void SetObjectValues (params Java.Lang.Object[] values) { objects = values; ints = null; floats = null; }
-
-		public void SetEvaluator (ITypeEvaluator value) { evaluator = value; }
 
 		public int RepeatCount { get; set; }
 
@@ -125,15 +111,12 @@ namespace Android.Animation
 			return this;
 		}
 
-		internal override long TotalTime => RepeatCount < 0 ? -1 : StartDelay + Duration * (RepeatCount + 1);
-
 		public override void Start ()
 		{
 			if (IsRunning)
 				Cancel ();
 			IsRunning = true;
 			OnStarting ();
-			RaiseStart ();
 			startTime = Host.VirtualClock.NowMillis + StartDelay;
 			frame = Host.VirtualClock.Schedule (StartDelay, Step);
 		}
@@ -237,19 +220,10 @@ namespace Android.Animation
 
 		public string PropertyName { get; set; }
 
-		public Java.Lang.Object Target => target;
-
 		public static ObjectAnimator OfFloat (Java.Lang.Object target, string propertyName, params float[] values)
 		{
 			var a = new ObjectAnimator { target = target, PropertyName = propertyName };
 			a.SetFloatValues (values);
-			return a;
-		}
-
-		public static ObjectAnimator OfInt (Java.Lang.Object target, string propertyName, params int[] values)
-		{
-			var a = new ObjectAnimator { target = target, PropertyName = propertyName };
-			a.SetIntValues (values);
 			return a;
 		}
 
@@ -281,105 +255,22 @@ namespace Android.Animation
 		}
 	}
 
-	/// <summary>Plays its children together or one after another; ends when the last one ends.</summary>
+	/// <summary>The placeholder an animator resource gives (the app ships no animator XML): it animates nothing and ends after its start delay.</summary>
 	public class AnimatorSet : Animator
 	{
-		readonly List<Animator> children = new List<Animator> ();
-		bool sequential;
 		object delay;
-		int running;
 
 		public AnimatorSet () { }
-
-		public void PlayTogether (params Animator[] items)
-		{
-			children.AddRange (items);
-			sequential = false;
-		}
-
-		public void PlaySequentially (params Animator[] items)
-		{
-			children.AddRange (items);
-			sequential = true;
-		}
-
-		long explicitDuration = -1;
-
-		public override long Duration {
-			get { return explicitDuration; }
-			protected set { explicitDuration = value; }
-		}
-
-		public override AnimatorSet SetDuration (long duration)
-		{
-			explicitDuration = duration;
-			foreach (var c in children)
-				c.SetDuration (duration);
-			return this;
-		}
-
-		public override void SetTarget (Java.Lang.Object target)
-		{
-			foreach (var c in children)
-				c.SetTarget (target);
-		}
-
-		public override void SetInterpolator (ITimeInterpolator value)
-		{
-			base.SetInterpolator (value);
-			foreach (var c in children)
-				c.SetInterpolator (value);
-		}
-
-		internal override long TotalTime {
-			get {
-				if (children.Any (c => c.TotalTime < 0))
-					return -1;
-				long inner = children.Count == 0 ? 0 : sequential ? children.Sum (c => c.TotalTime) : children.Max (c => c.TotalTime);
-				return StartDelay + inner;
-			}
-		}
 
 		public override void Start ()
 		{
 			if (IsRunning)
 				Cancel ();
 			IsRunning = true;
-			RaiseStart ();
 			delay = Host.VirtualClock.Schedule (StartDelay, () => {
 				delay = null;
-				if (children.Count == 0) {
-					Finish ();
-					return;
-				}
-				if (sequential)
-					StartChild (0);
-				else {
-					running = children.Count;
-					foreach (var c in children.ToArray ())
-						StartChild (children.IndexOf (c));
-				}
+				Finish ();
 			});
-		}
-
-		void StartChild (int index)
-		{
-			var child = children [index];
-			EventHandler onEnd = null;
-			onEnd = (s, e) => {
-				child.AnimationEnd -= onEnd;
-				if (!IsRunning)
-					return;
-				if (sequential) {
-					if (index + 1 < children.Count)
-						StartChild (index + 1);
-					else
-						Finish ();
-				} else if (--running == 0)
-					Finish ();
-			};
-			child.AnimationEnd += onEnd;
-			child.Start ();
 		}
 
 		public override void End ()
@@ -387,9 +278,6 @@ namespace Android.Animation
 			if (!IsRunning)
 				Start ();
 			Stop ();
-			IsRunning = false;
-			foreach (var c in children)
-				c.End ();
 			Finish ();
 		}
 
@@ -398,11 +286,6 @@ namespace Android.Animation
 			if (delay != null)
 				Host.VirtualClock.Cancel (delay);
 			delay = null;
-			bool was = IsRunning;
-			IsRunning = false;
-			foreach (var c in children)
-				c.Cancel ();
-			IsRunning = was;
 		}
 	}
 
@@ -425,55 +308,12 @@ namespace Android.Animation
 
 	public static class AnimatorInflater
 	{
-		static readonly XNamespace android = "http://schemas.android.com/apk/res/android";
-
-		/// <summary>Resources/animator|anim/NAME.xml (set, objectAnimator, animator), or an empty AnimatorSet placeholder.</summary>
+		/// <summary>An empty AnimatorSet placeholder for the animator resource.</summary>
 		public static Animator LoadAnimator (Context context, int id)
 		{
-			string name = Host.AppHost.NameOf (id, "animator");
-			if (name == null)
+			if (Host.AppHost.NameOf (id, "animator") == null)
 				throw new Android.Content.Res.Resources.NotFoundException ("animator resource 0x" + id.ToString ("x8", CultureInfo.InvariantCulture) + " not found");
-			string file = Host.AppHost.ResourceDir == null ? null : Path.Combine (Host.AppHost.ResourceDir, name + ".xml");
-			if (file == null || !File.Exists (file))
-				return new AnimatorSet ();
-			return Parse (XDocument.Load (file).Root);
-		}
-
-		static Animator Parse (XElement e)
-		{
-			if (e.Name.LocalName == "set") {
-				var set = new AnimatorSet ();
-				var items = e.Elements ().Select (Parse).ToArray ();
-				if ((string)e.Attribute (android + "ordering") == "sequentially")
-					set.PlaySequentially (items);
-				else
-					set.PlayTogether (items);
-				return set;
-			}
-			ValueAnimator a = e.Name.LocalName == "objectAnimator" ? new ObjectAnimator { PropertyName = (string)e.Attribute (android + "propertyName") } : new ValueAnimator ();
-			string type = (string)e.Attribute (android + "valueType");
-			string from = (string)e.Attribute (android + "valueFrom"), to = (string)e.Attribute (android + "valueTo");
-			if (type == "intType")
-				a.SetIntValues (new [] { from, to }.Where (v => v != null).Select (v => int.Parse (v, CultureInfo.InvariantCulture)).ToArray ());
-			else if (type == "colorType")
-				a.SetObjectValues (new [] { from, to }.Where (v => v != null).Select (v => (Java.Lang.Object)Android.Graphics.Color.ParseColor (v).ToArgb ()).ToArray ());
-			else
-				a.SetFloatValues (new [] { from, to }.Where (v => v != null).Select (v => float.Parse (v, CultureInfo.InvariantCulture)).ToArray ());
-			if (type == "colorType")
-				a.SetEvaluator (new ArgbEvaluator ());
-			a.SetDuration (Long (e, "duration", 300));
-			a.StartDelay = Long (e, "startOffset", 0);
-			a.RepeatCount = (int)Long (e, "repeatCount", 0);
-			if ((string)e.Attribute (android + "repeatMode") == "reverse")
-				a.RepeatMode = ValueAnimatorRepeatMode.Reverse;
-			return a;
-		}
-
-		static long Long (XElement e, string name, long fallback)
-		{
-			string value = (string)e.Attribute (android + name);
-			long n;
-			return value != null && long.TryParse (value, NumberStyles.Integer, CultureInfo.InvariantCulture, out n) ? n : fallback;
+			return new AnimatorSet ();
 		}
 	}
 }
