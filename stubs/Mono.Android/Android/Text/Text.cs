@@ -1,5 +1,6 @@
 // Stand-in for Mono.Android (not the real binding): Android.Text. Styled text keeps its plain characters
-// (spans are remembered but not drawn); Html.FromHtml drops the tags; input filters for EditText.
+// (spans are checked against it but neither kept nor drawn); Html.FromHtml drops the tags; input filters
+// for EditText.
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -30,7 +31,7 @@ namespace Android.Text
 		InclusiveInclusive = 18,
 	}
 
-	/// <summary>Text with spans over ranges of it.</summary>
+	/// <summary>Text that takes spans over ranges of it (not drawn, so not kept).</summary>
 	public class SpannableString : Java.Lang.Object, ISpannable
 	{
 		protected readonly StringBuilder Chars;
@@ -42,34 +43,15 @@ namespace Android.Text
 
 		public SpannableString (ICharSequence source) : this (source?.ToString ()) { }
 
-		public List<Span> Spans { get; } = new List<Span> ();
-
 		public int Length () => Chars.Length;
 
 		public void SetSpan (Java.Lang.Object what, int start, int end, SpanTypes flags)
 		{
 			if (start < 0 || end > Chars.Length || start > end)
 				throw new IndexOutOfRangeException ("setSpan (" + start + " ... " + end + ") ends beyond length " + Chars.Length);
-			Spans.Add (new Span (what, start, end, flags));
 		}
 
 		public override string ToString () => Chars.ToString ();
-
-		public sealed class Span
-		{
-			internal Span (Java.Lang.Object what, int start, int end, SpanTypes flags)
-			{
-				What = what;
-				Start = start;
-				End = end;
-				Flags = flags;
-			}
-
-			public Java.Lang.Object What { get; }
-			public int Start { get; }
-			public int End { get; }
-			public SpanTypes Flags { get; }
-		}
 	}
 
 	public class SpannableStringBuilder : SpannableString, IEditable
@@ -80,15 +62,9 @@ namespace Android.Text
 
 		public SpannableStringBuilder (ICharSequence text) : base (text) { }
 
-		/// <summary>Appends the text, keeping the spans of appended styled text.</summary>
 		public SpannableStringBuilder Append (ICharSequence text)
 		{
-			int offset = Chars.Length;
 			Chars.Append (text?.ToString ());
-			var styled = text as SpannableString;
-			if (styled != null)
-				foreach (var s in styled.Spans)
-					SetSpan (s.What, s.Start + offset, s.End + offset, s.Flags);
 			return this;
 		}
 

@@ -1,4 +1,4 @@
-// Stand-in for Mono.Android (not the real binding): Android.Text.Style spans (kept on styled text, not drawn).
+// Stand-in for Mono.Android (not the real binding): Android.Text.Style spans (taken by styled text, not drawn).
 using Android.Content;
 using Android.Graphics;
 
@@ -6,12 +6,7 @@ namespace Android.Text.Style
 {
 	public class ForegroundColorSpan : Java.Lang.Object
 	{
-		public ForegroundColorSpan (Color color)
-		{
-			ForegroundColor = color.ToArgb ();
-		}
-
-		public int ForegroundColor { get; }
+		public ForegroundColorSpan (Color color) { }
 	}
 
 	public enum SpanAlign
@@ -20,17 +15,8 @@ namespace Android.Text.Style
 		Baseline = 1,
 	}
 
-	/// <summary>An image in the text: remembers which drawable it stands for.</summary>
 	public class ImageSpan : Java.Lang.Object
 	{
-		public ImageSpan (Context context, int resourceId, SpanAlign verticalAlignment)
-		{
-			Source = Host.AppHost.NameOf (resourceId, "drawable");
-			VerticalAlignment = verticalAlignment;
-		}
-
-		public string Source { get; }
-
-		public SpanAlign VerticalAlignment { get; }
+		public ImageSpan (Context context, int resourceId, SpanAlign verticalAlignment) { }
 	}
 }
