@@ -221,22 +221,35 @@ namespace GuessBinary.Tests
         }
 
         /// <summary>Nothing on the device opens it (only the gated developer screen): shown here on the splash it serves.</summary>
-        [Fact]
-        public void CategoryDialog_EmailSignUp_ThenTutorial()
+        [Theory]
+        [InlineData(true, "you are registered")]
+        [InlineData(false, "could not be reached")]
+        public void CategoryDialog_EmailSignUp_ThenTutorial(bool server, string answer)
         {
             StartApp();
             var activity = Call("Mono.Android", "Host.AppHost", "get_CurrentActivity");
-            var type = activity.GetType().Assembly.GetType("GuessBinaryAndroidApp.Activities.SetupActivity.CategoryFragment");
-            var fragmentManager = activity.GetType().GetProperty("FragmentManager").GetValue(activity);
-            type.GetMethod("Show", new[] { fragmentManager.GetType(), typeof(string) })
-                .Invoke(type.GetMethod("newInstance").Invoke(null, null), new[] { fragmentManager, "Category" });
-            Assert.Contains("-- dialog CategoryFragment --", Run("show"));
-            var asked = Line(Run("tap FirstCategoryLayout", "show"), "FirstCategoryIntroductionText");
-            Assert.Contains("FirstCategoryEmailInput", Run("show"));
-            var answer = Run("type FirstCategoryEmailInput nobody@example.org", "tap FirstCategoryEmailSubmit", "wait 1500", "show");
-            Assert.Contains("ea=Send Email", answer);
-            Assert.NotEqual(asked, Line(answer, "FirstCategoryIntroductionText"));
-            Assert.Contains("== TutorialActivity ==", Run("tap SecondCategoryLayout", "show"));
+            var signUp = new Servers.SignUpServer(activity.GetType().GetMethod("GetString", new[] { typeof(int) })
+                .Invoke(activity, new[] { Call("Mono.Android", "Host.AppHost", "IdOf", "string", "email_url") }).ToString(), null);
+            if (server)
+                Assert.True(signUp.Start());
+            try
+            {
+                var type = activity.GetType().Assembly.GetType("GuessBinaryAndroidApp.Activities.SetupActivity.CategoryFragment");
+                var fragmentManager = activity.GetType().GetProperty("FragmentManager").GetValue(activity);
+                type.GetMethod("Show", new[] { fragmentManager.GetType(), typeof(string) })
+                    .Invoke(type.GetMethod("newInstance").Invoke(null, null), new[] { fragmentManager, "Category" });
+                Assert.Contains("-- dialog CategoryFragment --", Run("show"));
+                Run("tap FirstCategoryLayout");
+                Assert.Contains("not valid", Line(Run("type FirstCategoryEmailInput nobody", "tap FirstCategoryEmailSubmit", "show"), "FirstCategoryIntroductionText"));
+                var screen = Run("type FirstCategoryEmailInput nobody@example.org", "tap FirstCategoryEmailSubmit", "wait 1500", "show");
+                Assert.Contains("ea=Send Email", screen);
+                Assert.Contains(answer, Line(screen, "FirstCategoryIntroductionText"));
+                Assert.Contains("== TutorialActivity ==", Run("tap SecondCategoryLayout", "show"));
+            }
+            finally
+            {
+                signUp.Stop();
+            }
         }
 
         [Fact]
