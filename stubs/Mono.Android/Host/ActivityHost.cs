@@ -38,7 +38,7 @@ namespace Host
 				return;
 			caller.PerformPause ();
 			caller.PerformStop ();
-			caller.PerformStart (true);
+			caller.PerformStart ();
 			caller.PerformResume ();
 		}
 
@@ -61,7 +61,7 @@ namespace Host
 			AppHost.Activities.Add (a);
 			a.PerformCreate (null);
 			if (!a.IsFinishing) {
-				a.PerformStart (false);
+				a.PerformStart ();
 				a.PerformResume ();
 			}
 			if (prev != null && !a.IsFinishing && IsVisible (prev)) {
@@ -94,7 +94,7 @@ namespace Host
 			var next = AppHost.CurrentActivity;
 			if (top && next != null) {
 				if (next.LifeState == Activity.State.Stopped || next.LifeState == Activity.State.Created)
-					next.PerformStart (next.LifeState == Activity.State.Stopped);
+					next.PerformStart ();
 				if (next.LifeState != Activity.State.Resumed)
 					next.PerformResume ();
 			}
@@ -116,8 +116,7 @@ namespace Host
 				return;
 			var dialog = a.ShownDialogs.LastOrDefault ();
 			if (dialog != null) {
-				if (dialog.Cancelable)
-					dialog.Cancel ();
+				dialog.Cancel ();
 				return;
 			}
 			a.OnBackPressed ();

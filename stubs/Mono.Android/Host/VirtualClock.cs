@@ -21,8 +21,6 @@ namespace Host
 		/// <summary>Milliseconds since the epoch; starts at the real time when the host starts.</summary>
 		public static long NowMillis { get; private set; } = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds ();
 
-		public static int Pending { get { lock (entries) return entries.Count; } }
-
 		/// <summary>Runs <paramref name="action"/> when the clock has advanced by <paramref name="delayMs"/>; returns a handle for Cancel.</summary>
 		public static object Schedule (long delayMs, Action action, object owner = null)
 		{

@@ -12,7 +12,6 @@ namespace Android.App
 	public enum Result
 	{
 		Canceled = 0,
-		FirstUser = 1,
 		Ok = -1,
 	}
 
@@ -51,12 +50,8 @@ namespace Android.App
 
 		public bool IsDestroyed => LifeState == State.Destroyed;
 
-		/// <summary>The dialogs showing over this activity, oldest first.</summary>
-		public IList<Dialog> Dialogs => ShownDialogs.AsReadOnly ();
-
 		protected virtual void OnCreate (Bundle savedInstanceState) { }
 		protected virtual void OnStart () { }
-		protected virtual void OnRestart () { }
 		protected virtual void OnResume () { }
 		protected virtual void OnPause () { }
 		protected virtual void OnStop () { }
@@ -143,10 +138,8 @@ namespace Android.App
 			FragmentManager.MoveTo (FragmentManager.ActivityCreated);
 		}
 
-		internal void PerformStart (bool restart)
+		internal void PerformStart ()
 		{
-			if (restart)
-				OnRestart ();
 			OnStart ();
 			LifeState = State.Started;
 			FragmentManager.MoveTo (FragmentManager.StartedLevel);

@@ -28,12 +28,6 @@ namespace Android.App
 
 		public bool IsShowing { get; private set; }
 
-		public bool Cancelable { get; private set; } = true;
-
-		public void SetCancelable (bool flag) { Cancelable = flag; }
-
-		public void SetCanceledOnTouchOutside (bool cancel) { }
-
 		public void SetContentView (View view) { ContentView = view; }
 
 		public void SetContentView (int layoutResID)
@@ -76,10 +70,9 @@ namespace Android.App
 				((IDialogInterfaceOnDismissListener)OwnerFragment).OnDismiss (this);
 		}
 
-		/// <summary>Back on a cancelable dialog: OnCancel, then dismissed.</summary>
+		/// <summary>Back on a dialog: dismissed.</summary>
 		public virtual void Cancel ()
 		{
-			OwnerFragment?.OnCancel (this);
 			Dismiss ();
 		}
 	}

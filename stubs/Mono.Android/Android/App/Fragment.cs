@@ -30,12 +30,6 @@ namespace Android.App
 
 		public View View { get; internal set; }
 
-		public bool IsAdded => Activity != null && FragmentManager != null && FragmentManager.Added.Contains (this);
-
-		public bool IsResumed => Level >= FragmentManager.ResumedLevel;
-
-		public bool IsVisible => IsAdded && View != null && View.Visibility == ViewStates.Visible;
-
 		public Resources Resources {
 			get {
 				if (Activity == null)
@@ -59,15 +53,11 @@ namespace Android.App
 		public virtual void OnAttach (Activity activity) { }
 		public virtual void OnCreate (Bundle savedInstanceState) { }
 		public virtual View OnCreateView (LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => null;
-		public virtual void OnViewCreated (View view, Bundle savedInstanceState) { }
-		public virtual void OnActivityCreated (Bundle savedInstanceState) { }
 		public virtual void OnStart () { }
 		public virtual void OnResume () { }
 		public virtual void OnPause () { }
 		public virtual void OnStop () { }
-		public virtual void OnDestroyView () { }
 		public virtual void OnDestroy () { }
-		public virtual void OnDetach () { }
 		public virtual void OnSaveInstanceState (Bundle outState) { }
 		public virtual void OnActivityResult (int requestCode, [GeneratedEnum] Result resultCode, Intent data) { }
 
@@ -83,22 +73,10 @@ namespace Android.App
 
 		public Dialog Dialog { get; private set; }
 
-		public bool Cancelable { get; set; } = true;
-
-		public bool ShowsDialog { get; set; } = true;
-
-		public virtual Dialog OnCreateDialog (Bundle savedInstanceState) => new Dialog (Activity);
-
 		public virtual void Show (FragmentManager manager, string tag)
 		{
 			dismissed = false;
 			manager.BeginTransaction ().Add (this, tag).Commit ();
-		}
-
-		public virtual int Show (FragmentTransaction transaction, string tag)
-		{
-			dismissed = false;
-			return transaction.Add (this, tag).Commit ();
 		}
 
 		public virtual void Dismiss ()
@@ -112,24 +90,17 @@ namespace Android.App
 				FragmentManager.BeginTransaction ().Remove (this).Commit ();
 		}
 
-		public void DismissAllowingStateLoss () => Dismiss ();
-
 		public virtual void OnDismiss (IDialogInterface dialog)
 		{
 			if (!dismissed)
 				Dismiss ();
 		}
 
-		public virtual void OnCancel (IDialogInterface dialog) { }
-
 		// Hooks used by the FragmentManager.
 		internal void CreateDialog ()
 		{
-			if (!ShowsDialog)
-				return;
-			Dialog = OnCreateDialog (null);
+			Dialog = new Dialog (Activity);
 			Dialog.OwnerFragment = this;
-			Dialog.SetCancelable (Cancelable);
 		}
 
 		internal void AttachViewToDialog ()

@@ -22,8 +22,6 @@ namespace Android.App
 			this.activity = activity;
 		}
 
-		public IList<Fragment> Fragments => Added.ToList ();
-
 		public FragmentTransaction BeginTransaction () => new FragmentTransaction (this);
 
 		public Fragment FindFragmentByTag (string tag)
@@ -36,17 +34,7 @@ namespace Android.App
 
 		public T FindFragmentByTag<T> (string tag) where T : Fragment => (T)FindFragmentByTag (tag);
 
-		public Fragment FindFragmentById (int id)
-		{
-			for (int i = Added.Count - 1; i >= 0; i--)
-				if (Added [i].Id == id || (Added [i].View != null && Added [i].View.Id == id))
-					return Added [i];
-			return null;
-		}
-
-		public T FindFragmentById<T> (int id) where T : Fragment => (T)FindFragmentById (id);
-
-		public bool ExecutePendingTransactions ()
+		internal bool ExecutePendingTransactions ()
 		{
 			if (executing || level < ActivityCreated)
 				return false;
@@ -141,7 +129,6 @@ namespace Android.App
 				throw new InvalidOperationException ("Fragment " + className + " did not create a view.");
 			if (id != 0 && f.View.Id <= 0)
 				f.View.Id = id;
-			f.OnViewCreated (f.View, null);
 			if (level >= ActivityCreated)
 				Host.VirtualClock.Schedule (0, () => { if (Added.Contains (f)) Move (f, level); }, this);
 			return f.View;
@@ -169,15 +156,11 @@ namespace Android.App
 					}
 					f.Container = container;
 					f.View = f.OnCreateView (LayoutInflater.From (activity), container, null);
-					if (f.View != null) {
-						if (container != null)
-							container.AddView (f.View);
-						f.OnViewCreated (f.View, null);
-					}
+					if (f.View != null && container != null)
+						container.AddView (f.View);
 					df?.AttachViewToDialog ();
 				}
 				f.Level = ActivityCreated;
-				f.OnActivityCreated (null);
 			}
 			if (f.Level < StartedLevel && target >= StartedLevel) {
 				f.Level = StartedLevel;
@@ -199,7 +182,6 @@ namespace Android.App
 			}
 			if (f.Level > CreatedLevel && target <= CreatedLevel) {
 				f.Level = CreatedLevel;
-				f.OnDestroyView ();
 				var parent = f.View?.Parent as ViewGroup;
 				if (parent != null && !f.FromLayout)
 					parent.RemoveView (f.View);
@@ -209,7 +191,6 @@ namespace Android.App
 			if (f.Level > 0 && target <= 0) {
 				f.Level = 0;
 				f.OnDestroy ();
-				f.OnDetach ();
 				f.Activity = null;
 			}
 		}
@@ -262,8 +243,6 @@ namespace Android.App
 			manager.Enqueue (this);
 			return 0;
 		}
-
-		public int CommitAllowingStateLoss () => Commit ();
 
 		internal void Run ()
 		{

@@ -38,9 +38,6 @@ namespace Android.App
 	[Flags]
 	public enum PendingIntentFlags
 	{
-		OneShot = 1073741824,
-		NoCreate = 536870912,
-		CancelCurrent = 268435456,
 		UpdateCurrent = 134217728,
 	}
 
@@ -88,9 +85,6 @@ namespace Android.App
 	public enum AlarmType
 	{
 		RtcWakeup = 0,
-		Rtc = 1,
-		ElapsedRealtimeWakeup = 2,
-		ElapsedRealtime = 3,
 	}
 
 	/// <summary>Alarms at wall-clock times of the virtual clock; one per pending intent.</summary>
@@ -101,8 +95,7 @@ namespace Android.App
 		public void Set (AlarmType type, long triggerAtMillis, PendingIntent operation)
 		{
 			Cancel (operation);
-			long delay = type == AlarmType.Rtc || type == AlarmType.RtcWakeup ? triggerAtMillis - Host.VirtualClock.NowMillis : triggerAtMillis;
-			Host.VirtualClock.Schedule (delay, operation.Send, "alarm:" + operation.Key);
+			Host.VirtualClock.Schedule (triggerAtMillis - Host.VirtualClock.NowMillis, operation.Send, "alarm:" + operation.Key);
 		}
 
 		public void Cancel (PendingIntent operation)
@@ -115,9 +108,6 @@ namespace Android.App
 	public enum NotificationDefaults
 	{
 		Sound = 1,
-		Vibrate = 2,
-		Lights = 4,
-		All = -1,
 	}
 
 	public class Notification : Java.Lang.Object
@@ -166,7 +156,6 @@ namespace Android.App
 			public Builder SetSmallIcon (int icon) { n.SmallIcon = icon; return this; }
 			public Builder SetLargeIcon (Bitmap icon) { n.LargeIcon = icon; return this; }
 			public Builder SetContentTitle (string title) { n.Title = title; return this; }
-			public Builder SetContentText (string text) { n.Text = text; return this; }
 			public Builder SetDefaults (NotificationDefaults defaults) { n.Defaults = defaults; return this; }
 			public Builder SetStyle (Style s) { style = s; return this; }
 			public Builder SetContentIntent (PendingIntent intent) { n.ContentIntent = intent; return this; }

@@ -72,9 +72,6 @@ namespace Android.Content
 	public enum FileCreationMode
 	{
 		Private = 0,
-		WorldReadable = 1,
-		WorldWriteable = 2,
-		Append = 32768,
 	}
 
 	public interface IDialogInterface : Android.Runtime.IJavaObject
@@ -103,8 +100,6 @@ namespace Android.Content
 		}
 
 		public static ClipData NewPlainText (string label, string text) => new ClipData (new Item (text));
-
-		public int ItemCount => 1;
 
 		public Item GetItemAt (int index) => index == 0 ? item : throw new System.IndexOutOfRangeException ();
 

@@ -9,13 +9,11 @@ namespace Android.Content
 	public class Intent : Java.Lang.Object
 	{
 		public const string ActionView = "android.intent.action.VIEW";
-		public const string ActionSend = "android.intent.action.SEND";
 		public const string ActionSendto = "android.intent.action.SENDTO";
 		public const string ActionChooser = "android.intent.action.CHOOSER";
 		public const string ActionMain = "android.intent.action.MAIN";
 		public const string ExtraSubject = "android.intent.extra.SUBJECT";
 		public const string ExtraText = "android.intent.extra.TEXT";
-		public const string ExtraEmail = "android.intent.extra.EMAIL";
 		public const string ExtraIntent = "android.intent.extra.INTENT";
 		public const string ExtraTitle = "android.intent.extra.TITLE";
 
@@ -67,22 +65,13 @@ namespace Android.Content
 
 		public Intent SetType (string type) { Type = type; return this; }
 
-		public Intent SetData (Android.Net.Uri data) { Data = data; return this; }
-
 		public Intent PutExtra (string name, string value) { Ensure ().PutString (name, value); return this; }
 		public Intent PutExtra (string name, int value) { Ensure ().PutInt (name, value); return this; }
-		public Intent PutExtra (string name, long value) { Ensure ().PutLong (name, value); return this; }
 		public Intent PutExtra (string name, bool value) { Ensure ().PutBoolean (name, value); return this; }
-		public Intent PutExtra (string name, float value) { Ensure ().PutFloat (name, value); return this; }
-		public Intent PutExtra (string name, string[] value) { Ensure ().PutStringArray (name, value); return this; }
 		public Intent PutExtra (string name, Intent value) { Ensure ().Put (name, value); return this; }
-		public Intent PutExtras (Bundle bundle) { Ensure ().PutAll (bundle); return this; }
 
 		public int GetIntExtra (string name, int defaultValue) => extras == null ? defaultValue : extras.GetInt (name, defaultValue);
-		public long GetLongExtra (string name, long defaultValue) => extras == null ? defaultValue : extras.GetLong (name, defaultValue);
 		public bool GetBooleanExtra (string name, bool defaultValue) => extras == null ? defaultValue : extras.GetBoolean (name, defaultValue);
-		public string GetStringExtra (string name) => extras?.GetString (name);
-		public bool HasExtra (string name) => extras != null && extras.ContainsKey (name);
 
 		public static Intent CreateChooser (Intent target, string title)
 		{

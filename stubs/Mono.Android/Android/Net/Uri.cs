@@ -16,13 +16,6 @@ namespace Android.Net
 		public static Uri FromParts (string scheme, string ssp, string fragment)
 			=> new Uri (scheme + ":" + ssp + (fragment != null ? "#" + fragment : ""));
 
-		public string Scheme {
-			get {
-				int colon = text.IndexOf (':');
-				return colon < 0 ? null : text.Substring (0, colon);
-			}
-		}
-
 		public override string ToString () => text;
 
 		public override bool Equals (object obj) => obj is Uri u && u.text == text;

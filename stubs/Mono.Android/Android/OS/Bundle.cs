@@ -16,12 +16,8 @@ namespace Android.OS
 				PutAll (b);
 		}
 
-		public int Size () => map.Count;
-		public bool IsEmpty => map.Count == 0;
 		public bool ContainsKey (string key) => key != null && map.ContainsKey (key);
 		public ICollection<string> KeySet () => new List<string> (map.Keys);
-		public void Remove (string key) => map.Remove (key);
-		public void Clear () => map.Clear ();
 		public void PutAll (Bundle b) { foreach (var pair in b.map) map [pair.Key] = pair.Value; }
 
 		/// <summary>The stored value, whatever its type (null if none).</summary>
@@ -42,14 +38,10 @@ namespace Android.OS
 		public void PutInt (string key, int value) => map [key] = value;
 		public void PutLong (string key, long value) => map [key] = value;
 		public void PutShort (string key, short value) => map [key] = value;
-		public void PutFloat (string key, float value) => map [key] = value;
-		public void PutDouble (string key, double value) => map [key] = value;
 		public void PutBoolean (string key, bool value) => map [key] = value;
 		public void PutString (string key, string value) => map [key] = value;
 		public void PutIntArray (string key, int[] value) => map [key] = value;
 		public void PutLongArray (string key, long[] value) => map [key] = value;
-		public void PutStringArray (string key, string[] value) => map [key] = value;
-		public void PutBundle (string key, Bundle value) => map [key] = value;
 
 		public int GetInt (string key) => Read (key, 0);
 		public int GetInt (string key, int defaultValue) => Read (key, defaultValue);
@@ -57,18 +49,12 @@ namespace Android.OS
 		public long GetLong (string key, long defaultValue) => Read (key, defaultValue);
 		public short GetShort (string key) => Read (key, (short)0);
 		public short GetShort (string key, short defaultValue) => Read (key, defaultValue);
-		public float GetFloat (string key) => Read (key, 0f);
-		public float GetFloat (string key, float defaultValue) => Read (key, defaultValue);
-		public double GetDouble (string key) => Read (key, 0d);
-		public double GetDouble (string key, double defaultValue) => Read (key, defaultValue);
 		public bool GetBoolean (string key) => Read (key, false);
 		public bool GetBoolean (string key, bool defaultValue) => Read (key, defaultValue);
 		public string GetString (string key) => Read<string> (key, null);
 		public string GetString (string key, string defaultValue) => Read<string> (key, null) ?? defaultValue;
 		public int[] GetIntArray (string key) => Read<int[]> (key, null);
 		public long[] GetLongArray (string key) => Read<long[]> (key, null);
-		public string[] GetStringArray (string key) => Read<string[]> (key, null);
-		public Bundle GetBundle (string key) => Read<Bundle> (key, null);
 
 		public override string ToString () => "Bundle[" + string.Join (", ", map.Keys) + "]";
 	}

@@ -32,7 +32,6 @@ namespace Android.OS
 	public class Looper : Java.Lang.Object
 	{
 		public static Looper MainLooper { get; } = new Looper ();
-		public static Looper MyLooper () => MainLooper;
 	}
 
 	public static class Build
@@ -46,11 +45,7 @@ namespace Android.OS
 
 	public enum BuildVersionCodes
 	{
-		IceCreamSandwich = 14,
-		JellyBean = 16,
-		Kitkat = 19,
 		Lollipop = 21,
-		M = 23,
 	}
 
 	public interface IBinder : Android.Runtime.IJavaObject

@@ -3,7 +3,5 @@ namespace Android.Preferences
 {
 	public static class PreferenceManager
 	{
-		public static Android.Content.ISharedPreferences GetDefaultSharedPreferences (Android.Content.Context context)
-			=> context.GetSharedPreferences (context.PackageName + "_preferences", Android.Content.FileCreationMode.Private);
 	}
 }

@@ -3,6 +3,5 @@ namespace Android.Speech
 {
 	public static class RecognizerIntent
 	{
-		public const string ActionRecognizeSpeech = "android.speech.action.RECOGNIZE_SPEECH";
 	}
 }

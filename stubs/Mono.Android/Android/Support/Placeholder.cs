@@ -4,7 +4,6 @@ namespace Android.Support.V4.App
 {
 	public static class ActivityCompat
 	{
-		public static void FinishAffinity (Android.App.Activity activity) => activity.Finish ();
 	}
 }
 
@@ -12,6 +11,5 @@ namespace Android.Support.V4.Graphics.Drawable
 {
 	public static class DrawableCompat
 	{
-		public static void SetTint (Android.Graphics.Drawables.Drawable drawable, int tint) { }
 	}
 }

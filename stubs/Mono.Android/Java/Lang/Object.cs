@@ -56,9 +56,4 @@ namespace Java.Lang
 		public ClassCastException () { }
 		public ClassCastException (string message) : base (message) { }
 	}
-
-	public static class JavaSystem
-	{
-		public static long CurrentTimeMillis () => Host.VirtualClock.NowMillis;
-	}
 }

@@ -5,13 +5,7 @@ namespace Java.Util
 {
 	public enum CalendarField
 	{
-		Year = 1,
-		Month = 2,
 		DayOfMonth = 5,
-		HourOfDay = 11,
-		Minute = 12,
-		Second = 13,
-		Millisecond = 14,
 	}
 
 	public class TimeZone : Java.Lang.Object
@@ -24,8 +18,6 @@ namespace Java.Util
 		internal TimeZoneInfo Info { get; }
 
 		public static TimeZone Default => new TimeZone (TimeZoneInfo.Local);
-
-		public string ID => Info.Id;
 	}
 
 	public class Calendar : Java.Lang.Object
@@ -41,43 +33,16 @@ namespace Java.Util
 		/// <summary>Now on the virtual clock, in that zone.</summary>
 		public static Calendar GetInstance (TimeZone zone) => new Calendar (zone);
 
-		public static Calendar Instance => new Calendar (TimeZone.Default);
-
 		public long TimeInMillis { get; set; }
 
 		DateTimeOffset Local => TimeZoneInfo.ConvertTime (DateTimeOffset.FromUnixTimeMilliseconds (TimeInMillis), zone.Info);
 
+		/// <summary>Moves by whole days, keeping the wall-clock time across a daylight-saving change, as Java's calendar does.</summary>
 		public void Add (CalendarField field, int amount)
 		{
-			var t = Local;
-			switch (field) {
-			case CalendarField.Year: t = t.AddYears (amount); break;
-			case CalendarField.Month: t = t.AddMonths (amount); break;
-			case CalendarField.DayOfMonth: t = t.AddDays (amount); break;
-			case CalendarField.HourOfDay: t = t.AddHours (amount); break;
-			case CalendarField.Minute: t = t.AddMinutes (amount); break;
-			case CalendarField.Second: t = t.AddSeconds (amount); break;
-			case CalendarField.Millisecond: t = t.AddMilliseconds (amount); break;
-			}
-			// Days keep the wall-clock time across a daylight-saving change, as Java's calendar does.
+			var t = Local.AddDays (amount);
 			var wall = new DateTime (t.Year, t.Month, t.Day, t.Hour, t.Minute, t.Second, t.Millisecond, DateTimeKind.Unspecified);
-			if (field != CalendarField.HourOfDay && field != CalendarField.Minute && field != CalendarField.Second && field != CalendarField.Millisecond)
-				t = new DateTimeOffset (wall, zone.Info.GetUtcOffset (wall));
-			TimeInMillis = t.ToUnixTimeMilliseconds ();
-		}
-
-		public int Get (CalendarField field)
-		{
-			var t = Local;
-			switch (field) {
-			case CalendarField.Year: return t.Year;
-			case CalendarField.Month: return t.Month - 1;
-			case CalendarField.DayOfMonth: return t.Day;
-			case CalendarField.HourOfDay: return t.Hour;
-			case CalendarField.Minute: return t.Minute;
-			case CalendarField.Second: return t.Second;
-			default: return t.Millisecond;
-			}
+			TimeInMillis = new DateTimeOffset (wall, zone.Info.GetUtcOffset (wall)).ToUnixTimeMilliseconds ();
 		}
 	}
 }

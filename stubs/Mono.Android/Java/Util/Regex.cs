@@ -8,10 +8,7 @@ namespace Java.Util.Regex
 		Pattern (string pattern)
 		{
 			regex = new System.Text.RegularExpressions.Regex (pattern);
-			Text = pattern;
 		}
-
-		public string Text { get; }
 
 		public static Pattern Compile (string regex) => new Pattern (regex);
 

@@ -131,12 +131,6 @@ namespace Android.Content.Res
 			return items.Select (i => Resolve (i, "string")).ToArray ();
 		}
 
-		public int[] GetIntArray (int id) => GetStringArray (id).Select (s => int.Parse (s, CultureInfo.InvariantCulture)).ToArray ();
-
-		public int GetInteger (int id) => int.Parse (Value (id, "integer"), CultureInfo.InvariantCulture);
-
-		public bool GetBoolean (int id) => bool.Parse (Value (id, "bool"));
-
 		public Android.Graphics.Color GetColor (int id)
 		{
 			if (id == Android.Resource.Color.Transparent)
@@ -172,8 +166,6 @@ namespace Android.Content.Res
 			}
 		}
 
-		public int GetDimensionPixelSize (int id) => (int)Math.Round (GetDimension (id));
-
 		/// <summary>A colour resource as a ColorDrawable, any other a blank placeholder bitmap; both remember the resource name.</summary>
 		public Drawable GetDrawable (int id)
 		{
@@ -188,14 +180,6 @@ namespace Android.Content.Res
 
 		/// <summary>The id of a resource by name and kind ("string", "drawable" ...), 0 if none.</summary>
 		public int GetIdentifier (string name, string defType, string defPackage) => Host.AppHost.IdOf (defType, name);
-
-		public string GetResourceEntryName (int id)
-		{
-			string name = Host.AppHost.NameOf (id);
-			if (name == null)
-				throw new NotFoundException ("resource " + NameOrNumber (id) + " not found");
-			return name.Substring (name.IndexOf ('/') + 1);
-		}
 
 		public class NotFoundException : Exception
 		{
