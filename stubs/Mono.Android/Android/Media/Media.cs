@@ -34,10 +34,6 @@ namespace Android.Media
 
 		public bool IsPlaying { get; private set; }
 
-		public float LeftVolume { get; private set; } = 1f;
-
-		public float RightVolume { get; private set; } = 1f;
-
 		public event EventHandler Completion;
 
 		/// <summary>A player for a raw resource (null if there is no such resource, as on a device).</summary>
@@ -47,11 +43,8 @@ namespace Android.Media
 			return resource == null ? null : new MediaPlayer (resource.Substring (resource.IndexOf ('/') + 1));
 		}
 
-		public void SetVolume (float leftVolume, float rightVolume)
-		{
-			LeftVolume = leftVolume;
-			RightVolume = rightVolume;
-		}
+		/// <summary>No sound comes out, so the volume is not kept.</summary>
+		public void SetVolume (float leftVolume, float rightVolume) { }
 
 		public void Start ()
 		{
@@ -96,12 +89,7 @@ namespace Android.Media
 		int nextStream = 1;
 		bool released;
 
-		public SoundPool (int maxStreams, Stream streamType, int srcQuality)
-		{
-			MaxStreams = maxStreams;
-		}
-
-		public int MaxStreams { get; }
+		public SoundPool (int maxStreams, Stream streamType, int srcQuality) { }
 
 		public event EventHandler<LoadCompleteEventArgs> LoadComplete;
 

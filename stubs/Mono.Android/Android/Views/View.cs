@@ -69,11 +69,6 @@ namespace Android.Views
 
 		public Java.Lang.Object Tag { get; set; }
 
-		public int PaddingLeft { get; private set; }
-		public int PaddingTop { get; private set; }
-		public int PaddingRight { get; private set; }
-		public int PaddingBottom { get; private set; }
-
 		public event EventHandler Click;
 		public event EventHandler<LongClickEventArgs> LongClick;
 		public event EventHandler<KeyEventArgs> KeyPress;
@@ -141,13 +136,8 @@ namespace Android.Views
 
 		public void SetOnTouchListener (IOnTouchListener l) { touchListener = l; }
 
-		public void SetPadding (int left, int top, int right, int bottom)
-		{
-			PaddingLeft = left;
-			PaddingTop = top;
-			PaddingRight = right;
-			PaddingBottom = bottom;
-		}
+		/// <summary>No measuring, so the padding is not kept.</summary>
+		public void SetPadding (int left, int top, int right, int bottom) { }
 
 		/// <summary>What a tap ends in: the Click handlers.</summary>
 		public virtual bool PerformClick ()

@@ -14,12 +14,6 @@ namespace Android.Views
 
 		public WindowManagerFlags Flags { get; private set; }
 
-		public WindowFeatures Features { get; private set; }
-
-		public SoftInput SoftInputMode { get; private set; }
-
-		public Drawable BackgroundDrawable { get; private set; }
-
 		public View DecorView => decorView ?? (decorView = new View (null));
 
 		public void SetFlags (WindowManagerFlags flags, WindowManagerFlags mask)
@@ -29,15 +23,12 @@ namespace Android.Views
 
 		public void ClearFlags (WindowManagerFlags flags) { Flags &= ~flags; }
 
-		public bool RequestFeature (WindowFeatures feature)
-		{
-			Features |= feature;
-			return true;
-		}
+		/// <summary>Accepted; nothing is drawn, so features, background and keyboard mode are not kept.</summary>
+		public bool RequestFeature (WindowFeatures feature) => true;
 
-		public void SetBackgroundDrawable (Drawable drawable) { BackgroundDrawable = drawable; }
+		public void SetBackgroundDrawable (Drawable drawable) { }
 
-		public void SetSoftInputMode (SoftInput mode) { SoftInputMode = mode; }
+		public void SetSoftInputMode (SoftInput mode) { }
 	}
 
 	public interface IWindowManager : Android.Runtime.IJavaObject

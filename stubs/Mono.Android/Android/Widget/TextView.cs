@@ -55,11 +55,10 @@ namespace Android.Widget
 
 		public int CurrentTextColor { get; private set; } = unchecked((int)0xFF000000);
 
-		public int LinkTextColor { get; private set; }
-
 		public void SetTextColor (Color color) { CurrentTextColor = color.ToArgb (); }
 
-		public void SetLinkTextColor (Color color) { LinkTextColor = color.ToArgb (); }
+		/// <summary>Links are not drawn, so their colour is not kept.</summary>
+		public void SetLinkTextColor (Color color) { }
 
 		/// <summary>The text size in pixels (the stand-in screen has density 1; default 14sp).</summary>
 		public float TextSize { get; set; } = 14f;

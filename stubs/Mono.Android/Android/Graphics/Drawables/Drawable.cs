@@ -21,15 +21,8 @@ namespace Android.Graphics.Drawables
 
 		public int Alpha { get; set; } = 255;
 
-		public Color? ColorFilter { get; private set; }
-
-		public PorterDuff.Mode ColorFilterMode { get; private set; }
-
-		public void SetColorFilter (Color color, PorterDuff.Mode mode)
-		{
-			ColorFilter = color;
-			ColorFilterMode = mode;
-		}
+		/// <summary>Nothing is drawn, so the filter is not kept.</summary>
+		public void SetColorFilter (Color color, PorterDuff.Mode mode) { }
 
 		public override string ToString () => ResourceName ?? GetType ().Name;
 
