@@ -17,9 +17,6 @@ namespace GuessBinary.Tests
 
         const string Education = "GuessBinaryAndroidApp.Activities.PurchaseActivity.Education.";
 
-        static string Line(string screen, string id) =>
-            screen.Split('\n').FirstOrDefault(l => l.StartsWith("  " + id + "  ")) ?? "";
-
         /// <summary>Second start on the setup screen; with server the refusing licence server stand-in listens, else it is unreachable.</summary>
         void StartOnSetup(bool server)
         {

@@ -7,16 +7,6 @@ namespace GuessBinary.Tests
     /// <summary>The explanation after a round: binary, quaternary and hexadecimal panels, steps, shortcut, info (helper app-b2).</summary>
     public class AppExplainTests : AppTestBase
     {
-        static string Line(string screen, string id, int nth = 1) =>
-            screen.Split('\n').Where(l => l.StartsWith("  " + id + "  ")).Skip(nth - 1).FirstOrDefault() ?? "";
-
-        static string Text(string screen, string id, int nth = 1)
-        {
-            var line = Line(screen, id, nth);
-            var start = line.IndexOf('"');
-            return start < 0 ? null : line.Substring(start + 1, line.LastIndexOf('"') - start - 1);
-        }
-
         object Pref(string method, params object[] args)
         {
             var prefs = Call("GuessBinaryPCL", "GuessBinaryPCL.Model.PreferenceHelper", "get_Prefs");

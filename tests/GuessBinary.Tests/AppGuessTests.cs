@@ -10,16 +10,6 @@ namespace GuessBinary.Tests
         // 171 = 0xAB: segment 0 holds 11 (bits 1011), segment 1 holds 10 at its place, 160.
         const int Value = 171;
 
-        static string Line(string screen, string id, int nth = 1) =>
-            screen.Split('\n').Where(l => l.StartsWith("  " + id + "  ")).Skip(nth - 1).FirstOrDefault() ?? "";
-
-        static string Text(string screen, string id, int nth = 1)
-        {
-            var line = Line(screen, id, nth);
-            var start = line.IndexOf('"');
-            return start < 0 ? null : line.Substring(start + 1, line.LastIndexOf('"') - start - 1);
-        }
-
         static string Suggestion(string screen, string value) =>
             Enumerable.Range(0, 9).Select(i => "ts" + i).First(id => Text(screen, id) == value);
 

@@ -11,9 +11,6 @@ namespace GuessBinary.Tests
         const string Manager = "GuessBinaryPCL.ViewController.ProfileManagerBase";
         const string Games = "GuessBinaryAndroidApp.Helper.GooglePlayServices.GameServicesHelper";
 
-        static string Line(string screen, string id) =>
-            screen.Split('\n').FirstOrDefault(l => l.StartsWith("  " + id + "  ")) ?? "";
-
         /// <summary>The percentage shown in the progress fragment inside that container.</summary>
         static string Percent(string screen, string container) =>
             screen.Split('\n').SkipWhile(l => !l.StartsWith("  " + container + "  ")).First(l => l.StartsWith("  progressText  "));

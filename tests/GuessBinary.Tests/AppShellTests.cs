@@ -9,9 +9,6 @@ namespace GuessBinary.Tests
     {
         const string Prefs = "GuessBinaryPCL.Model.PreferenceHelper";
 
-        static string Line(string screen, string id) =>
-            screen.Split('\n').FirstOrDefault(l => l.StartsWith("  " + id + "  ")) ?? "";
-
         /// <summary>Second start: splash, then the setup screen.</summary>
         string StartOnSetup()
         {

@@ -9,9 +9,6 @@ namespace GuessBinary.Tests
     {
         const string Prefs = "GuessBinaryPCL.Model.PreferenceHelper";
 
-        static string Line(string screen, string id) =>
-            screen.Split('\n').FirstOrDefault(l => l.StartsWith("  " + id + "  ")) ?? "";
-
         /// <summary>The third product's line of that view (the shop lists ads, numsystems, freeplay).</summary>
         static string Third(string screen, string id) => screen.Split('\n').Where(l => l.StartsWith("  " + id + "  ")).ElementAt(2);
 

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.Loader;
 using Xunit;
@@ -50,6 +51,18 @@ namespace GuessBinary.Tests
         protected object Call(string assembly, string type, string method, params object[] args) =>
             Process.LoadFromAssemblyName(new AssemblyName(assembly)).GetType(type, true)
                 .GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, args);
+
+        /// <summary>The nth line of the screen that shows the view with that id.</summary>
+        protected static string Line(string screen, string id, int nth = 1) =>
+            screen.Split('\n').Where(l => l.StartsWith("  " + id + "  ")).Skip(nth - 1).FirstOrDefault() ?? "";
+
+        /// <summary>The text shown by the nth view with that id.</summary>
+        protected static string Text(string screen, string id, int nth = 1)
+        {
+            var line = Line(screen, id, nth);
+            var start = line.IndexOf('"');
+            return start < 0 ? null : line.Substring(start + 1, line.LastIndexOf('"') - start - 1);
+        }
 
         public void Dispose()
         {

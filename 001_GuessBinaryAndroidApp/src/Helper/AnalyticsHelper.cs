@@ -86,7 +86,7 @@ namespace GuessBinaryAndroidApp.Helper
 
         /// <summary>
         /// The action string combines base, digit count and input method, for example "Base:16
-        /// Bits:8 Mode:KEYBOARD", so each game setup shows as a separate action.
+        /// Bits:8 Mode:Pure", so each game setup shows as a separate action.
         /// </summary>
         public void TrackStartingGuessEvent(GuessValueSetup setup)
         {

@@ -32,8 +32,8 @@ namespace GuessBinaryAndroidApp.Helper.GooglePlayServices
 
 		public void IncrementAchievement (GuessValueSetup setup, int points)
 		{
-			// Increments are sent only while connected and only with a positive step count. Zero
-			// or negative deltas are dropped, and nothing is queued for later.
+			// Increments are sent only while connected, only with a positive step count and only for a
+			// setup that has an achievement (the 4-digit types have none); nothing is queued for later.
 			if (gameHelper != null && gameHelper.getApiClient ().IsConnected && (points > 0) && GetAchievmentId (setup) != null) {
 				Android.Gms.Games.GamesClass.Achievements.Increment (gameHelper.getApiClient (), GetAchievmentId (setup), points);
 			}

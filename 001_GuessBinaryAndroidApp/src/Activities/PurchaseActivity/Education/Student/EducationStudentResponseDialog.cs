@@ -44,9 +44,9 @@ namespace GuessBinaryAndroidApp.Activities.PurchaseActivity.Education.Student
         }
 
         /// <summary>
-        /// Public so the system can re-create the fragment; create it with NewInstance to pass the code.
+        /// Private, so NewInstance is the only way to create the dialog with its code argument.
         /// </summary>
-        public EducationStudentResponseDialog()
+        EducationStudentResponseDialog()
         {
         }
 
