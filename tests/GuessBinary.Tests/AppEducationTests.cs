@@ -21,7 +21,7 @@ namespace GuessBinary.Tests
         void StartOnSetup(bool server)
         {
             StartApp();
-            Run("tap forwardButton");
+            Run("tap forwardButton", "tap SecondCategoryLayout");
             StartApp();
             Run("tap forwardButton", "wait 500");
             if (!server)

@@ -20,7 +20,7 @@ namespace GuessBinary.Tests
         string WrongRound(int value, string mode = "", string typed = null, bool shortcut = false)
         {
             StartApp();
-            Run("tap forwardButton");
+            Run("tap forwardButton", "tap SecondCategoryLayout");
             Pref("SetBool", "explainShowOptimization", shortcut);
             Pref("SetBool", "test_freeplay", true);
             Pref("SetInt", "test_forceValue", value);

@@ -26,7 +26,7 @@ namespace GuessBinary.Tests
         string Round(string mode, int demosSeen = 2, int value = Value, Action prefs = null)
         {
             StartApp();
-            Run("tap forwardButton");
+            Run("tap forwardButton", "tap SecondCategoryLayout");
             Pref("SetBool", "test_freeplay", true);
             Pref("SetInt", "test_forceValue", value);
             foreach (var valueBase in new[] { 2, 4, 16 })

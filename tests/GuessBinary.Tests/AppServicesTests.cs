@@ -58,7 +58,7 @@ namespace GuessBinary.Tests
         void StartAgain()
         {
             StartApp();
-            Run("tap forwardButton");
+            Run("tap forwardButton", "tap SecondCategoryLayout");
             StartApp();
         }
 

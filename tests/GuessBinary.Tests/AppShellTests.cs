@@ -13,7 +13,7 @@ namespace GuessBinary.Tests
         string StartOnSetup()
         {
             StartApp();
-            Run("tap forwardButton");
+            Run("tap forwardButton", "tap SecondCategoryLayout");
             StartApp();
             return Run("tap forwardButton", "wait 500", "show");
         }
@@ -28,7 +28,7 @@ namespace GuessBinary.Tests
             Assert.DoesNotContain("invisible", Line(screen, "forwardButton"));
             Assert.Contains("drawable/splash_start", Line(Run("wait 1500", "show"), "splashImage"));
             Assert.Contains("drawable/splash0", Line(Run("wait 1500", "show"), "splashImage"));
-            Assert.Contains("== TutorialActivity ==", Run("tap forwardButton", "show"));
+            Assert.Contains("== TutorialActivity ==", Run("tap forwardButton", "tap SecondCategoryLayout", "show"));
             Assert.DoesNotContain("SplashActivity", Run("back", "show"));
         }
 
@@ -36,7 +36,7 @@ namespace GuessBinary.Tests
         public void Tutorial_FivePages_NextBecomesStart_FirstStartGoesToSetup()
         {
             StartApp();
-            var screen = Run("tap forwardButton", "show");
+            var screen = Run("tap forwardButton", "tap SecondCategoryLayout", "show");
             Assert.Contains("\"Next\"", Line(screen, "tsNext"));
             Assert.Contains("drawable/step2", Line(Run("tap ibForwardButton", "show"), "ivTutorialSteps"));
             Assert.Contains("drawable/step1", Line(Run("tap ibBackwardButton", "show"), "ivTutorialSteps"));
@@ -66,7 +66,7 @@ namespace GuessBinary.Tests
         public void Tutorial_And_Info_SwipeTurnsThePage()
         {
             StartApp();
-            Run("tap forwardButton");
+            Run("tap forwardButton", "tap SecondCategoryLayout");
             Swipe("laTutorialContent", 500, 100);
             Assert.Contains("drawable/step2", Line(Run("show"), "ivTutorialSteps"));
             Swipe("laTutorialContent", 100, 500);
@@ -107,6 +107,22 @@ namespace GuessBinary.Tests
             Assert.Equal("", Line(screen, "purchaseButton"));
             screen = Run("tap hexButton", "tap digits16_button", "tap pureButton", "wait 2500", "show");
             Assert.Contains("HEXADECIMAL 16-BIT PURE", Line(screen, "ActivitySetup_ProgressTitle"));
+            Assert.DoesNotContain("checked", Line(screen, "binButton") + Line(screen, "assistedButton"));
+        }
+
+        [Fact]
+        public void Setup_BaseSwitchSelectsAnUnlockedDigitCount_SwitchingBackRestoresTheStoredSetup()
+        {
+            StartOnSetup();
+            var prefs = Call("GuessBinaryPCL", Prefs, "get_Prefs");
+            prefs.GetType().GetMethod("SetBool").Invoke(prefs, new object[] { "unlockedNumericalSystems", true });
+            prefs.GetType().GetMethod("SetInt").Invoke(prefs, new object[] { "lastDigitsBinary", 16 });
+            StartApp();
+            Run("tap forwardButton", "wait 500");
+            var screen = Run("tap qatButton", "wait 600", "show");
+            Assert.Contains("QUATERNARY 4-BIT ASSISTED", Line(screen, "ActivitySetup_ProgressTitle"));
+            Assert.DoesNotContain("checked", Line(screen, "binButton"));
+            Assert.Contains("BINARY 16-BIT ASSISTED", Line(Run("tap binButton", "wait 600", "show"), "ActivitySetup_ProgressTitle"));
         }
 
         [Fact]

@@ -16,7 +16,7 @@ namespace GuessBinary.Tests
         string StartOnSetup()
         {
             StartApp();
-            Run("tap forwardButton");
+            Run("tap forwardButton", "tap SecondCategoryLayout");
             StartApp();
             return Run("tap forwardButton", "wait 500", "show");
         }

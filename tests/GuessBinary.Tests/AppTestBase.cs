@@ -50,7 +50,8 @@ namespace GuessBinary.Tests
         /// <summary>Calls a static method of the running app process (app, library or stand-in).</summary>
         protected object Call(string assembly, string type, string method, params object[] args) =>
             Process.LoadFromAssemblyName(new AssemblyName(assembly)).GetType(type, true)
-                .GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, args);
+                .GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static)
+                .Single(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(null, args);
 
         /// <summary>The nth line of the screen that shows the view with that id.</summary>
         protected static string Line(string screen, string id, int nth = 1) =>

@@ -157,12 +157,10 @@ namespace GuessBinaryAndroidApp.Activities.SetupActivity
 
 		void OnValueBaseChanged()
 		{
-			// Replaces the whole setup with the stored one and keeps the newly chosen base, so digit
-			// count and input method come back as last saved rather than carrying
+			// Replaces the whole setup with the one stored for the newly chosen base, so digit
+			// count and input method come back as last saved for that base rather than carrying
 			// over.
-			uint valueBase = Setup.ValueBase;
-			Setup = SetupHelper.LoadSetup ();
-			Setup.ValueBase = valueBase;
+			Setup = SetupHelper.LoadSetup (Setup.ValueBase);
 
 			// Must follow the reload so the checked buttons and the selected digit button match
 			// the new setup before the circle target is computed from that selection.

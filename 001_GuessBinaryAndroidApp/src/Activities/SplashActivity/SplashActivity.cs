@@ -183,7 +183,10 @@ namespace GuessBinaryAndroidApp.Activities.SplashActivity
     private void OnForwardClicked(object sender, EventArgs args)
     {
       SoundManager.GetInstance().PlayMainClick();
-      FinishSplashScreen();
+      if (SetupActivity.CategoryFragment.ShouldShowDialog(this))
+        SetupActivity.CategoryFragment.newInstance().Show(FragmentManager, "Category");
+      else
+        FinishSplashScreen();
     }
 
     public override void OnSignInSucceeded(bool success)

@@ -26,5 +26,20 @@ namespace GuessBinaryPCL.Helper
 
             return setup;
         }
+
+        /// <summary>
+        /// The stored setup when it is of the given base; else that base with its highest unlocked
+        /// digit count and the stored input method.
+        /// </summary>
+        public static GuessValueSetup LoadSetup(uint valueBase)
+        {
+            GuessValueSetup setup = LoadSetup();
+            if (setup.ValueBase != valueBase)
+            {
+                setup.ValueBase = valueBase;
+                setup.NumberOfDigits = UnlockHelper.GetHighestUnlockedDigitNumber(valueBase);
+            }
+            return setup;
+        }
     }
 }

@@ -30,6 +30,21 @@ namespace Android.Widget
 		}
 	}
 
+	/// <summary>A LinearLayout of radio buttons of which one at most is checked.</summary>
+	public class RadioGroup : LinearLayout
+	{
+		public RadioGroup (Context context) : base (context) { }
+
+		public RadioGroup (Context context, IAttributeSet attrs) : base (context, attrs) { }
+
+		internal void OnChildChecked (RadioButton button)
+		{
+			for (int i = 0; i < ChildCount; i++)
+				if (GetChildAt (i) is RadioButton other && other != button)
+					other.Checked = false;
+		}
+	}
+
 	public class FrameLayout : ViewGroup
 	{
 		public FrameLayout (Context context) : base (context) { }

@@ -177,5 +177,15 @@ namespace Android.Widget
 		{
 			Checked = true;
 		}
+
+		/// <summary>Checking one button of a RadioGroup unchecks the others.</summary>
+		public override bool Checked {
+			get { return base.Checked; }
+			set {
+				base.Checked = value;
+				if (value)
+					(Parent as RadioGroup)?.OnChildChecked (this);
+			}
+		}
 	}
 }
