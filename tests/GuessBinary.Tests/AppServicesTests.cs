@@ -72,6 +72,10 @@ namespace GuessBinary.Tests
             return Run("tap " + ts, "tap buttonCheck", "wait 1500", "show");
         }
 
+        /// <summary>The new best score that the round's result names, without separators.</summary>
+        static string Best(string result) =>
+            result.Split('\n').First(l => l.Contains("New best score")).Split(':').Last().Trim(' ', '"', '\r').Replace(",", "");
+
         [Fact]
         public void Achievements_TabsSwitchGrid_PercentFromTheDb_SetupMarked_NextUnlockNamed_TapShowsPercent()
         {
@@ -143,8 +147,7 @@ namespace GuessBinary.Tests
         {
             StartAgain();
             Run("tap forwardButton", "wait 500", "tap ActivitySetup_CommandStart");
-            var result = WinRound();
-            var best = result.Split('\n').First(l => l.Contains("New best score")).Split(':').Last().Trim(' ', '"', '\r').Replace(",", "");
+            var best = Best(WinRound());
             var screen = Run("tap achievementLayout", "wait 1000", "show");
             Assert.Contains("== LeaderboardActivity ==", screen);
             Assert.Equal(0f, Prop(View("leaderboard_overlaytext"), "Alpha"));
@@ -157,6 +160,18 @@ namespace GuessBinary.Tests
             Assert.Equal(1f, Prop(View("leaderboard_overlaytext"), "Alpha"));
             Assert.Equal("", Line(screen, "leaderboard_rank"));
             Assert.Contains("disabled", Line(screen, "leaderboard_own_button"));
+        }
+
+        [Fact]
+        public void GameServer_KeepsTheScoresItWasSent_ANewStartKeepsTheBest()
+        {
+            StartAgain();
+            Run("tap forwardButton", "wait 500", "tap ActivitySetup_CommandStart");
+            var best = Best(WinRound());
+            StartApp();
+            var screen = Run("tap forwardButton", "wait 500", "tap ActivitySetup_CommandMenu", "wait 2000", "tap Activitysetup_CommandLeaderboard", "wait 1000", "show");
+            Assert.Contains("\"" + best + "\"", Line(screen, "leaderboard_point_value"));
+            Assert.Equal(int.Parse(best), Invoke(Profile(), "GetBestScore", Setup(2, 4, 0), 2));
         }
     }
 }

@@ -1,9 +1,11 @@
-// Stand-in for the Play Games server (not the real service): an in-memory store that lives for the
-// process. It keeps the leaderboard scores and achievement steps submitted during the run and answers
-// the loads from them. There is one player: the device's user.
+// Stand-in for the Play Games server (not the real service): a store kept in the device data folder
+// (gameserver.json). It keeps the leaderboard scores and achievement steps submitted, from one start to
+// the next, and answers the loads from them. There is one player: the device's user.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Text.Json;
 using Host;
 
 namespace Android.Gms.Games
@@ -12,9 +14,16 @@ namespace Android.Gms.Games
 	{
 		internal sealed class Submission
 		{
-			public Player Player;
-			public long Score;
-			public long TimeMillis;
+			public string PlayerId { get; set; }
+			public string PlayerName { get; set; }
+			public long Score { get; set; }
+			public long TimeMillis { get; set; }
+		}
+
+		sealed class State
+		{
+			public Dictionary<string, List<Submission>> Scores { get; set; } = new Dictionary<string, List<Submission>> ();
+			public Dictionary<string, Dictionary<string, int>> Steps { get; set; } = new Dictionary<string, Dictionary<string, int>> ();
 		}
 
 		internal sealed class Ranked
@@ -25,8 +34,14 @@ namespace Android.Gms.Games
 		}
 
 		static readonly object gate = new object ();
-		static readonly Dictionary<string, List<Submission>> scores = new Dictionary<string, List<Submission>> ();
-		static readonly Dictionary<string, Dictionary<string, int>> steps = new Dictionary<string, Dictionary<string, int>> ();
+		static State state;
+
+		static string StateFile => Path.Combine (AppHost.DataDir, "gameserver.json");
+
+		/// <summary>What the server holds, read from the data folder on first use (call under the gate).</summary>
+		static State Stored => state ?? (state = File.Exists (StateFile) ? JsonSerializer.Deserialize<State> (File.ReadAllText (StateFile)) : new State ());
+
+		static void Save () => File.WriteAllText (StateFile, JsonSerializer.Serialize (state));
 
 		/// <summary>The signed-in player (the device's user).</summary>
 		internal static readonly Player CurrentPlayer = new Player ("player-" + Environment.UserName, Environment.UserName);
@@ -34,9 +49,10 @@ namespace Android.Gms.Games
 		public static void SubmitScore (Player player, string leaderboardId, long score)
 		{
 			lock (gate) {
-				if (!scores.TryGetValue (leaderboardId ?? "", out var list))
-					scores [leaderboardId ?? ""] = list = new List<Submission> ();
-				list.Add (new Submission { Player = player, Score = score, TimeMillis = VirtualClock.NowMillis });
+				if (!Stored.Scores.TryGetValue (leaderboardId ?? "", out var list))
+					Stored.Scores [leaderboardId ?? ""] = list = new List<Submission> ();
+				list.Add (new Submission { PlayerId = player.PlayerId, PlayerName = player.DisplayName, Score = score, TimeMillis = VirtualClock.NowMillis });
+				Save ();
 			}
 		}
 
@@ -61,11 +77,11 @@ namespace Android.Gms.Games
 			long start = SpanStart (timeSpan);
 			List<Ranked> best;
 			lock (gate) {
-				scores.TryGetValue (leaderboardId ?? "", out var list);
+				Stored.Scores.TryGetValue (leaderboardId ?? "", out var list);
 				best = (list ?? new List<Submission> ())
 					.Where (s => s.TimeMillis >= start)
-					.GroupBy (s => s.Player.PlayerId)
-					.Select (g => new Ranked { Player = g.First ().Player, Score = g.Max (s => s.Score) })
+					.GroupBy (s => s.PlayerId)
+					.Select (g => new Ranked { Player = new Player (g.Key, g.First ().PlayerName), Score = g.Max (s => s.Score) })
 					.OrderByDescending (r => r.Score)
 					.ToList ();
 			}
@@ -77,10 +93,11 @@ namespace Android.Gms.Games
 		public static void Increment (Player player, string achievementId, int numSteps)
 		{
 			lock (gate) {
-				if (!steps.TryGetValue (player.PlayerId, out var own))
-					steps [player.PlayerId] = own = new Dictionary<string, int> ();
+				if (!Stored.Steps.TryGetValue (player.PlayerId, out var own))
+					Stored.Steps [player.PlayerId] = own = new Dictionary<string, int> ();
 				own.TryGetValue (achievementId ?? "", out int current);
 				own [achievementId ?? ""] = current + numSteps;
+				Save ();
 			}
 		}
 
@@ -88,7 +105,7 @@ namespace Android.Gms.Games
 		public static List<KeyValuePair<string, int>> Steps (Player player)
 		{
 			lock (gate) {
-				if (!steps.TryGetValue (player.PlayerId, out var own))
+				if (!Stored.Steps.TryGetValue (player.PlayerId, out var own))
 					return new List<KeyValuePair<string, int>> ();
 				return own.ToList ();
 			}

@@ -1,5 +1,5 @@
 // Stand-in for Google Play Games (not the real binding): Android.Gms.Games, .Achievement, .LeaderBoard.
-// Calls go to the in-memory GameServer; loads answer through IPendingResult on the virtual clock.
+// Calls go to the GameServer (kept in the data folder); loads answer through IPendingResult on the virtual clock.
 using System;
 using System.Collections.Generic;
 using System.Linq;
