@@ -193,6 +193,9 @@ namespace GuessBinary.Tests
             Assert.Equal(1, Pref("GetInt", "numberOfInGameExplanations2", 0));
             screen = Run("wait 6000", "show");
             Assert.Equal("2 + 1", Text(screen, "segmentResult", 2));
+            var taken = Run("tap " + Suggestion(screen, "11"), "show");
+            Assert.Contains("the touch was taken by guessLayout", taken);
+            Assert.Equal("2 + 1", Text(taken, "segmentResult", 2));
             screen = Run("tap demo_cancel_button", "show");
             Assert.Equal("", Line(screen, "demo_cancel_button"));
             Assert.DoesNotContain("invisible", Line(screen, "buttonCheck"));

@@ -65,7 +65,16 @@ namespace Host
 				} else {
 					var view = Find (words [1], sb);
 					if (view != null)
-						Act (sb, () => { if (words [0] == "tap") view.PerformClick (); else view.PerformLongClick (); });
+						Act (sb, () => {
+							var taker = Interceptor (view);
+							string name = taker == null ? null : taker.Id > 0 ? AppHost.NameOf (taker.Id, "id") : taker.GetType ().Name;
+							if (taker != null)
+								sb.AppendLine (words [1] + ": the touch was taken by " + name.Substring (name.IndexOf ('/') + 1));
+							else if (words [0] == "tap")
+								view.PerformClick ();
+							else
+								view.PerformLongClick ();
+						});
 				}
 				break;
 			case "type":
@@ -212,6 +221,16 @@ namespace Host
 				return null;
 			}
 			return view;
+		}
+
+		/// <summary>The first parent, from the root down, whose OnInterceptTouchEvent takes a touch meant for the view; else null.</summary>
+		static ViewGroup Interceptor (View view)
+		{
+			var parents = new List<ViewGroup> ();
+			for (var parent = view.Parent; parent != null; parent = parent.Parent)
+				parents.Insert (0, parent);
+			var down = new MotionEvent (MotionEventActions.Down, 0, 0, VirtualClock.NowMillis);
+			return parents.FirstOrDefault (parent => parent.OnInterceptTouchEvent (down));
 		}
 
 		static void Collect (View view, int id, List<View> found)
