@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using Xunit;
 
 namespace GuessBinary.Tests
@@ -151,6 +152,16 @@ namespace GuessBinary.Tests
             screen = Run("tap btn_restart", "wait 300", "show");
             Assert.Contains("Guess started", screen);
             Assert.DoesNotContain("btn_restart", screen);
+        }
+
+        /// <summary>Nothing in the app shows the ad-removal upsell: added to the guess screen as its host would.</summary>
+        [Fact]
+        public void AdRemoval_FirstShowing_NoButtonCarriesItsLabel()
+        {
+            Round("", value: 11);
+            AddFragment(Activator.CreateInstance(Process.LoadFromAssemblyName(new AssemblyName("GuessBinaryAndroidApp"))
+                .GetType("GuessBinaryAndroidApp.Activities.GuessActivity.AdRemovalFragment", true)), "guessLayout");
+            Assert.Equal("No", Text(Run("wait 300", "show"), "noButton"));
         }
 
         [Fact]

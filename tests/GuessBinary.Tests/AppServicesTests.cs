@@ -92,10 +92,11 @@ namespace GuessBinary.Tests
             Assert.Equal(BarColour("progress8Normal"), BarColour("progress8Input"));
             Assert.NotEqual(BarColour("progress8Normal"), BarColour("progress12Normal"));
             Assert.Contains("binary 12-bit", Line(screen, "unlockInformation"));
-            Assert.Contains("Insane", Line(screen, "unlockInformation"));
+            Assert.Contains("Insane. Solve every mode", Line(screen, "unlockInformation"));
             screen = Run("tap systemButtonQat", "wait 500", "show");
             Assert.Contains("25.00%", Percent(screen, "progress12Smart"));
             Assert.False((bool)Prop(View("resultMarker8"), "Selected"));
+            Assert.Equal(0f, Prop(Inner("progress12Smart", "progressText"), "Alpha"));
             Run("tap progressText:6", "wait 1000");
             Assert.Equal(1f, Prop(Inner("progress12Smart", "progressText"), "Alpha"));
             Run("wait 4100");

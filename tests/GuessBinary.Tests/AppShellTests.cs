@@ -207,14 +207,20 @@ namespace GuessBinary.Tests
             Assert.Contains("== SetupActivity ==", Run("tap backButton", "show"));
         }
 
-        [Fact]
-        public void Reminder_AfterFourDays_TapOpensSplash()
+        [Theory]
+        [InlineData(false, "binary 4-bit assisted")]
+        [InlineData(true, "This mode is solved")]
+        public void Reminder_AfterFourDays_NamesWhatIsLeftOfTheMode_TapOpensSplash(bool solved, string text)
         {
             StartOnSetup();
+            if (solved) {
+                var profile = Call("GuessBinaryPCL", "GuessBinaryPCL.ViewController.ProfileManagerBase", "get_Instance");
+                profile.GetType().GetMethod("SubmitFakeFullAchievementScore").Invoke(profile, new[] { Call("GuessBinaryPCL", "GuessBinaryPCL.Helper.SetupHelper", "LoadSetup") });
+            }
             Call("Mono.Android", "Host.VirtualClock", "Advance", 4L * 24 * 3600 * 1000 + 60000);
             var screen = Run("show");
             Assert.Contains("notification: #1", screen);
-            Assert.Contains("binary 4-bit assisted", screen);
+            Assert.Contains(text, screen);
             Assert.Contains("== SplashActivity ==", Run("tap notification", "show"));
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using Xunit;
 
 namespace GuessBinary.Tests
@@ -77,6 +78,24 @@ namespace GuessBinary.Tests
             Assert.Equal(greyed, screen.Split('\n').Count(l => l.StartsWith("  purchaseItemLayout  ") && l.EndsWith("disabled")));
             Assert.True(Pref(pref));
             Assert.False(Pref("unlockedFreeplay"));
+        }
+
+        /// <summary>The newer shop (nothing in the app opens it: added to the setup screen as a host would): a package size lists its licence packages, on sale until bought.</summary>
+        [Fact]
+        public void NewerShop_PackageSizeListsItsLicencePackages_OnlyABoughtOneIsOwned()
+        {
+            StartOnSetup();
+            MarkOwned("freeplay.education.small");
+            var create = Process.LoadFromAssemblyName(new AssemblyName("GuessBinaryAndroidApp")).GetType("GuessBinaryAndroidApp.Activities.PurchaseActivity.PurchaseFragment").GetMethod("NewInstance");
+            dynamic fragment = create.Invoke(null, new[] { Enum.ToObject(create.GetParameters()[0].ParameterType, 0) });
+            AddFragment(fragment, "mainLayout");
+            Run("wait 500");
+            var packageSize = Process.LoadFromAssemblyName(new AssemblyName("GuessBinaryPCL")).GetType("GuessBinaryPCL.Model.EducationLicence+PackageSize");
+            fragment.OnPackageSizeClicked((dynamic)Enum.Parse(packageSize, "SMALL"));
+            var screen = Run("wait 500", "show");
+            Assert.Contains("\"freeplay.education.small\"", Third(screen, "productView_productTitle"));
+            Assert.Contains("disabled", Third(screen, "productView"));
+            Assert.DoesNotContain("disabled", Line(screen, "productView") + Line(screen, "productView", 2));
         }
 
         /// <summary>Bought elsewhere after the shop listed it: the store answers "already owned", which the app stores too.</summary>

@@ -53,6 +53,13 @@ namespace GuessBinary.Tests
                 .GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static)
                 .Single(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(null, args);
 
+        /// <summary>Adds a fragment to the current activity's view with that id, as a host that shows it would.</summary>
+        protected void AddFragment(object fragment, string container)
+        {
+            dynamic activity = Call("Mono.Android", "Host.AppHost", "get_CurrentActivity");
+            activity.FragmentManager.BeginTransaction().Add((int)Call("Mono.Android", "Host.AppHost", "IdOf", "id", container), (dynamic)fragment).Commit();
+        }
+
         /// <summary>The nth line of the screen that shows the view with that id.</summary>
         protected static string Line(string screen, string id, int nth = 1) =>
             screen.Split('\n').Where(l => l.StartsWith("  " + id + "  ")).Skip(nth - 1).FirstOrDefault() ?? "";

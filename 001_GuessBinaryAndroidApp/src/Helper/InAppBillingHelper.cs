@@ -258,8 +258,10 @@ namespace GuessBinaryAndroidApp.Helper
 					// owned.
 					return IsProductPurchased (skuFreeplay) || IsProductPurchased (skuFreeplayDiscount) || IsProductPurchased (skuNumericalSystems) || IsProductPurchased (skuNumericalSystemsDiscounted) || IsProductPurchased (skuAds) || IsProductPurchased (skuAdsDiscounted);
 			}
-			// Any product id not listed above is reported as owned.
-			return true;
+			// A licence package (asked for through RequestItems) is owned only when it was bought;
+			// any other product id not listed above is reported as owned.
+			var licencePackages = GooglePlayServices.InAppBillingHelper.LicencePackagesRemoveAds.Concat (GooglePlayServices.InAppBillingHelper.LicencePackagesNumSystems).Concat (GooglePlayServices.InAppBillingHelper.LicencePackagesFreeplay);
+			return !licencePackages.Contains (product.ProductId) || IsProductPurchased (product.ProductId);
 		}
 
 		private bool IsProductPurchased (string sku)

@@ -66,30 +66,33 @@ namespace Android.Content.Res
 			}
 		}
 
-		/// <summary>The text of a value as Android reads it: quotes group, backslash escapes, whitespace collapsed.</summary>
+		/// <summary>The text of a value as Android reads it: quotes group (and keep their whitespace), backslash escapes, other whitespace collapsed and trimmed.</summary>
 		static string Text (XElement e)
 		{
 			string raw = e.Value;
 			var sb = new StringBuilder ();
 			bool quoted = false, space = false;
+			int keep = 0;
 			for (int i = 0; i < raw.Length; i++) {
 				char c = raw [i];
 				if (c == '\\' && i + 1 < raw.Length) {
 					char n = raw [++i];
 					sb.Append (n == 'n' ? '\n' : n == 't' ? '\t' : n);
 					space = false;
+					keep = sb.Length;
 				} else if (c == '"') {
 					quoted = !quoted;
 				} else if (!quoted && char.IsWhiteSpace (c)) {
-					if (!space)
+					if (!space && sb.Length > 0)
 						sb.Append (' ');
 					space = true;
 				} else {
 					sb.Append (c);
 					space = false;
+					keep = sb.Length;
 				}
 			}
-			return sb.ToString ().Trim (' ');
+			return sb.ToString (0, keep);
 		}
 
 		static string NameOrNumber (int id) => Host.AppHost.NameOf (id) ?? "0x" + id.ToString ("x8");
