@@ -67,9 +67,8 @@ namespace Host
 					if (view != null)
 						Act (sb, () => {
 							var taker = Interceptor (view);
-							string name = taker == null ? null : taker.Id > 0 ? AppHost.NameOf (taker.Id, "id") : taker.GetType ().Name;
 							if (taker != null)
-								sb.AppendLine (words [1] + ": the touch was taken by " + name.Substring (name.IndexOf ('/') + 1));
+								sb.AppendLine (words [1] + ": the touch was taken by " + (taker.Id > 0 ? AppHost.NameOf (taker.Id, "id").Split ('/') [1] : taker.GetType ().Name));
 							else if (words [0] == "tap")
 								view.PerformClick ();
 							else

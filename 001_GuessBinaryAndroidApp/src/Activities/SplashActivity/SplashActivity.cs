@@ -184,9 +184,13 @@ namespace GuessBinaryAndroidApp.Activities.SplashActivity
     {
       SoundManager.GetInstance().PlayMainClick();
       if (SetupActivity.CategoryFragment.ShouldShowDialog(this))
+      {
         SetupActivity.CategoryFragment.newInstance().Show(FragmentManager, "Category");
+      }
       else
+      {
         FinishSplashScreen();
+      }
     }
 
     public override void OnSignInSucceeded(bool success)
