@@ -8,7 +8,10 @@ namespace GuessBinary.Tests
         public void FirstStartShowsTheCategoryDialog_TutorialChoiceOpensTheTutorial_LaterStartTheSetupScreen()
         {
             Assert.Contains("== SplashActivity ==", StartApp());
-            Assert.Contains("-- dialog CategoryFragment --", Run("wait 2000", "tap forwardButton", "show"));
+            var dialog = Run("wait 2000", "tap forwardButton", "show");
+            Assert.Contains("-- dialog CategoryFragment --", dialog);
+            Assert.Contains("SecondCategoryText  TextView  \"Tutorial\"", dialog);
+            Assert.Contains("ThirdCategoryText  TextView  \"Play\"", dialog);
             Assert.Contains("== TutorialActivity ==", Run("tap SecondCategoryLayout", "show"));
 
             Assert.Contains("== SplashActivity ==", StartApp());
