@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using GuessBinaryPCL.Helper;
 using GuessBinarySharedLib.Model;
@@ -83,6 +84,7 @@ namespace GuessBinary.Tests
             var restored = new GuessValueBase(original.FullStatus);
 
             Assert.Equal(original, restored);
+            Assert.Contains(restored, new HashSet<GuessValueBase> { original });
             Assert.NotSame(original.Setup, restored.Setup);
             Assert.True(restored.GuessedRight);
             restored.GuessedValue = 0xABD;

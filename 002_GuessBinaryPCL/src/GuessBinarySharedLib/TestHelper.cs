@@ -50,8 +50,7 @@ namespace GuessBinarySharedLib
         }
 
         /// <summary>
-        /// Game types without a case here, such as the 4-digit ones, return a setup with only the
-        /// input method set.
+        /// Binary4 needs no case: a new setup is base 2 with 4 digits.
         /// </summary>
         public static GuessValueSetup GetSetupFromGameType(GuessBinaryPCL.ViewController.ProfileManagerBase.GameType gameType, GuessValueSetup.InputMethod inputMethod)
         {
@@ -79,6 +78,10 @@ namespace GuessBinarySharedLib
                     gameSetup.NumberOfDigits = 32;
                     gameSetup.ValueBase = 2;
                     break;
+                case GuessBinaryPCL.ViewController.ProfileManagerBase.GameType.Quat4:
+                    gameSetup.NumberOfDigits = 4;
+                    gameSetup.ValueBase = 4;
+                    break;
                 case GuessBinaryPCL.ViewController.ProfileManagerBase.GameType.Quat8:
                     gameSetup.NumberOfDigits = 8;
                     gameSetup.ValueBase = 4;
@@ -98,6 +101,10 @@ namespace GuessBinarySharedLib
                 case GuessBinaryPCL.ViewController.ProfileManagerBase.GameType.Quat32:
                     gameSetup.NumberOfDigits = 32;
                     gameSetup.ValueBase = 4;
+                    break;
+                case GuessBinaryPCL.ViewController.ProfileManagerBase.GameType.Hex4:
+                    gameSetup.NumberOfDigits = 4;
+                    gameSetup.ValueBase = 16;
                     break;
                 case GuessBinaryPCL.ViewController.ProfileManagerBase.GameType.Hex8:
                     gameSetup.NumberOfDigits = 8;

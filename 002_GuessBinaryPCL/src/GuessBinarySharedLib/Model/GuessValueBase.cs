@@ -520,9 +520,9 @@ namespace GuessBinarySharedLib.Model
 
         public override int GetHashCode()
         {
-            // base.GetHashCode is per reference, so equal instances can have different hash codes;
-            // serialization also runs on every call.
-            return base.GetHashCode() ^ this.FullStatus.GetHashCode();
+            // Built from the fields Equals compares, so equal instances hash alike.
+            return this.GuessedValue.GetHashCode() ^ this.GuessingTimeSpan.GetHashCode() ^ this.GuessingScore.GetHashCode() ^
+                   this.TheValue.GetHashCode() ^ this.Setup.GetHashCode();
         }
     }
 }

@@ -325,9 +325,7 @@ namespace GuessBinarySharedLib.Model
 
         public override int GetHashCode()
         {
-            // Uses reference identity through base.GetHashCode, so two equal setups usually hash
-            // differently and do not behave as equal keys in hashed collections.
-            return base.GetHashCode() ^ ValueBase.GetHashCode() ^ 
+            return ValueBase.GetHashCode() ^ 
                                         NumberOfDigits.GetHashCode() ^
                                         SelectedInputMethod.GetHashCode();
         }

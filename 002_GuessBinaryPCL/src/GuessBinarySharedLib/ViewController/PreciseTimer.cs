@@ -108,7 +108,7 @@ namespace GuessBinarySharedLib.ViewController
                     timeSpanDesc += 
                         PreciseTimeSpan.Value.Minutes.ToString("00") + ":" +
                         PreciseTimeSpan.Value.Seconds.ToString("00") + "." +
-                        PreciseTimeSpan.Value.Milliseconds.ToString("0");
+                        (PreciseTimeSpan.Value.Milliseconds / 100).ToString("0");
                 }
 
                 return timeSpanDesc;
@@ -248,10 +248,7 @@ namespace GuessBinarySharedLib.ViewController
         // override object.GetHashCode
         public override int GetHashCode()
         {
-            // Includes base.GetHashCode, so two instances that Equals treats as equal usually hash
-            // differently.
-            return base.GetHashCode()
-                ^ (PreciseTimeSpan == null? 0 : PreciseTimeSpan.GetHashCode())
+            return (PreciseTimeSpan == null? 0 : PreciseTimeSpan.GetHashCode())
                 ^ _startTime.GetHashCode()
                 ^ Status.GetHashCode()
                 ^ _stopTime.GetHashCode();
