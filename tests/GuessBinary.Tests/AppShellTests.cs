@@ -182,16 +182,27 @@ namespace GuessBinary.Tests
         public void DeveloperScreen_FreeplayOptionUnlocksModes()
         {
             StartOnSetup();
-            var activity = Call("Mono.Android", "Host.AppHost", "get_CurrentActivity");
-            var intent = Activator.CreateInstance(activity.GetType().BaseType.BaseType.Assembly.GetType("Android.Content.Intent"),
-                activity, activity.GetType().Assembly.GetType("GuessBinaryAndroidApp.Activities.TestActivity"));
-            activity.GetType().GetMethod("StartActivity", new[] { intent.GetType() }).Invoke(activity, new[] { intent });
-            Assert.Contains("== TestActivity ==", Run("show"));
+            void OpenDeveloperScreen()
+            {
+                var activity = Call("Mono.Android", "Host.AppHost", "get_CurrentActivity");
+                var intent = Activator.CreateInstance(activity.GetType().BaseType.BaseType.Assembly.GetType("Android.Content.Intent"),
+                    activity, activity.GetType().Assembly.GetType("GuessBinaryAndroidApp.Activities.TestActivity"));
+                activity.GetType().GetMethod("StartActivity", new[] { intent.GetType() }).Invoke(activity, new[] { intent });
+                Assert.Contains("== TestActivity ==", Run("show"));
+            }
+            OpenDeveloperScreen();
             Assert.Contains("-- dialog RateUsFragment --", Run("tap tvRateUs", "show"));
-            Run("back", "tap CbFreeplay", "tap btFinish", "wait 500");
-            var screen = Run("show");
+            var screen = Run("back", "tap CbFreeplay", "tap CbIncreaseScore", "tap btFinish", "wait 500", "show");
+            Assert.Contains("toast: Unknown Score", screen); // an empty score keeps the screen open
+            Run("tap CbIncreaseScore", "tap CbForceValue", "type etForceValue 1A", "tap btFinish", "wait 500");
+            screen = Run("show");
             Assert.Contains("== SetupActivity ==", screen);
             Assert.DoesNotContain("disabled", Line(screen, "hexButton"));
+            Assert.Equal(26, Call("GuessBinaryAndroidApp", "GuessBinaryAndroidApp.Activities.TestActivity", "GetForcedValue"));
+
+            OpenDeveloperScreen();
+            Run("tap CbForceValue", "tap btFinish", "wait 500");
+            Assert.Null(Call("GuessBinaryAndroidApp", "GuessBinaryAndroidApp.Activities.TestActivity", "GetForcedValue"));
         }
 
         [Fact]
@@ -263,7 +274,10 @@ namespace GuessBinary.Tests
                 var screen = Run("type FirstCategoryEmailInput nobody@example.org", "tap FirstCategoryEmailSubmit", "wait 1500", "show");
                 Assert.Contains("ea=Send Email", screen);
                 Assert.Contains(answer, Line(screen, "FirstCategoryIntroductionText"));
-                Assert.Contains("== TutorialActivity ==", Run("tap SecondCategoryLayout", "show"));
+                if (server)
+                    Run("tap FirstCategoryLayout"); // a sign-up closes the field
+                // The dialog goes while a request still runs: its answer has no screen to show on.
+                Assert.Contains("== TutorialActivity ==", Run("tap FirstCategoryEmailSubmit", "tap SecondCategoryLayout", "wait 1500", "show"));
             }
             finally
             {

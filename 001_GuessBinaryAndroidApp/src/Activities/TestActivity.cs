@@ -143,12 +143,17 @@ namespace GuessBinaryAndroidApp.Activities
             Prefs.SetBool("test_alwaysSucced", FindViewById<CheckBox>(Resource.Id.CbAlwaysSucceed).Checked);
             if (FindViewById<CheckBox>(Resource.Id.CbIncreaseScore).Checked)
             {
-                // Convert.ToInt32 throws on empty or non-numeric text. Unlike the forced value,
-                // this parse has no try/catch around it.
-                var score = Convert.ToInt32(FindViewById<EditText>(Resource.Id.etScore).Text);
+                // Like the forced value below, a bad score leaves the screen open with the flags
+                // kept.
+                int score;
+                if (!int.TryParse(FindViewById<EditText>(Resource.Id.etScore).Text, out score))
+                {
+                    Toast.MakeText(this, "Unknown Score", ToastLength.Short).Show();
+                    return;
+                }
                 TestHelper.AddScore(score);
             }
-            // The forced value is only written when the box is checked.
+            // The forced value is only written when the box is checked, and removed when it is not.
             if (FindViewById<CheckBox>(Resource.Id.CbForceValue).Checked)
             {
                 int value;
@@ -164,6 +169,10 @@ namespace GuessBinaryAndroidApp.Activities
                     return;
                 }
                 Prefs.SetInt("test_forceValue", value);
+            }
+            else
+            {
+                Prefs.Remove("test_forceValue");
             }
             SwitchToSetup();
         }

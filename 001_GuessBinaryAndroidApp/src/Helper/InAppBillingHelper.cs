@@ -169,19 +169,19 @@ namespace GuessBinaryAndroidApp.Helper
 		{
 			//handle all the billing events
 			inAppBillingConnection.BillingHandler.InAppBillingProcesingError += delegate(string message) {
-				billingErrorEvent.Invoke(activity.Resources.GetString(Resource.String.errorInappBillingProcessingError) + " " + message);
+				billingErrorEvent?.Invoke(activity.Resources.GetString(Resource.String.errorInappBillingProcessingError) + " " + message);
 			};
 
 			inAppBillingConnection.BillingHandler.OnGetProductsError += delegate(int responseCode, Bundle ownedItems) {
-				billingErrorEvent.Invoke(activity.Resources.GetString(Resource.String.errorInappOnGetProductsError) + " " + responseCode.ToString());
+				billingErrorEvent?.Invoke(activity.Resources.GetString(Resource.String.errorInappOnGetProductsError) + " " + responseCode.ToString());
 			};
 
 			inAppBillingConnection.BillingHandler.OnInvalidOwnedItemsBundleReturned += delegate(Bundle ownedItems) {
-				billingErrorEvent.Invoke(activity.Resources.GetString(Resource.String.errorInappOnInValidOwnedItemsBundleReturned));
+				billingErrorEvent?.Invoke(activity.Resources.GetString(Resource.String.errorInappOnInValidOwnedItemsBundleReturned));
 			};
 
 			inAppBillingConnection.BillingHandler.OnPurchaseFailedValidation += delegate(Purchase purchase, string purchaseData, string purchaseSignature) {
-				billingErrorEvent.Invoke(activity.Resources.GetString(Resource.String.errorInappPurchaseFailedvalidation) + " " + purchase.ProductId.ToString());
+				billingErrorEvent?.Invoke(activity.Resources.GetString(Resource.String.errorInappPurchaseFailedvalidation) + " " + purchase.ProductId.ToString());
 			};
 
 			inAppBillingConnection.BillingHandler.OnProductPurchased += OnProductPurchaseComplete;
@@ -354,12 +354,12 @@ namespace GuessBinaryAndroidApp.Helper
 		{
 			Log.Debug (TAG, "OnProductPurchaseCompleted: " + response.ToString ());
 
-			AnalyticsHelper.GetInstance (activity.ApplicationContext).TrackPurchaseResult (GetProduct (purchase.ProductId).ProductId, GetResultString (response), discountActive);
+			AnalyticsHelper.GetInstance (activity.ApplicationContext).TrackPurchaseResult (purchase.ProductId, GetResultString (response), discountActive);
 			// A transaction is recorded only for a new purchase. An already-owned result still
 			// unlocks the item below but records no order.
 			if (response.Equals (BillingResult.OK))
 			{
-				AnalyticsHelper.GetInstance (activity.ApplicationContext).TrackPurchaseTransaction (GetProduct (purchase.ProductId).ProductId, purchase.OrderId, discountActive);
+				AnalyticsHelper.GetInstance (activity.ApplicationContext).TrackPurchaseTransaction (purchase.ProductId, purchase.OrderId, discountActive);
 			}
 
 			//upon successful purchase or already owning an item update prefs to unlock the stuff
@@ -379,7 +379,7 @@ namespace GuessBinaryAndroidApp.Helper
 		private void OnProductPurchaseError(int responseCode, string sku)
 		{
 			Log.Debug (TAG, "OnProductPurchasedError: " + responseCode.ToString ());
-			AnalyticsHelper.GetInstance (activity.ApplicationContext).TrackPurchaseResult (GetProduct (sku).ProductId, GetResultString (responseCode), discountActive);
+			AnalyticsHelper.GetInstance (activity.ApplicationContext).TrackPurchaseResult (sku, GetResultString (responseCode), discountActive);
 			if (responseCode.Equals (BillingResult.ItemAlreadyOwned))
 			{
 				// The error path carries no Purchase object, so an already-owned SKU is saved as

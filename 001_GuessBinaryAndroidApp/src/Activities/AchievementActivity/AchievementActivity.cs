@@ -34,7 +34,10 @@ namespace GuessBinaryAndroidApp.Activities.AchievementActivity
 			SetContentView (Resource.Layout.AchievementGrid);
 			this.ExtractSetup (bundle ?? base.Intent.Extras);
 			this.InitGui ();
-			this.InitFragments ();
+			// A recreated activity gets its progress fragments back from the saved state.
+			if (bundle == null) {
+				this.InitFragments ();
+			}
 			this.DisplayUnlockInformation ();
 			this.HandleSystemSelection (Convert.ToInt32(Setup.ValueBase), false);
 

@@ -87,6 +87,10 @@ namespace GuessBinaryAndroidApp.Activities.AchievementActivity
         private void InitGui()
         {
             ConfigurePercentView();
+            fragmentView.FindViewById<TextView>(Resource.Id.progressText).Click += (object sender, System.EventArgs args) =>
+            {
+                AnimatePercent();
+            };
             ConfigureAchievementEdge(false);
             ConfigureProgressBackground(false);
             ConfigureProgressForeground(false);
@@ -100,11 +104,6 @@ namespace GuessBinaryAndroidApp.Activities.AchievementActivity
             // The score is scaled as if 10000 means complete: a score of 2500 gives 2500 / 10000 *
             // 100 = "25.00%".
             percentView.Text = (GuessBinaryPCL.ViewController.ProfileManagerBase.Instance.GetAchievementScore(Setup) / 10000.0f * 100).ToString("0.00") + "%";
-
-            percentView.Click += (object sender, System.EventArgs args) =>
-            {
-                AnimatePercent();
-            };
         }
 
         private void ConfigureCorners(bool animate)
@@ -337,6 +336,7 @@ namespace GuessBinaryAndroidApp.Activities.AchievementActivity
         {
             if (percentAnimator != null && percentAnimator.IsRunning)
             {
+                percentAnimator.AnimationEnd -= UndoAnimatePercent;
                 percentAnimator.Cancel();
             }
 

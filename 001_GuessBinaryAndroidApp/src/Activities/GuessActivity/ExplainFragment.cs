@@ -248,8 +248,8 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
             if (transitionImage.Drawable != null)
             {
                 // Assumes any existing drawable is the TransitionDrawable left by an earlier
-                // transition.
-                oldDrawable = ((TransitionDrawable)transitionImage.Drawable).Current;
+                // transition; the new one starts from the step picture it moved to.
+                oldDrawable = ((TransitionDrawable)transitionImage.Drawable).GetDrawable(1);
             }
             else
             {

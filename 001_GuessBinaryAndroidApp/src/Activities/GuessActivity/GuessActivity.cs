@@ -129,8 +129,6 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity {
 			stateController.state = (StateController.State) savedInstanceState.GetInt(STATE);
 			stateController.proceedStateChanges ((StateController.State)savedInstanceState.GetInt (STATE));
 
-			// ApplyGui puts the timer text into the score view and the score into the ptv view, so
-			// the arguments are passed in that order.
 			ApplyGui (ptv.GetPreciseTimeSpanDescription (), guessValue.GuessingScore.ToString (), savedInstanceState.GetString (GuessActivity.RESULT_STRING));
 		}
 
@@ -204,16 +202,14 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity {
 		 */
 		private void ApplyGui(string chrono, string score, string result)
 		{
-			// The chrono text goes to the score view and the score text to the ptv view; callers
-			// pass them crossed to match.
 			if (chrono != null) {
-				this.FindViewById<TextView> (Resource.Id.score).Text = chrono;
+				this.FindViewById<TextView> (Resource.Id.ptv).Text = chrono;
 			}
 			if (result != null) {
 				((TextView)FindViewById<TextSwitcher> (Resource.Id.resultValueTextSwitcher).CurrentView).Text = result;
 			}
 			if (score != null) {
-				this.FindViewById<TextView> (Resource.Id.ptv).Text = score;	
+				this.FindViewById<TextView> (Resource.Id.score).Text = score;	
 			}
 
 			// image key binding

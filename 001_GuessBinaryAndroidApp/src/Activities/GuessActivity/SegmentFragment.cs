@@ -301,6 +301,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
 
         private void proceedGuessingState(StateController.State oldState)
         {
+            Arguments.PutInt(ATTACHED_ACTIVITY_STATE, (int)GuessBinaryAndroidApp.Activities.GuessActivity.StateController.State.GUESSING);
             if (!Arguments.GetBoolean(ACTIVE_MARKING))
             {
                 animateBackground(BackgroundState.OFF);
@@ -432,8 +433,9 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
             if (segmentLayout.Background != null)
             {
                 // Assumes any existing background is a TransitionDrawable. The animation starts
-                // from its current frame so consecutive transitions chain without a visible jump.
-                initialTransition = ((TransitionDrawable)segmentLayout.Background).Current;
+                // from the drawable it moved to, so consecutive transitions chain without a visible
+                // jump and without nesting.
+                initialTransition = ((TransitionDrawable)segmentLayout.Background).GetDrawable(1);
             }
             else
             {

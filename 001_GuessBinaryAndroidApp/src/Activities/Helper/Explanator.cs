@@ -266,9 +266,8 @@ namespace GuessBinaryAndroidApp.Activities.Helper
             if (!explanatorState.Equals(ExplanatorState.NO_EXPLANATION))
             {
                 explanatorState = ExplanatorState.NO_EXPLANATION;
-                // This line runs before the null check below, so it needs the explain fragment to
-                // be present whenever a step is active.
-                segmentManager.ApplyExplanationState(ExplanatorState.NO_EXPLANATION, explainFragment.optimizeExplanation());
+                // Without the explain fragment the segments are reset without the shortcut.
+                segmentManager.ApplyExplanationState(ExplanatorState.NO_EXPLANATION, explainFragment != null && explainFragment.optimizeExplanation());
             }
             if (explainFragment != null)
             {

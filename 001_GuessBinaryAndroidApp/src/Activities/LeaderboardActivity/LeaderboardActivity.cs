@@ -166,8 +166,8 @@ namespace GuessBinaryAndroidApp.Activities.LeaderboardActivity
 
         public void RefreshLeaderboard(bool animate)
         {
-            // A running fade is cancelled first so that its AnimationEnd handler from an earlier
-            // request does not load stale data after the new request.
+            // A running fade is cancelled first, so that its handler from an earlier request
+            // loads nothing after the new request.
             if (leaderboardAlphaAnimator != null && leaderboardAlphaAnimator.IsRunning)
             {
                 leaderboardAlphaAnimator.Cancel();
@@ -178,8 +178,10 @@ namespace GuessBinaryAndroidApp.Activities.LeaderboardActivity
                 leaderboardAlphaAnimator = ObjectAnimator.OfFloat(leaderboardView, "Alpha", leaderboardView.Alpha, 0);
                 leaderboardAlphaAnimator.SetDuration(450);
                 // The new data is loaded only once the list has faded to 0, so the old rows are
-                // never seen cross-fading into the new ones.
-                leaderboardAlphaAnimator.AnimationEnd += (object sender, EventArgs args) => RefreshLeaderboardData();
+                // never seen cross-fading into the new ones; a cancelled fade loads nothing.
+                bool cancelled = false;
+                leaderboardAlphaAnimator.AnimationCancel += (object sender, EventArgs args) => cancelled = true;
+                leaderboardAlphaAnimator.AnimationEnd += (object sender, EventArgs args) => { if (!cancelled) RefreshLeaderboardData(); };
 
                 leaderboardAlphaAnimator.Start();
             }

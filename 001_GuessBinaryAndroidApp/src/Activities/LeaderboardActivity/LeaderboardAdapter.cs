@@ -188,8 +188,6 @@ namespace GuessBinaryAndroidApp.Activities.LeaderboardActivity
         private void LoadNewEntrysIfNeeded()
         {
             int lastVisibleItemPosition = listView.LastVisiblePosition;
-            // Count - 1 is -1 for an empty list, which the list never reports, so nothing gets
-            // requested before there is data.
             if (lastVisibleItemPosition.Equals(Count - 1))
             {
                 var callbacks = new GameServicesHelper.LeaderboardReceivedDelegate[] {OnNewEntrysReceived};
@@ -245,6 +243,7 @@ namespace GuessBinaryAndroidApp.Activities.LeaderboardActivity
             if (leaderboardResult != null)
             {
                 leaderboardResult.Release();
+                leaderboardResult = null;
             }
         }
 
@@ -266,7 +265,8 @@ namespace GuessBinaryAndroidApp.Activities.LeaderboardActivity
             //now “at rest.” The AbsListView.OnScrollState enum has two other values: 
             //TouchScroll and Fling, indicating the user is either dragging their finger 
             //across the screen or has flung the list and it is still in motion.
-            if (scrollState.Equals(ScrollState.Idle))
+            // Before the first result (or after ReleaseData) there is no page to go on from.
+            if (scrollState.Equals(ScrollState.Idle) && leaderboardResult != null)
             {
                 LoadNewEntrysIfNeeded();
             }

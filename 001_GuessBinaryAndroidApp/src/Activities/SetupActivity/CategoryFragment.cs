@@ -82,6 +82,16 @@ namespace GuessBinaryAndroidApp.Activities.SetupActivity
 			fragmentView.FindViewById<LinearLayout> (Resource.Id.SecondCategoryLayout).Click += OnTutorialClicked;
 			fragmentView.FindViewById<LinearLayout> (Resource.Id.ThirdCategoryLayout).Click += OnSetupClicked;
 			fragmentView.FindViewById<TextView> (Resource.Id.FirstCategoryEmailSubmit).Click += OnEmailSubmitClicked;
+            // Added once, so one Enter press submits once however often the field is reopened.
+            fragmentView.FindViewById<EditText> (Resource.Id.FirstCategoryEmailInput).KeyPress += (object mySender, View.KeyEventArgs myArgs) =>
+            {
+                // Only the key-up of Enter submits, so one press does not send twice.
+                if (myArgs.Event.Action.Equals(KeyEventActions.Up) && myArgs.KeyCode.Equals(Keycode.Enter))
+                {
+                    OnEmailSubmitClicked(mySender, myArgs);
+
+                }
+            };
 
             ((TextView)fragmentView.FindViewById<TextSwitcher>(Resource.Id.FirstCategoryIntroductionText).CurrentView).Text = Resources.GetString(Resource.String.categories_check_introduction);
 		}
@@ -105,18 +115,6 @@ namespace GuessBinaryAndroidApp.Activities.SetupActivity
 				emailInput.Focusable = true;
 				emailInput.FocusableInTouchMode = true;
 				emailInput.RequestFocus();
-
-                // Added on every opening, so after reopening the field one Enter press submits
-                // once per handler added.
-                emailInput.KeyPress += (object mySender, View.KeyEventArgs myArgs) =>
-                {
-                    // Only the key-up of Enter submits, so one press does not send twice.
-                    if (myArgs.Event.Action.Equals(KeyEventActions.Up) && myArgs.KeyCode.Equals(Keycode.Enter))
-                    {
-                        OnEmailSubmitClicked(mySender, myArgs);
-
-                    }
-                };
                 ShowKeyboard();
             }
             else
@@ -196,11 +194,17 @@ namespace GuessBinaryAndroidApp.Activities.SetupActivity
                 
                 try
                 {
-                    // Any completed response, whatever the status code, counts as success; only an
-                    // exception shows the failure text.
-                    httpClient.Execute(httpGet);
-                    UpdateIntroductionText(success);
-					HandleSuccessfulPdfRequest();
+                    // Only an OK answer counts as success; another status or an exception shows the
+                    // failure text.
+                    if (httpClient.Execute(httpGet).StatusLine.StatusCode == 200)
+                    {
+                        UpdateIntroductionText(success);
+                        HandleSuccessfulPdfRequest();
+                    }
+                    else
+                    {
+                        UpdateIntroductionText(fail);
+                    }
                 }
                 catch (Exception) {
 					UpdateIntroductionText(fail);    
@@ -212,16 +216,16 @@ namespace GuessBinaryAndroidApp.Activities.SetupActivity
 
 		void UpdateIntroductionText(string text)
         {
-			// Activity is null if the fragment has been detached before the request returns, and
-			// this then throws on the worker thread.
-			this.Activity.RunOnUiThread (() => {
+			// Activity is null if the fragment has been detached before the request returns; the
+			// text is then dropped.
+			this.Activity?.RunOnUiThread (() => {
 				fragmentView.FindViewById<TextSwitcher> (Resource.Id.FirstCategoryIntroductionText).SetText (text);
 			});
         }
 
 		void HandleSuccessfulPdfRequest()
 		{
-            this.Activity.RunOnUiThread (() => {
+            this.Activity?.RunOnUiThread (() => {
 			    fragmentView.FindViewById<LinearLayout> (Resource.Id.FirstCategoryEmailInputLayout).Visibility = ViewStates.Gone;
             });
 		}

@@ -70,6 +70,8 @@ namespace GuessBinaryAndroidApp.Helper.GooglePlayServices
 				}
 			} else {
 				ReconnectGps (activity);
+				PreferenceHelper.Prefs.SetBool ("userInitiatedSignOut", false);
+				autoSignIn = true;
 			}
 		}
 
@@ -126,7 +128,7 @@ namespace GuessBinaryAndroidApp.Helper.GooglePlayServices
 		{
 			// Stops the old connection before replacing the helper. The handlers are rebuilt so
 			// they use the new helper.
-			if (gameHelper != null && gameHelper.getApiClient ().IsConnected) {
+			if (gameHelper != null) {
 				gameHelper.onStop ();
 			}
 			gameHelper = new GameHelper (activity, GameHelper.CLIENT_GAMES);

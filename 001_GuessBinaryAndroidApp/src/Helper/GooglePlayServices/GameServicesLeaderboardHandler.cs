@@ -80,9 +80,9 @@ namespace GuessBinaryAndroidApp.Helper.GooglePlayServices
 
         private void OnLeaderboardScoresReceivedForSync(ILeaderboardsLoadScoresResult leaderboardResults)
         {
-            // Release and the finish callback still run when the client has disconnected, so the
-            // caller is not left waiting.
-            if (gameHelper.getApiClient() != null && gameHelper.getApiClient().IsConnected)
+            // Release and the finish callback still run when the client has disconnected or the
+            // load failed without a leaderboard, so the caller is not left waiting.
+            if (gameHelper.getApiClient() != null && gameHelper.getApiClient().IsConnected && leaderboardResults.Leaderboard != null)
             {
                 ILeaderboard leaderboard = leaderboardResults.Leaderboard.JavaCast<ILeaderboard>();
 

@@ -97,6 +97,8 @@ namespace Android.Graphics.Drawables
 
 		public override Drawable Current => this;
 
+		public Drawable GetDrawable (int index) => layers [index];
+
 		string name;
 
 		/// <summary>Its own resource name, else that of the layer showing now.</summary>
