@@ -31,18 +31,18 @@ namespace GuessBinarySharedLib
                 // the 3 input modes
                 foreach (GuessValueSetup.InputMethod inputMethod in Enum.GetValues(typeof(GuessValueSetup.InputMethod)))
                 {
-                    GuessValueSetup currentInputMethod = GetSetupFromGameType(gameType, inputMethod);                    
+                    GuessValueSetup currentSetup = GetSetupFromGameType(gameType, inputMethod);                    
 
-                    var scorePerSolution = ProfileManagerBase.GetScorePointsNeededForAchievement(currentInputMethod);
+                    var scorePerSolution = ProfileManagerBase.GetScorePointsNeededForAchievement(currentSetup);
 
                     if (scoreToAdd > scorePerSolution)
                     {
-                        profManager.SubmitScore(currentInputMethod, scorePerSolution);
+                        profManager.SubmitScore(currentSetup, scorePerSolution);
                         scoreToAdd -= scorePerSolution;
                     } else
                     {
                         // the last value
-                        profManager.SubmitScore(currentInputMethod, Convert.ToInt32(scoreToAdd));
+                        profManager.SubmitScore(currentSetup, Convert.ToInt32(scoreToAdd));
                         return;
                     }
                 }

@@ -80,10 +80,10 @@ namespace GuessBinaryPCL.Helper
         public abstract void ReportEvent(string category, string action, string label = "");
 
         // Receipt values must be passed via separate android files, PCL cannot provide enough
-        public abstract void TrackPurchaseResult(string productId, string v1, bool v2);
+        public abstract void TrackPurchaseResult(string productId, string result, bool promotion);
 
-        public abstract void TrackPurchaseItemSelected(string productId, bool v);
-        public abstract void TrackPurchaseTransaction(string productId, string orderId, bool v);
+        public abstract void TrackPurchaseItemSelected(string productId, bool promotion);
+        public abstract void TrackPurchaseTransaction(string productId, string orderId, bool promotion);
         public abstract void TrackPurchaseImpression(string sku, bool promotion);
 
         public static AnalyticsHelper Instance { get; set; }

@@ -8,9 +8,9 @@ namespace GuessBinaryPCL.Helper
     {
         public static void SaveSetup(GuessValueSetup setup)
         {
-            PreferenceHelper.Prefs.SetInt("lastBase", Convert.ToInt32(setup.ValueBase));
-            PreferenceHelper.Prefs.SetInt("lastDigitsBinary", setup.NumberOfDigits);
-            PreferenceHelper.Prefs.SetInt("lastInputBinary", (int)setup.SelectedInputMethod);
+            PreferenceHelper.Prefs.SetInt(PreferenceHelper.LastBase, Convert.ToInt32(setup.ValueBase));
+            PreferenceHelper.Prefs.SetInt(PreferenceHelper.LastDigits, setup.NumberOfDigits);
+            PreferenceHelper.Prefs.SetInt(PreferenceHelper.LastInput, (int)setup.SelectedInputMethod);
         }
 
         public static GuessValueSetup LoadSetup()
@@ -20,9 +20,9 @@ namespace GuessBinaryPCL.Helper
             setup.NumberOfDigits = 4;
             setup.SelectedInputMethod = GuessValueSetup.InputMethod.Assisted;
 
-            setup.ValueBase = Convert.ToUInt16(PreferenceHelper.Prefs.GetInt("lastBase", 2));
-            setup.NumberOfDigits = Convert.ToUInt16(PreferenceHelper.Prefs.GetInt("lastDigitsBinary", 4));
-            setup.SelectedInputMethod = (GuessValueSetup.InputMethod)PreferenceHelper.Prefs.GetInt("lastInputBinary", 0);
+            setup.ValueBase = Convert.ToUInt16(PreferenceHelper.Prefs.GetInt(PreferenceHelper.LastBase, 2));
+            setup.NumberOfDigits = Convert.ToUInt16(PreferenceHelper.Prefs.GetInt(PreferenceHelper.LastDigits, 4));
+            setup.SelectedInputMethod = (GuessValueSetup.InputMethod)PreferenceHelper.Prefs.GetInt(PreferenceHelper.LastInput, 0);
 
             return setup;
         }

@@ -162,7 +162,7 @@ namespace GuessBinaryPCL.Model
         }
 
         /// <summary>
-        /// The interval is in days, 864000000000 ticks each; it starts at 2 and grows by one each
+        /// The interval is in days; it starts at 2 and grows by one each
         /// time the dialog is shown, up to 7.
         /// </summary>
         public static bool ShouldShowRateUsDialog(DateTime dateTimeNow)
@@ -175,7 +175,7 @@ namespace GuessBinaryPCL.Model
                 return false;
             }
             if (dateTimeNow.Ticks - PreferenceHelper.Prefs.GetLong(PreferenceHelper.RateUsDate, 0)
-                < PreferenceHelper.Prefs.GetLong(PreferenceHelper.RateUsInterval, 2) * 864000000000L)
+                < PreferenceHelper.Prefs.GetLong(PreferenceHelper.RateUsInterval, 2) * TimeSpan.TicksPerDay)
             {
                 // too soon!
                 return false;

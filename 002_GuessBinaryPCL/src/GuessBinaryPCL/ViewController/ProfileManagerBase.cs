@@ -75,7 +75,7 @@ namespace GuessBinaryPCL.ViewController
         /// </summary>
         public SubmitResult SubmitScore(GuessValueSetup setup, int rawScore)
         {
-            int scorePointsNeededForAchievement = ConvertScoreToAchievementPoints(setup, rawScore);
+            int achievementPoints = ConvertScoreToAchievementPoints(setup, rawScore);
 
             bool higherInputMethodUnlockedBefore = IsHigherInputMethodUnlocked(setup);
             bool nextDigitSizeUnlockedBefore = IsNextDigitSizeUnlocked(setup);
@@ -84,7 +84,7 @@ namespace GuessBinaryPCL.ViewController
 
             // Clamped at the cap, so submitting to a full achievement adds nothing.
             int newAchievementScore = Math.Min(
-                scorePointsNeededForAchievement + oldAchievementScore, MaxAchievementPoints);
+                achievementPoints + oldAchievementScore, MaxAchievementPoints);
 
             // Holds only the points actually gained; with 9500 stored and 800 converted it is 500,
             // not 800.

@@ -116,9 +116,9 @@ namespace GuessBinarySharedLib.Model
         {
             SubmitResult submitResult = null;
             // A test preference can force the success path even when the guess is wrong.
-            if ((this.GuessedRight.HasValue && this.GuessedRight.Value) || PreferenceHelper.Prefs.GetBool("test_alwaysSucced", false))
+            if ((this.GuessedRight.HasValue && this.GuessedRight.Value) || PreferenceHelper.Prefs.GetBool(PreferenceHelper.TestAlwaysSucceed, false))
             {
-                if (PreferenceHelper.Prefs.GetBool("test_easyAchievement", false))
+                if (PreferenceHelper.Prefs.GetBool(PreferenceHelper.TestEasyAchievement, false))
                 {
                     submitResult = ProfileManagerBase.Instance.SubmitFakeFullAchievementScore(this.Setup);
                 }

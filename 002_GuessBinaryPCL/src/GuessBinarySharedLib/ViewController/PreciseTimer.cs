@@ -195,7 +195,7 @@ namespace GuessBinarySharedLib.ViewController
                 var ms = new System.IO.MemoryStream();
                 ser.WriteObject(ms, this);
                 ms.Flush();
-                ms.Seek(0, 0);
+                ms.Seek(0, SeekOrigin.Begin);
                 TextReader tr = new StreamReader(ms);
                 return tr.ReadToEnd();
             }
@@ -260,13 +260,13 @@ namespace GuessBinarySharedLib.ViewController
         /// </summary>
         public void CopyFrom(PreciseTimer other)
         {
-            var wasReying = false;
+            var becomesRunning = false;
             if (IsRunning && !other.IsRunning)
             {
                 _stopTimer();
             } else if (!IsRunning && other.IsRunning)
             {
-                wasReying = true;
+                becomesRunning = true;
             }
 
             Descriptor = other.Descriptor;
@@ -275,7 +275,7 @@ namespace GuessBinarySharedLib.ViewController
             Status = other.Status;
             _stopTime = other._stopTime;
 
-            if (wasReying)
+            if (becomesRunning)
             {
                 _startTimer();
             }

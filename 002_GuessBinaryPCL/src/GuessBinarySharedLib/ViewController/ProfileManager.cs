@@ -4,14 +4,14 @@ using System;
 using GuessBinarySharedLib.Model;
 using GuessBinaryPCL.Model;
 using GuessBinaryPCL.ViewController;
-using ISQLitePlatform = SQLitePCL.ISQLite3Provider;
+using SQLitePCL;
 
 namespace GuessBinarySharedLib.ViewController
 {
     public class ProfileManager : GuessBinaryPCL.ViewController.ProfileManagerBase
     {
         private SQLiteConnection _dbConn;
-        private static ISQLitePlatform _sqlPlatform;
+        private static ISQLite3Provider _sqlPlatform;
         /// <summary>
         /// Must be set through InitProfileManager before the first instance is created, since the
         /// constructor opens the connection with them.
@@ -26,7 +26,7 @@ namespace GuessBinarySharedLib.ViewController
             }
         }
 
-        public static void InitProfileManager(ISQLitePlatform platform, string path)
+        public static void InitProfileManager(ISQLite3Provider platform, string path)
         {
             _sqlPlatform = platform;
             _sqlPath = path;

@@ -156,7 +156,7 @@ namespace GuessBinarySharedLib.ViewController
             int i;
             for (i = _guessValue.Setup.NumberOfDigits - 1; i >= 0; i--)
             {
-                if (_guessValue.GetBinDigitValue((ushort)i) != 0)
+                if (_guessValue.GetBinDigitValue(i) != 0)
                     break;
             }
             return i;
@@ -182,7 +182,7 @@ namespace GuessBinarySharedLib.ViewController
                 var bitFound = false;
                 var pure4bits = false;
 
-                if (_guessValue.GetBinDigitValue((ushort)i) != 0)
+                if (_guessValue.GetBinDigitValue(i) != 0)
                     bitFound = true;
 
                 // In insane mode every fourth bit (i = 3, 7, 11...) also costs time, even when it
@@ -228,20 +228,20 @@ namespace GuessBinarySharedLib.ViewController
             for (var i = 31; i >= 0; i--)
             {
                 // now it is only important if there is an additional 1, therefore we add the seconds only if this is true
-                if (_guessValue.GetBinDigitValue((ushort)i) != 0)
+                if (_guessValue.GetBinDigitValue(i) != 0)
                 {
                     // A run whose top bit is i adds i + 1 seconds, e.g. bit 7 adds 8, plus 1 more
                     // if bit 6 is also set.
                     TargetSecondsToSolve += (i + 1);
 
                     // one more second if the next lower digit is also set
-                    if (i > 0 && _guessValue.GetBinDigitValue((ushort)(i - 1)) != 0)
+                    if (i > 0 && _guessValue.GetBinDigitValue(i - 1) != 0)
                     {
                         TargetSecondsToSolve++;
                     }
 
                     // skip the following set digits
-                    while (i > 0 && _guessValue.GetBinDigitValue((ushort)(i - 1)) != 0)
+                    while (i > 0 && _guessValue.GetBinDigitValue(i - 1) != 0)
                     {
                         i--;
                     }
@@ -257,7 +257,7 @@ namespace GuessBinarySharedLib.ViewController
         {
             // Maps elapsed time to an angle where the target time equals pi/2, e.g. 5 s against a
             // 10 s target gives pi/4.
-            var y = Math.PI / 2 * ((double)timeSpan.TotalSeconds / (double)TargetSecondsToSolve);
+            var y = Math.PI / 2 * (timeSpan.TotalSeconds / (double)TargetSecondsToSolve);
 
             // do not allow a grow till infinity
             if (y > Math.PI / 2)
