@@ -6,7 +6,7 @@ using Android.Views;
 using Android.Widget;
 
 using GuessBinarySharedLib.ViewController;
-using SQLitePlatformAndroid = SQLitePCL.SQLite3Provider_e_sqlite3;
+using SQLitePCL;
 using System.IO;
 using GuessBinaryAndroidApp.Helper;
 using GuessBinaryPCL.Model;
@@ -20,7 +20,7 @@ namespace GuessBinaryAndroidApp.Activities.Helper
 	/// </summary>
 	public static class InitHelper
     {
-        private static SQLitePlatformAndroid sqlLitePlatformAndroid = new SQLitePlatformAndroid();
+        private static SQLite3Provider_e_sqlite3 sqlLitePlatformAndroid = new SQLite3Provider_e_sqlite3();
         public static void initStuff(Context context)
         {
             // The profile database lives in the app's personal folder as Profile.db3.
