@@ -27,7 +27,7 @@ namespace GuessBinaryAndroidApp.Cmds
             // read the same key.
             intent.PutExtra("GuessBinarySetup", Setup.FullStatus);
             CmdActivity.StartActivity(intent);
-            CmdActivity.OverridePendingTransition(2130968586, 2130968587);
+            CmdActivity.OverridePendingTransition(Resource.Animation.dialog_enter_right, Resource.Animation.dialog_exit_right);
         }
     }
 }

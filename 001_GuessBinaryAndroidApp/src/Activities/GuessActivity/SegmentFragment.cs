@@ -71,9 +71,9 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
                     Arguments.PutString(GUESS_RESULT, value);
                     // Throws if value is null. The text is only switched when it changes, so the
                     // TextSwitcher does not replay its animation for an identical value.
-                    if (!value.Equals(((TextView)(((TextSwitcher)fragmentView.FindViewById(2131558741))).CurrentView).Text))
+                    if (!value.Equals(((TextView)(((TextSwitcher)fragmentView.FindViewById(Resource.Id.segmentResult))).CurrentView).Text))
                     {
-                        fragmentView.FindViewById<TextSwitcher>(2131558741).SetText(Arguments.GetString(GUESS_RESULT));
+                        fragmentView.FindViewById<TextSwitcher>(Resource.Id.segmentResult).SetText(Arguments.GetString(GUESS_RESULT));
                     }
                 }
             }
@@ -194,19 +194,19 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
                 fragmentView.Alpha = 0f;
             }
 
-            ((View)fragmentView.FindViewById<LinearLayout>(2131558735)).Click += OnSegmentClicked;
+            ((View)fragmentView.FindViewById<LinearLayout>(Resource.Id.segmentLayout)).Click += OnSegmentClicked;
             Helper.TextSwitchHelper tHelper = Helper.TextSwitchHelper.getInstance();
-            tHelper.initTextSwitcher(Activity, fragmentView.FindViewById<TextSwitcher>(2131558741), Resources.GetDimension(2131492919), GravityFlags.Center, 2130968588, 2130968589, true);
-            tHelper.applyBlueFontColor(fragmentView.FindViewById<TextSwitcher>(2131558741));
+            tHelper.initTextSwitcher(Activity, fragmentView.FindViewById<TextSwitcher>(Resource.Id.segmentResult), Resources.GetDimension(Resource.Dimension.medium_text), GravityFlags.Center, Resource.Animation.fade_in, Resource.Animation.fade_out, true);
+            tHelper.applyBlueFontColor(fragmentView.FindViewById<TextSwitcher>(Resource.Id.segmentResult));
             if (Arguments.GetBoolean(INGAME_TUTORIAL_IS_STARTED, false))
             {
-                tHelper.applyAnimations(fragmentView.FindViewById<TextSwitcher>(2131558741), 2130968590, 2130968591);
+                tHelper.applyAnimations(fragmentView.FindViewById<TextSwitcher>(Resource.Id.segmentResult), Resource.Animation.push_inside_top, Resource.Animation.push_outside_bottom);
             }
             // The numeric input method value 1 gets its own text-switch animations, which override
             // the tutorial animations applied just above.
             if (Arguments.GetInt(INPUT_METHOD, 0).Equals(1))
             {
-                tHelper.applyAnimations(fragmentView.FindViewById<TextSwitcher>(2131558741), 2130968584, 2130968585);
+                tHelper.applyAnimations(fragmentView.FindViewById<TextSwitcher>(Resource.Id.segmentResult), Resource.Animation.alpha_show, Resource.Animation.alpha_hide);
             }
         }
 
@@ -220,11 +220,11 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
             //restore text of textswitcher
             if (((StateController.State)Arguments.GetInt(ATTACHED_ACTIVITY_STATE)).Equals(StateController.State.EXPLAIN))
             {
-                ((TextView)(((TextSwitcher)fragmentView.FindViewById(2131558741))).CurrentView).Text = Arguments.GetLong(CORRECT_VALUE, 0).ToString("#,0");
+                ((TextView)(((TextSwitcher)fragmentView.FindViewById(Resource.Id.segmentResult))).CurrentView).Text = Arguments.GetLong(CORRECT_VALUE, 0).ToString("#,0");
             }
             else
             {
-                ((TextView)(((TextSwitcher)fragmentView.FindViewById(2131558741))).CurrentView).Text = Arguments.GetString(GUESS_RESULT, "");
+                ((TextView)(((TextSwitcher)fragmentView.FindViewById(Resource.Id.segmentResult))).CurrentView).Text = Arguments.GetString(GUESS_RESULT, "");
             }
 
             //restore state of background
@@ -307,7 +307,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
                 animateBackground(BackgroundState.OFF);
             }
 
-            fragmentView.FindViewById<TextSwitcher>(2131558741).SetText(Arguments.GetString(GUESS_RESULT));
+            fragmentView.FindViewById<TextSwitcher>(Resource.Id.segmentResult).SetText(Arguments.GetString(GUESS_RESULT));
             // The self-assignment re-runs the Marked setter to redraw the background. It has no
             // effect when ACTIVE_MARKING is off, which is why OFF is applied above.
             this.Marked = this.Marked;
@@ -325,7 +325,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
             {
                 //in binary tap modus just clear segment and wait for first taps
                 Arguments.PutBoolean(ACTIVE_MARKING, true);
-                fragmentView.FindViewById<TextSwitcher>(2131558741).SetText("");
+                fragmentView.FindViewById<TextSwitcher>(Resource.Id.segmentResult).SetText("");
                 animateBackground(BackgroundState.OFF);
                 return;
             }
@@ -339,13 +339,13 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
             // value that was being shown.
             if (oldState.Equals(StateController.State.EXPLAIN) && !isSegmentGuessCorrect())
             {
-                fragmentView.FindViewById<TextSwitcher>(2131558741).SetText(Arguments.GetString(GUESS_RESULT) != null ? Arguments.GetString(GUESS_RESULT) : "");
+                fragmentView.FindViewById<TextSwitcher>(Resource.Id.segmentResult).SetText(Arguments.GetString(GUESS_RESULT) != null ? Arguments.GetString(GUESS_RESULT) : "");
             }
 
             if (!isSegmentGuessCorrect())
             {
                 animateBackground(BackgroundState.ERROR);
-                GuessBinaryAndroidApp.Activities.Helper.AnimationHelper.animateTextColor(ref this.resultColorAnimation, ((TextView)fragmentView.FindViewById<TextSwitcher>(2131558741).CurrentView).CurrentTextColor, (int)Resources.GetColor(2131427414), ((TextView)fragmentView.FindViewById<TextSwitcher>(2131558741).CurrentView));
+                GuessBinaryAndroidApp.Activities.Helper.AnimationHelper.animateTextColor(ref this.resultColorAnimation, ((TextView)fragmentView.FindViewById<TextSwitcher>(Resource.Id.segmentResult).CurrentView).CurrentTextColor, (int)Resources.GetColor(Resource.Color.end_result_wrong), ((TextView)fragmentView.FindViewById<TextSwitcher>(Resource.Id.segmentResult).CurrentView));
             }
 
             // The standard animations are applied again only after leaving guessing, so the result
@@ -353,10 +353,10 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
             // segment.
             if (oldState.Equals(StateController.State.GUESSING))
             {
-                Helper.TextSwitchHelper.getInstance().applyAnimations(fragmentView.FindViewById<TextSwitcher>(2131558741), 2130968588, 2130968589);
+                Helper.TextSwitchHelper.getInstance().applyAnimations(fragmentView.FindViewById<TextSwitcher>(Resource.Id.segmentResult), Resource.Animation.fade_in, Resource.Animation.fade_out);
                 if (!isSegmentGuessCorrect())
                 {
-                    AnimatorSet wrongGuessAnim = (AnimatorSet)AnimatorInflater.LoadAnimator(Activity, 2131034117);
+                    AnimatorSet wrongGuessAnim = (AnimatorSet)AnimatorInflater.LoadAnimator(Activity, Resource.Animator.shake_text);
                     wrongGuessAnim.SetTarget(fragmentView);
                     wrongGuessAnim.Start();
                 }
@@ -374,8 +374,8 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
             {
                 // Uses the "#,0" grouping format, so 1234 is shown as "1,234".
                 // isSegmentGuessCorrect parses it back using AllowThousands.
-                fragmentView.FindViewById<TextSwitcher>(2131558741).SetText(Arguments.GetLong(CORRECT_VALUE, 0).ToString("#,0"));
-                GuessBinaryAndroidApp.Activities.Helper.AnimationHelper.animateTextColor(ref this.resultColorAnimation, ((TextView)fragmentView.FindViewById<TextSwitcher>(2131558741).CurrentView).CurrentTextColor, (int)Resources.GetColor(2131427404), ((TextView)fragmentView.FindViewById<TextSwitcher>(2131558741).CurrentView));
+                fragmentView.FindViewById<TextSwitcher>(Resource.Id.segmentResult).SetText(Arguments.GetLong(CORRECT_VALUE, 0).ToString("#,0"));
+                GuessBinaryAndroidApp.Activities.Helper.AnimationHelper.animateTextColor(ref this.resultColorAnimation, ((TextView)fragmentView.FindViewById<TextSwitcher>(Resource.Id.segmentResult).CurrentView).CurrentTextColor, (int)Resources.GetColor(Resource.Color.end_result_equal), ((TextView)fragmentView.FindViewById<TextSwitcher>(Resource.Id.segmentResult).CurrentView));
                 if (this.Marked)
                 {
                     animateBackground(BackgroundState.EXPLAIN_ON);
@@ -399,7 +399,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
                 Arguments.PutString(GUESS_RESULT, "0");
                 if (!Arguments.GetInt(INPUT_METHOD, 0).Equals(2))
                 {
-                    fragmentView.FindViewById<TextSwitcher>(2131558741).SetText("0");
+                    fragmentView.FindViewById<TextSwitcher>(Resource.Id.segmentResult).SetText("0");
                 }
             }
         }
@@ -407,27 +407,27 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
         private void animateBackground(BackgroundState state)
         {
             // Defaults to the OFF drawable, so any unlisted state looks like OFF.
-            var finalBackground = Activity.Resources.GetDrawable(2130837632);
+            var finalBackground = Activity.Resources.GetDrawable(Resource.Drawable._0007_cell_off);
             switch (state)
             {
                 case BackgroundState.OFF:
-                    finalBackground = Activity.Resources.GetDrawable(2130837632);
+                    finalBackground = Activity.Resources.GetDrawable(Resource.Drawable._0007_cell_off);
                     break;
                 case BackgroundState.ON:
-                    finalBackground = Activity.Resources.GetDrawable(2130837620);
+                    finalBackground = Activity.Resources.GetDrawable(Resource.Drawable._0006_cell_on);
                     break;
                 case BackgroundState.ERROR:
-                    finalBackground = Activity.Resources.GetDrawable(2130837606);
+                    finalBackground = Activity.Resources.GetDrawable(Resource.Drawable._0005_cell_error);
                     break;
                 case BackgroundState.EXPLAIN_ON:
-                    finalBackground = Activity.Resources.GetDrawable(2130837556);
+                    finalBackground = Activity.Resources.GetDrawable(Resource.Drawable._0002_cellexplain_on);
                     break;
                 case BackgroundState.EXPLAIN_OFF:
-                    finalBackground = Activity.Resources.GetDrawable(2130837573);
+                    finalBackground = Activity.Resources.GetDrawable(Resource.Drawable._0003_cellexplain_off);
                     break;
             }
 
-            var segmentLayout = fragmentView.FindViewById<LinearLayout>(2131558735);
+            var segmentLayout = fragmentView.FindViewById<LinearLayout>(Resource.Id.segmentLayout);
             Drawable initialTransition;
 
             if (segmentLayout.Background != null)
@@ -439,7 +439,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
             }
             else
             {
-                initialTransition = Activity.Resources.GetDrawable(2130837632);
+                initialTransition = Activity.Resources.GetDrawable(Resource.Drawable._0007_cell_off);
             }
 
             GuessBinaryAndroidApp.Activities.Helper.AnimationHelper.animateBackgroundTransition(initialTransition, finalBackground, segmentLayout);
@@ -462,7 +462,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
 
             if (mark)
             {
-                finalTransition = Resources.GetDrawable(2130837539);
+                finalTransition = Resources.GetDrawable(Resource.Drawable._0001_glow);
             }
             else
             {

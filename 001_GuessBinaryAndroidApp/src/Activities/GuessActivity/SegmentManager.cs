@@ -65,7 +65,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
             FragmentTransaction ft;
 
             ft = activity.FragmentManager.BeginTransaction();
-            ft.SetCustomAnimations(2131034118, 2131034121);
+            ft.SetCustomAnimations(Resource.Animator.short_jump_animation, Resource.Animator.slide_out_left);
             // Fragments are added from the highest index down so the display reads from most to
             // least significant. Segments 2i and 2i+1 share the layout i/2: for example 0 and 1 go
             // into SF78.

@@ -27,7 +27,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
-            var view = inflater.Inflate(2130903090, container, false);
+            var view = inflater.Inflate(Resource.Layout.SegmentFragmentQua, container, false);
             // The model is rebuilt from the saved full status, so the fragment can be recreated
             // without its creator.
             guessValue = new GuessBinarySharedLib.Model.GuessValueBase(Arguments.GetString(GUESS_VALUE_FULLSTATUS));
@@ -51,13 +51,13 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
         {
             base.InitGui(fragmentView);
             qatViews = new List<TextSwitcher>();
-            qatViews.Add(fragmentView.FindViewById<TextSwitcher>(2131558740));
-            qatViews.Add(fragmentView.FindViewById<TextSwitcher>(2131558739));
+            qatViews.Add(fragmentView.FindViewById<TextSwitcher>(Resource.Id.segmentDigit0));
+            qatViews.Add(fragmentView.FindViewById<TextSwitcher>(Resource.Id.segmentDigit1));
             Helper.TextSwitchHelper tHelper = Helper.TextSwitchHelper.getInstance();
             foreach (TextSwitcher qatSwitch in qatViews)
             {
-                tHelper.initTextSwitcher(Activity, qatSwitch, Resources.GetDimension(2131492918), GravityFlags.Center, 2130968588, 2130968589, true);
-                tHelper.applyAnimations(qatSwitch, 2130968590, 2130968591);
+                tHelper.initTextSwitcher(Activity, qatSwitch, Resources.GetDimension(Resource.Dimension.medium_letter_size), GravityFlags.Center, Resource.Animation.fade_in, Resource.Animation.fade_out, true);
+                tHelper.applyAnimations(qatSwitch, Resource.Animation.push_inside_top, Resource.Animation.push_outside_bottom);
                 tHelper.applyNumberFont(qatSwitch);
                 tHelper.applyNormalFontColor(qatSwitch);
             }
@@ -104,7 +104,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
             {
                 case 0:
                 case 8:
-                    Helper.TextSwitchHelper.getInstance().applyAnimations(fragmentView.FindViewById<TextSwitcher>(2131558741), 2130968588, 2130968589);
+                    Helper.TextSwitchHelper.getInstance().applyAnimations(fragmentView.FindViewById<TextSwitcher>(Resource.Id.segmentResult), Resource.Animation.fade_in, Resource.Animation.fade_out);
                     break;
             }
         }
@@ -156,18 +156,18 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
             long sum2 = result[1];
             if (step == 0)
             {
-                fragmentView.FindViewById<TextSwitcher>(2131558741).SetText(string.Empty);
+                fragmentView.FindViewById<TextSwitcher>(Resource.Id.segmentResult).SetText(string.Empty);
             }
             else if (step == 8)
             {
-                fragmentView.FindViewById<TextSwitcher>(2131558741).SetText(Arguments.GetLong(CORRECT_VALUE).ToString("#,0"));
+                fragmentView.FindViewById<TextSwitcher>(Resource.Id.segmentResult).SetText(Arguments.GetLong(CORRECT_VALUE).ToString("#,0"));
                 // The correct value is stored as the guess, so isSegmentGuessCorrect is true from
                 // here on.
                 Arguments.PutString(GUESS_RESULT, Arguments.GetLong(CORRECT_VALUE) + "");
             }
             else
             {
-                string bisherigerText = ((TextView)(fragmentView.FindViewById<TextSwitcher>(2131558741)).CurrentView).Text;
+                string bisherigerText = ((TextView)(fragmentView.FindViewById<TextSwitcher>(Resource.Id.segmentResult)).CurrentView).Text;
                 string outputString = string.Empty;
                 // Each new term is prepended, so the text grows as "d x 64 + d x 16".
                 if (bisherigerText.Equals(string.Empty))
@@ -178,7 +178,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
                 {
                     outputString = sum2.ToString("#,0") + " x " + sum1.ToString("#,0") + " + " + bisherigerText;
                 }
-                fragmentView.FindViewById<TextSwitcher>(2131558741).SetText(outputString);
+                fragmentView.FindViewById<TextSwitcher>(Resource.Id.segmentResult).SetText(outputString);
             }
         }
 

@@ -155,11 +155,11 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
             ft = activity.FragmentManager.BeginTransaction();
             if (oldState.Equals(State.GUESSING))
             {
-                ft.SetCustomAnimations(2131034120, 2131034121);
+                ft.SetCustomAnimations(Resource.Animator.slide_in_right, Resource.Animator.slide_out_left);
             }
             else
             {
-                ft.SetCustomAnimations(2131034119, 2131034122);
+                ft.SetCustomAnimations(Resource.Animator.slide_in_left, Resource.Animator.slide_out_right);
             }
 
 
@@ -201,7 +201,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
             FragmentTransaction ft;
 
             ft = activity.FragmentManager.BeginTransaction();
-            ft.SetCustomAnimations(2131034120, 2131034121);
+            ft.SetCustomAnimations(Resource.Animator.slide_in_right, Resource.Animator.slide_out_left);
             ft.Replace(Resource.Id.inputFragmentContainer, fr, "explainFragment");
             ft.Commit();
 

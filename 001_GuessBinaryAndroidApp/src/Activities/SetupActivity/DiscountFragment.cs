@@ -39,7 +39,7 @@ namespace GuessBinaryAndroidApp.Activities.SetupActivity
             // back.
             ImmersiveManager.removeNavigationBar(Dialog, this.Activity);
             ImmersiveManager.applyImmersiveMode(Activity);
-            FragmentView = inflater.Inflate(2130903069, container, false);
+            FragmentView = inflater.Inflate(Resource.Layout.DiscountFragment, container, false);
 
             InitGui();
             AddClickHandlers();
@@ -49,23 +49,23 @@ namespace GuessBinaryAndroidApp.Activities.SetupActivity
 
         private void InitGui()
         {
-            FontManager.applyFontWhite(FragmentView.FindViewById<TextView>(2131558559));
+            FontManager.applyFontWhite(FragmentView.FindViewById<TextView>(Resource.Id.discountTitle));
 
-            FontManager.applyFontBlue(FragmentView.FindViewById<TextView>(2131558561));
+            FontManager.applyFontBlue(FragmentView.FindViewById<TextView>(Resource.Id.discountContent));
             
-            FontManager.applyFont(FragmentView.FindViewById<TextView>(2131558560));
+            FontManager.applyFont(FragmentView.FindViewById<TextView>(Resource.Id.discountSubtitle));
             // The text comes from a resource string and is passed to applySeparateColoredText
             // after the base font has been applied.
-            FontManager.applySeparateColoredText(Activity.Resources.GetString(2131230916), FragmentView.FindViewById<TextView>(2131558560));
+            FontManager.applySeparateColoredText(Activity.Resources.GetString(Resource.String.discountSubtitle), FragmentView.FindViewById<TextView>(Resource.Id.discountSubtitle));
 
-            FontManager.applyFontBold(FragmentView.FindViewById<TextView>(2131558564));
-            FontManager.applyFontBoldBlue(FragmentView.FindViewById<TextView>(2131558563));
+            FontManager.applyFontBold(FragmentView.FindViewById<TextView>(Resource.Id.discountYes));
+            FontManager.applyFontBoldBlue(FragmentView.FindViewById<TextView>(Resource.Id.discountNo));
         }
 
         private void AddClickHandlers()
         {
 
-            FragmentView.FindViewById<TextView>(2131558564).Click += (object sender, System.EventArgs args) =>
+            FragmentView.FindViewById<TextView>(Resource.Id.discountYes).Click += (object sender, System.EventArgs args) =>
             {
                 SoundManager.GetInstance().PlayMainClick();
                 // The dialog is dismissed before the purchase fragment is shown; the
@@ -77,7 +77,7 @@ namespace GuessBinaryAndroidApp.Activities.SetupActivity
                 purchaseFrag.Show(FragmentManager, "purchaseFragment");
             };
 
-            FragmentView.FindViewById<TextView>(2131558563).Click += (object sender, System.EventArgs args) =>
+            FragmentView.FindViewById<TextView>(Resource.Id.discountNo).Click += (object sender, System.EventArgs args) =>
             {
                 SoundManager.GetInstance().PlayMainClick();
                 Dismiss();

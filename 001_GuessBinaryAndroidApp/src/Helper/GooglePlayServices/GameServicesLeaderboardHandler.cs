@@ -196,34 +196,34 @@ namespace GuessBinaryAndroidApp.Helper.GooglePlayServices
             if (setup.ValueBase == 2)
             {
                 if (setup.SelectedInputMethod.Equals(GuessValueSetup.InputMethod.Assisted))
-                    return applicationContext.Resources.GetString(2131231037);
+                    return applicationContext.Resources.GetString(Resource.String.leaderboard_binary_assisted_mastery);
 
                 if (setup.SelectedInputMethod.Equals(GuessValueSetup.InputMethod.Pure))
-                    return applicationContext.Resources.GetString(2131231038);
+                    return applicationContext.Resources.GetString(Resource.String.leaderboard_binary_pure_mastery);
 
-                return applicationContext.Resources.GetString(2131231039);
+                return applicationContext.Resources.GetString(Resource.String.leaderboard_binary_insane_mastery);
             }
 
             if (setup.ValueBase == 4)
             {
                 if (setup.SelectedInputMethod.Equals(GuessValueSetup.InputMethod.Assisted))
-                    return applicationContext.Resources.GetString(2131231040);
+                    return applicationContext.Resources.GetString(Resource.String.leaderboard_quaternary_assisted_mastery);
 
                 if (setup.SelectedInputMethod.Equals(GuessValueSetup.InputMethod.Pure))
-                    return applicationContext.Resources.GetString(2131231041);
+                    return applicationContext.Resources.GetString(Resource.String.leaderboard_quaternary_pure_mastery);
 
-                return applicationContext.Resources.GetString(2131231042);
+                return applicationContext.Resources.GetString(Resource.String.leaderboard_quaternary_insane_mastery);
             }
 
             if (setup.ValueBase == 16)
             {
                 if (setup.SelectedInputMethod.Equals(GuessValueSetup.InputMethod.Assisted))
-                    return applicationContext.Resources.GetString(2131231043);
+                    return applicationContext.Resources.GetString(Resource.String.leaderboard_hexadecimal_assisted_mastery);
 
                 if (setup.SelectedInputMethod.Equals(GuessValueSetup.InputMethod.Pure))
-                    return applicationContext.Resources.GetString(2131231044);
+                    return applicationContext.Resources.GetString(Resource.String.leaderboard_hexadecimal_pure_mastery);
 
-                return applicationContext.Resources.GetString(2131231045);
+                return applicationContext.Resources.GetString(Resource.String.leaderboard_hexadecimal_insane_mastery);
             }
 
             else
