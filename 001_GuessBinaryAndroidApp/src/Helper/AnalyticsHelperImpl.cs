@@ -29,19 +29,19 @@ namespace GuessBinaryAndroidApp.Helper
             analyticsHelper.ReportEvent(category, action, label);
         }
 
-        public override void TrackPurchaseResult(string productId, string v1, bool v2)
+        public override void TrackPurchaseResult(string productId, string result, bool promotion)
         {
-            analyticsHelper.TrackPurchaseResult(productId, v1, v2);
+            analyticsHelper.TrackPurchaseResult(productId, result, promotion);
         }
 
-        public override void TrackPurchaseItemSelected(string productId, bool v)
+        public override void TrackPurchaseItemSelected(string productId, bool promotion)
         {
-            analyticsHelper.TrackPurchaseItemSelected(productId, v);
+            analyticsHelper.TrackPurchaseItemSelected(productId, promotion);
         }
 
-        public override void TrackPurchaseTransaction(string productId, string orderId, bool v)
+        public override void TrackPurchaseTransaction(string productId, string orderId, bool promotion)
         {
-            analyticsHelper.TrackPurchaseTransaction(productId, orderId, v);
+            analyticsHelper.TrackPurchaseTransaction(productId, orderId, promotion);
         }
 
         public override void TrackPurchaseImpression(string sku, bool promotion)

@@ -156,7 +156,7 @@ namespace GuessBinaryAndroidApp.Activities.AchievementActivity
 		/// </summary>
 		private void InitFragments()
 		{
-			var foo = base.FragmentManager.BeginTransaction ();
+			var transaction = base.FragmentManager.BeginTransaction ();
 			// One setup object is reused and mutated on every pass, so NewInstance has to take
 			// what it needs from it at call time. Setup, the player's real configuration, is
 			// handed over unchanged beside it.
@@ -170,48 +170,48 @@ namespace GuessBinaryAndroidApp.Activities.AchievementActivity
 					// has no container here and gets no fragment.
 					if (numberOfDigits == 8) {
 						if(inputMethod.Equals(GuessValueSetup.InputMethod.Assisted)) {
-							foo.Add (Resource.Id.progress8Normal, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
+							transaction.Add (Resource.Id.progress8Normal, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
 						} else if(inputMethod.Equals(GuessValueSetup.InputMethod.Pure)) {
-							foo.Add (Resource.Id.progress8Input, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
+							transaction.Add (Resource.Id.progress8Input, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
 						} else if(inputMethod.Equals(GuessValueSetup.InputMethod.Insane)) {
-							foo.Add (Resource.Id.progress8Smart, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
+							transaction.Add (Resource.Id.progress8Smart, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
 						}
 					} else if (numberOfDigits == 12) {
 						if(inputMethod.Equals(GuessValueSetup.InputMethod.Assisted)) {
-							foo.Add (Resource.Id.progress12Normal, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
+							transaction.Add (Resource.Id.progress12Normal, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
 						} else if(inputMethod.Equals(GuessValueSetup.InputMethod.Pure)) {
-							foo.Add (Resource.Id.progress12Input, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
+							transaction.Add (Resource.Id.progress12Input, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
 						} else if(inputMethod.Equals(GuessValueSetup.InputMethod.Insane)) {
-							foo.Add (Resource.Id.progress12Smart, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
+							transaction.Add (Resource.Id.progress12Smart, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
 						}
 					} else if (numberOfDigits == 16) {
 						if(inputMethod.Equals(GuessValueSetup.InputMethod.Assisted)) {
-							foo.Add (Resource.Id.progress16Normal, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
+							transaction.Add (Resource.Id.progress16Normal, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
 						} else if(inputMethod.Equals(GuessValueSetup.InputMethod.Pure)) {
-							foo.Add (Resource.Id.progress16Input, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
+							transaction.Add (Resource.Id.progress16Input, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
 						} else if(inputMethod.Equals(GuessValueSetup.InputMethod.Insane)) {
-							foo.Add (Resource.Id.progress16Smart, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
+							transaction.Add (Resource.Id.progress16Smart, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
 						}
 					} else if (numberOfDigits == 24) {
 						if(inputMethod.Equals(GuessValueSetup.InputMethod.Assisted)) {
-							foo.Add (Resource.Id.progress24Normal, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
+							transaction.Add (Resource.Id.progress24Normal, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
 						} else if(inputMethod.Equals(GuessValueSetup.InputMethod.Pure)) {
-							foo.Add (Resource.Id.progress24Input, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
+							transaction.Add (Resource.Id.progress24Input, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
 						} else if(inputMethod.Equals(GuessValueSetup.InputMethod.Insane)) {
-							foo.Add (Resource.Id.progress24Smart, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
+							transaction.Add (Resource.Id.progress24Smart, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
 						}
 					} else if (numberOfDigits == 32) {
 						if(inputMethod.Equals(GuessValueSetup.InputMethod.Assisted)) {
-							foo.Add (Resource.Id.progress32Normal, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
+							transaction.Add (Resource.Id.progress32Normal, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
 						} else if(inputMethod.Equals(GuessValueSetup.InputMethod.Pure)) {
-							foo.Add (Resource.Id.progress32Input, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
+							transaction.Add (Resource.Id.progress32Input, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
 						} else if(inputMethod.Equals(GuessValueSetup.InputMethod.Insane)) {
-							foo.Add (Resource.Id.progress32Smart, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
+							transaction.Add (Resource.Id.progress32Smart, AchievementProgressFragment.NewInstance(setup, Setup), numberOfDigits.ToString() + inputMethod.ToString());
 						}
 					}
 				}
 			}
-			foo.Commit ();
+			transaction.Commit ();
 		}
 
 		/// <summary>

@@ -190,14 +190,14 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
 			string inputMethod = AchievementNameHandler.GetInputmethodName (GuessBinarySharedLib
 				.ViewController.ProfileManager.GetNextInputMethod(this.setup.SelectedInputMethod), false);
 
-			string stringId = "";
+			string contentFormat = "";
 			if (isThisAnAdditionalText) {
-				stringId = Resources.GetString (Resource.String.achievement_content_input_method_not_first_time);
+				contentFormat = Resources.GetString (Resource.String.achievement_content_input_method_not_first_time);
 			} else {
-				stringId = Resources.GetString (Resource.String.achievement_content_input_method_first_time);
+				contentFormat = Resources.GetString (Resource.String.achievement_content_input_method_first_time);
 			}
 
-			String contentText = String.Format(stringId, inputMethod);
+			String contentText = String.Format(contentFormat, inputMethod);
 			FontManager.applySeparateColoredText (contentText, content2Text);
 		}
 

@@ -328,17 +328,17 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
 		private void configureOptimizationButton()
 		{
 			// Falls back to the enabled image; every branch below replaces it.
-			Drawable from = Activity.Resources.GetDrawable(Resource.Drawable.explain_optimization_enabled);
+			Drawable targetDrawable = Activity.Resources.GetDrawable(Resource.Drawable.explain_optimization_enabled);
 			if (isOptimizationPossible())
 			{
 				fragmentView.FindViewById<ImageButton>(Resource.Id.optimizeBtn).Enabled = true;
 				if (PreferenceHelper.Prefs.GetBool("explainShowOptimization", false))
 				{
-					from = Activity.Resources.GetDrawable(Resource.Drawable.explain_optimization_enabled);
+					targetDrawable = Activity.Resources.GetDrawable(Resource.Drawable.explain_optimization_enabled);
 				}
 				else
 				{
-					from = Activity.Resources.GetDrawable(Resource.Drawable.explain_optimization_disabled);
+					targetDrawable = Activity.Resources.GetDrawable(Resource.Drawable.explain_optimization_disabled);
 				}
 			}
 			else
@@ -348,11 +348,11 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
 				fragmentView.FindViewById<ImageButton>(Resource.Id.optimizeBtn).Enabled = false;
 				if (PreferenceHelper.Prefs.GetBool("explainShowOptimization", false))
 				{
-					from = Activity.Resources.GetDrawable(Resource.Drawable.explain_optimization_ignored_enabled);
+					targetDrawable = Activity.Resources.GetDrawable(Resource.Drawable.explain_optimization_ignored_enabled);
 				}
 				else
 				{
-					from = Activity.Resources.GetDrawable(Resource.Drawable.explain_optimization_ignored);
+					targetDrawable = Activity.Resources.GetDrawable(Resource.Drawable.explain_optimization_ignored);
 				}
 			}
 			ImageButton optButton = fragmentView.FindViewById<ImageButton>(Resource.Id.optimizeBtn);
@@ -369,7 +369,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
 				// image.
 				currentDrawable = Activity.Resources.GetDrawable(Resource.Drawable.explain_optimization_enabled);
 			}
-			AnimationHelper.animateImageTransition(currentDrawable, from, optButton, 300);
+			AnimationHelper.animateImageTransition(currentDrawable, targetDrawable, optButton, 300);
 		}
 
 		private void animateBitResult(FrameLayout frameLayout, int bitnumber, float toWeight)

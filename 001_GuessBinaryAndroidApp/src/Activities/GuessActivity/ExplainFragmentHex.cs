@@ -36,8 +36,8 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
 			base.InitGui(view);
 			TextSwitchHelper helper = TextSwitchHelper.getInstance();
 			helper.initTextSwitcher(Activity, view.FindViewById<TextSwitcher>(Resource.Id.hexExplanation), Resources.GetDimension(Resource.Dimension.explain_hex_width), GravityFlags.Center, Resource.Animation.fade_in, Resource.Animation.fade_out, true);
-			var infoBtn = view.FindViewById<ImageButton>(Resource.Id.optimizeBtn);
-			infoBtn.SetImageDrawable(Activity.Resources.GetDrawable(Resource.Drawable.explain_optimization_ignored));
+			var optimizeBtn = view.FindViewById<ImageButton>(Resource.Id.optimizeBtn);
+			optimizeBtn.SetImageDrawable(Activity.Resources.GetDrawable(Resource.Drawable.explain_optimization_ignored));
 		}
 
 		/// <summary>

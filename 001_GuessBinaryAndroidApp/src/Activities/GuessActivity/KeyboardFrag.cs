@@ -100,28 +100,27 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
         /// </summary>
         private void onNumberClicked(object sender, EventArgs args) {
 			SoundManager.GetInstance().PlaySecondClick();
-            Button val = (Button)sender;
-			string output;
+            Button pressedButton = (Button)sender;
+			string digits;
 
 				if (this.output.Length > 0) {
 					// Strips separators so the length check counts digits only.
-					long _output = long.Parse (this.output, System.Globalization.NumberStyles.AllowThousands);
-					output = _output.ToString ();
+					long currentValue = long.Parse (this.output, System.Globalization.NumberStyles.AllowThousands);
+					digits = currentValue.ToString ();
 					// At ten digits the digit is dropped and a toast shown; the unchanged value is
 					// still reformatted and resubmitted.
-					if (@output.Length < 10)
-						@output = output + val.Text;
+					if (digits.Length < 10)
+						digits = digits + pressedButton.Text;
 					else {
 						Toast toast = Toast.MakeText (Activity, Resource.String.guesserrorbigger10, ToastLength.Short);
 						toast.Show ();
                     }
 				} else {
-					output = val.Text;
+					digits = pressedButton.Text;
 				}
 
-			long __output = long.Parse (@output);
-			string mod_output = __output.ToString ("#,0");
-			this.output = mod_output;
+			long newValue = long.Parse (digits);
+			this.output = newValue.ToString ("#,0");
 
             inputListenerActivity.OnInputValueSubmited (this.output);
         }
@@ -132,20 +131,19 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
         /// </summary>
         private void onDelClicked(object sender, EventArgs args) {
 			SoundManager.GetInstance().PlaySecondClick();
-			string output;
+			string digits;
 
 				if (this.output.Length > 0) {
-					long _output = long.Parse (this.output, System.Globalization.NumberStyles.AllowThousands);
-					output = _output.ToString ();		
-					output = @output.Substring(0, System.Math.Max(0, @output.Length-1));
+					long currentValue = long.Parse (this.output, System.Globalization.NumberStyles.AllowThousands);
+					digits = currentValue.ToString ();		
+					digits = digits.Substring(0, System.Math.Max(0, digits.Length-1));
 				} else {
-					output = "";
+					digits = "";
 				}
-			// Empty output is not parsed, since long.Parse would throw on it.
-			if (output.Length > 0) {
-				long _output = long.Parse (@output);
-				string mod_output = _output.ToString ("#,0");
-				this.output = mod_output;
+			// An empty string is not parsed, since long.Parse would throw on it.
+			if (digits.Length > 0) {
+				long newValue = long.Parse (digits);
+				this.output = newValue.ToString ("#,0");
 			} else {
 				this.output = "";
 			}

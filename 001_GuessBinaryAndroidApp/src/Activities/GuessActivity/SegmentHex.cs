@@ -339,23 +339,23 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
 
         private string GetHexValue()
         {
-            long guessValue = Arguments.GetLong(CORRECT_VALUE, 0);
+            long correctValue = Arguments.GetLong(CORRECT_VALUE, 0);
             int startingDigit = Arguments.GetInt(STARTING_DIGIT, 0);
 
             // The shift alone leaves every bit above STARTING_DIGIT, with no mask, so any higher
             // segments of CORRECT_VALUE are included. Example: value 0x2B with STARTING_DIGIT 4
             // gives "2".
-            return (guessValue >> startingDigit).ToString("X");
+            return (correctValue >> startingDigit).ToString("X");
         }
 
         private long GetDecValue()
         {
-            long guessValue = Arguments.GetLong(CORRECT_VALUE, 0);
+            long correctValue = Arguments.GetLong(CORRECT_VALUE, 0);
             int startingDigit = Arguments.GetInt(STARTING_DIGIT, 0);
 
             // Same shift as GetHexValue, so the decimal and hex texts in the result line always
             // match.
-            return guessValue >> startingDigit;
+            return correctValue >> startingDigit;
         }
     }
 }

@@ -112,8 +112,8 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
         private long[] ApplyInGameExplanationDigits(int step)
         {
             var values = guessValue.GetSegmentQuaternaryDigits(Arguments.GetInt(SEGMENT_POSITION));
-            long sum1 = 0;
-            long sum2 = 0;
+            long placeValue = 0;
+            long digitValue = 0;
             switch (step)
             {
                 case 1:
@@ -122,8 +122,8 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
                     animateBitBackground(qatViews[0], true);
                     // Place value of the first quaternary digit: 4 to the power 2 × segment. For
                     // segment 1 this is 4^2 = 16.
-                    sum1 = System.Convert.ToInt64(System.Math.Pow(4, (Arguments.GetInt(STARTING_DIGIT, 0) / 4) * 2));
-                    sum2 = values[0];
+                    placeValue = System.Convert.ToInt64(System.Math.Pow(4, (Arguments.GetInt(STARTING_DIGIT, 0) / 4) * 2));
+                    digitValue = values[0];
                     break;
 
                 case 2:
@@ -131,8 +131,8 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
                     GuessBinaryAndroidApp.Activities.Helper.FontManager.applyExplanationColor(qatViews[1], values[1] + "");
                     animateBitBackground(qatViews[1], true);
                     // The second digit is one place higher. For segment 1 this is 4^3 = 64.
-                    sum1 = System.Convert.ToInt64(System.Math.Pow(4, (Arguments.GetInt(STARTING_DIGIT, 0) / 4) * 2 + 1));
-                    sum2 = values[1];
+                    placeValue = System.Convert.ToInt64(System.Math.Pow(4, (Arguments.GetInt(STARTING_DIGIT, 0) / 4) * 2 + 1));
+                    digitValue = values[1];
                     break;
 
                 // Reset: both digits show their plain values and lose their highlight.
@@ -147,13 +147,13 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
                 default:
                     break;
             }
-            return new long[] {sum1, sum2};
+            return new long[] {placeValue, digitValue};
         }
 
         private void ApplyInGameExplanationResult(int step, long[] result)
         {
-            long sum1 = result[0];
-            long sum2 = result[1];
+            long placeValue = result[0];
+            long digitValue = result[1];
             if (step == 0)
             {
                 fragmentView.FindViewById<TextSwitcher>(Resource.Id.segmentResult).SetText(string.Empty);
@@ -172,11 +172,11 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
                 // Each new term is prepended, so the text grows as "d x 64 + d x 16".
                 if (bisherigerText.Equals(string.Empty))
                 {
-                    outputString = sum2.ToString("#,0") + " x " + sum1.ToString("#,0");
+                    outputString = digitValue.ToString("#,0") + " x " + placeValue.ToString("#,0");
                 }
                 else
                 {
-                    outputString = sum2.ToString("#,0") + " x " + sum1.ToString("#,0") + " + " + bisherigerText;
+                    outputString = digitValue.ToString("#,0") + " x " + placeValue.ToString("#,0") + " + " + bisherigerText;
                 }
                 fragmentView.FindViewById<TextSwitcher>(Resource.Id.segmentResult).SetText(outputString);
             }

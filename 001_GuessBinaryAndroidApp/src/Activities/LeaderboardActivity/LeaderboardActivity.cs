@@ -262,7 +262,7 @@ namespace GuessBinaryAndroidApp.Activities.LeaderboardActivity
 
         private void OnOwnLeaderboardScoreReceived(ILeaderboardsLoadPlayerScoreResult leaderboardResult)
         {
-            var previousHasscore = false;
+            var hasScore = false;
 
             var ownScoreView = FindViewById<ImageView>(Resource.Id.leaderboard_own_button);
 
@@ -272,15 +272,15 @@ namespace GuessBinaryAndroidApp.Activities.LeaderboardActivity
                 // A raw score of 0 counts as no score, the same as a null result.
                 if (score.RawScore > 0)
                 {
-                    previousHasscore = true;
+                    hasScore = true;
                 }
             }
 
             // The drawable transition only runs when the enabled state really changes; a reverse
             // or start run twice in a row would flip the drawable the wrong way.
-            if (!previousHasscore.Equals(ownScoreView.Enabled))
+            if (!hasScore.Equals(ownScoreView.Enabled))
             {
-                if (previousHasscore)
+                if (hasScore)
                 {
                     ((TransitionDrawable)ownScoreView.Drawable).ReverseTransition(600);
                 }
@@ -291,7 +291,7 @@ namespace GuessBinaryAndroidApp.Activities.LeaderboardActivity
             }
 
             // Disabled while the player has no score, so tapping it does nothing in that state.
-            ownScoreView.Enabled = previousHasscore;
+            ownScoreView.Enabled = hasScore;
         }
 
         private void HandleSystemSelection(bool animate)

@@ -205,16 +205,16 @@ namespace GuessBinaryAndroidApp.Activities.LeaderboardActivity
 
         }
 
-        private void ConfigureLeaderboardElement(View view, IPlayer iPlayer)
+        private void ConfigureLeaderboardElement(View view, IPlayer scoreHolder)
         {
             var player = GameServicesHelper.GetInstance(activity).GetIPlayer();
 
             bool loggedOn = false;
             // With no signed-in player or no score holder, the row is styled as another player's
             // row.
-            if (player != null && iPlayer != null)
+            if (player != null && scoreHolder != null)
             {
-                loggedOn = (iPlayer.PlayerId == GameServicesHelper.GetInstance(activity).GetIPlayer().PlayerId);    
+                loggedOn = (scoreHolder.PlayerId == GameServicesHelper.GetInstance(activity).GetIPlayer().PlayerId);    
             }
 
             var rankTxtView = view.FindViewById<TextView>(Resource.Id.leaderboard_rank);

@@ -38,9 +38,9 @@ namespace GuessBinaryAndroidApp.Activities.SetupActivity
         ImageView ProgressView;
         TextView AchievementPercentView;
 
-        string labelString1 = string.Empty;
-        string labelString2 = string.Empty;
-        string labelString3 = string.Empty;
+        string baseName = string.Empty;
+        string digitsName = string.Empty;
+        string inputMethodName = string.Empty;
 
         long points;
         long pointsBefore;
@@ -103,9 +103,9 @@ namespace GuessBinaryAndroidApp.Activities.SetupActivity
             // Achievement goal: 10000 points is 100.00%, so 2500 shows as 25.00%.
             maxPoints = 10000;
 
-            labelString1 = GuessBinaryAndroidApp.Helper.AchievementNameHandler.GetBaseName(Setup.ValueBase, true);
-            labelString2 = GuessBinaryAndroidApp.Helper.AchievementNameHandler.GetNumberOfDigitsName(Setup.NumberOfDigits, true);
-            labelString3 = GuessBinaryAndroidApp.Helper.AchievementNameHandler.GetInputmethodName(Setup.SelectedInputMethod, true);
+            baseName = GuessBinaryAndroidApp.Helper.AchievementNameHandler.GetBaseName(Setup.ValueBase, true);
+            digitsName = GuessBinaryAndroidApp.Helper.AchievementNameHandler.GetNumberOfDigitsName(Setup.NumberOfDigits, true);
+            inputMethodName = GuessBinaryAndroidApp.Helper.AchievementNameHandler.GetInputmethodName(Setup.SelectedInputMethod, true);
         }
 
         void InitProgress()
@@ -123,7 +123,7 @@ namespace GuessBinaryAndroidApp.Activities.SetupActivity
             }
 
 
-            ((TextView)ProgressTitle.CurrentView).SetText(FontManager.buildSeparateColoredText("[]" + labelString1 + " " + labelString2 + "[] " + labelString3),
+            ((TextView)ProgressTitle.CurrentView).SetText(FontManager.buildSeparateColoredText("[]" + baseName + " " + digitsName + "[] " + inputMethodName),
                 TextView.BufferType.Spannable);
             AchievementPercentView.Text = "0.00%";
 
@@ -150,7 +150,7 @@ namespace GuessBinaryAndroidApp.Activities.SetupActivity
             Setup = guessSetup;
             LoadData();         
             TextSwitchHelper.getInstance().ShowSpan(ProgressTitle,
-                FontManager.buildSeparateColoredText("[]" + labelString1 + " " + labelString2 + "[] " + labelString3));
+                FontManager.buildSeparateColoredText("[]" + baseName + " " + digitsName + "[] " + inputMethodName));
             animateAchievement(animationStyle);
 
         }
