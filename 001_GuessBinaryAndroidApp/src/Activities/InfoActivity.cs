@@ -156,12 +156,12 @@ namespace GuessBinaryAndroidApp.Activities
         /// </summary>
         void infoButtonActivated(ImageButton pressedButton)
         {
-            ((TransitionDrawable)((ImageView)this.currentlyActiveButton).Drawable).ReverseTransition(300);
+            ((TransitionDrawable)this.currentlyActiveButton.Drawable).ReverseTransition(300);
             ((TransitionDrawable)currentlyActiveLink.Drawable).ReverseTransition(300);
 
             this.currentlyActiveButton = pressedButton;
 
-            ((TransitionDrawable)((ImageView)this.currentlyActiveButton).Drawable).StartTransition(300);
+            ((TransitionDrawable)this.currentlyActiveButton.Drawable).StartTransition(300);
             
 
             if (this.currentlyActiveButton.Equals(creditsButton))

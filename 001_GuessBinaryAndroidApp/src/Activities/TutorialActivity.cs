@@ -130,8 +130,7 @@ namespace GuessBinaryAndroidApp.Activities
         private void onBackClicked(object sender, EventArgs args)
         {
             SoundManager.GetInstance().PlaySecondClick();
-            // Compared with 0, which is STEP1.
-            if (currentStep > 0)
+            if (currentStep > TutorialStep.STEP1)
             {
                 switchAnimationsBackwards();
                 currentStep--;

@@ -27,7 +27,7 @@ namespace GuessBinaryAndroidApp.Cmds
 			var intent = new Intent ();
 			// Standard ACTION_SEND with EXTRA_TEXT; the type lets text-handling apps receive it.
 			intent.SetAction ("android.intent.action.SEND");
-			intent.PutExtra ("android.intent.extra.TEXT", text);
+			intent.PutExtra (Intent.ExtraText, text);
 			intent.SetType("text/plain");
 			return intent;
 		}

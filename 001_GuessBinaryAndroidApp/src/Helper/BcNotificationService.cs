@@ -92,7 +92,7 @@ namespace GuessBinaryAndroidApp.Helper
             {
                 // Assumes a score of 10000 or more means done: a score of 2500 gives
                 // (10000-2500)*100/10000 = 75, the percent still remaining.
-                int percentage = (10000 - (ProfileManagerBase.Instance.GetAchievementScore(setup))) * 100 / 10000;
+                int percentage = (ProfileManagerBase.MaxAchievementPoints - (ProfileManagerBase.Instance.GetAchievementScore(setup))) * 100 / ProfileManagerBase.MaxAchievementPoints;
                 return string.Format(ApplicationContext.Resources.GetString(Resource.String.notification_locked), percentage.ToString("#,0"), AchievementNameHandler.GetModeName(setup, false));
             }
         }

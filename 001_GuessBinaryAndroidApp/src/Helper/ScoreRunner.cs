@@ -139,7 +139,7 @@ namespace GuessBinaryAndroidApp.Helper
             }
 
             // Wraps back to the first frame after the last one.
-            _currentTimeFrame = 0;
+            _currentTimeFrame = BestScoreItem.TimeFrame.Today;
         }
     }
 }

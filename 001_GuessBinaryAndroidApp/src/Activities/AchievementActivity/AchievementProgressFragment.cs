@@ -103,7 +103,7 @@ namespace GuessBinaryAndroidApp.Activities.AchievementActivity
             GuessBinaryAndroidApp.Activities.Helper.FontManager.applyNumberFontWhite(percentView);
             // The score is scaled as if 10000 means complete: a score of 2500 gives 2500 / 10000 *
             // 100 = "25.00%".
-            percentView.Text = (GuessBinaryPCL.ViewController.ProfileManagerBase.Instance.GetAchievementScore(Setup) / 10000.0f * 100).ToString("0.00") + "%";
+            percentView.Text = (GuessBinaryPCL.ViewController.ProfileManagerBase.Instance.GetAchievementScore(Setup) / (float)GuessBinaryPCL.ViewController.ProfileManagerBase.MaxAchievementPoints * 100).ToString("0.00") + "%";
         }
 
         private void ConfigureCorners(bool animate)
@@ -200,7 +200,7 @@ namespace GuessBinaryAndroidApp.Activities.AchievementActivity
 
             // Same scale as the percent text: 100 or more counts as complete and switches to the
             // complete colour.
-            float progress = GuessBinaryPCL.ViewController.ProfileManagerBase.Instance.GetAchievementScore(Setup) / 10000.0f * 100;
+            float progress = GuessBinaryPCL.ViewController.ProfileManagerBase.Instance.GetAchievementScore(Setup) / (float)GuessBinaryPCL.ViewController.ProfileManagerBase.MaxAchievementPoints * 100;
             Android.Graphics.Color desiredColor;
 
             if (progress < 100)
@@ -229,7 +229,7 @@ namespace GuessBinaryAndroidApp.Activities.AchievementActivity
             }
             else
             {
-                view.SetImageDrawable(new ColorDrawable((Android.Graphics.Color)desiredColor));
+                view.SetImageDrawable(new ColorDrawable(desiredColor));
             }
         }
 
@@ -242,7 +242,7 @@ namespace GuessBinaryAndroidApp.Activities.AchievementActivity
 
             View edgeView = fragmentView.FindViewById<ImageView>(Resource.Id.progresAchBorderOnly);
 
-            float progress = GuessBinaryPCL.ViewController.ProfileManagerBase.Instance.GetAchievementScore(Setup) / 10000.0f * 100;
+            float progress = GuessBinaryPCL.ViewController.ProfileManagerBase.Instance.GetAchievementScore(Setup) / (float)GuessBinaryPCL.ViewController.ProfileManagerBase.MaxAchievementPoints * 100;
             bool isInputMethodAndGameModeUnlocked = GuessBinaryPCL.Helper.UnlockHelper.IsGameModeUnlocked(Setup.GameType)
                                                      && GuessBinaryPCL.Helper.UnlockHelper.IsInputMethodUnlocked(Setup.SelectedInputMethod);
 
@@ -297,7 +297,7 @@ namespace GuessBinaryAndroidApp.Activities.AchievementActivity
         private void AnimateProgressBar()
         {
             View progressView = fragmentView.FindViewById<ImageView>(Resource.Id.progresAchForeground);
-            float desired = GuessBinaryPCL.ViewController.ProfileManagerBase.Instance.GetAchievementScore(Setup) / 10000.0f * 100; ;
+            float desired = GuessBinaryPCL.ViewController.ProfileManagerBase.Instance.GetAchievementScore(Setup) / (float)GuessBinaryPCL.ViewController.ProfileManagerBase.MaxAchievementPoints * 100; ;
             float current = 0;
 
             // Restarting from the last animated value lets a change of setup grow or shrink the

@@ -66,7 +66,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
 
         void LoadAdRemovalText()
         {
-            var adRemovalContent = (LinearLayout)_fragmentView.FindViewById<LinearLayout>(Resource.Id.adRemovalTextContainer);
+            var adRemovalContent = _fragmentView.FindViewById<LinearLayout>(Resource.Id.adRemovalTextContainer);
             Activity.LayoutInflater.Inflate(Resource.Layout.AdRemovalText, adRemovalContent);
             var rootLayout = _fragmentView.FindViewById<LinearLayout>(Resource.Id.adRemovalTextRootContainer);
             TextView adRemoveText = new TextView(Activity) { Gravity = GravityFlags.Center };

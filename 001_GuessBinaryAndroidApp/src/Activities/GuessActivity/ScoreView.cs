@@ -53,7 +53,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
 			// with Reverse gives six 400 ms legs, about 2.4 s, and it ends at the larger size.
 			scoreAnimator = ValueAnimator.OfFloat (oldTextSize, oldTextSize * 1.4f);
 
-			(scoreAnimator as ValueAnimator).Update += (object s, ValueAnimator.AnimatorUpdateEventArgs args) => {
+			scoreAnimator.Update += (object s, ValueAnimator.AnimatorUpdateEventArgs args) => {
 				scoreView.SetTextSize( Android.Util.ComplexUnitType.Px, (float) args.Animation.AnimatedValue);
 			};
 
@@ -74,7 +74,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
 			var oldTextSize = scoreView.TextSize;
 			scoreAnimator = ValueAnimator.OfFloat (oldTextSize, oldTextSize * 1.5f);
 
-			(scoreAnimator as ValueAnimator).Update += (object s, ValueAnimator.AnimatorUpdateEventArgs args) => {
+			scoreAnimator.Update += (object s, ValueAnimator.AnimatorUpdateEventArgs args) => {
 				scoreView.SetTextSize( Android.Util.ComplexUnitType.Px, (float) args.Animation.AnimatedValue);
 			};
 				
@@ -89,7 +89,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
 			// from 0 to 10 times its size. The view is left invisible at the end.
 			scoreAnimator = ValueAnimator.OfFloat (0, 1);
 
-			(scoreAnimator as ValueAnimator).Update += (object s, ValueAnimator.AnimatorUpdateEventArgs args) => {
+			scoreAnimator.Update += (object s, ValueAnimator.AnimatorUpdateEventArgs args) => {
 				scoreView.TranslationX = -(float)args.Animation.AnimatedValue * 500;
 				scoreView.TranslationY = ((float)args.Animation.AnimatedValue) * 500;
 				scoreView.Alpha = 1 - (float)args.Animation.AnimatedValue;

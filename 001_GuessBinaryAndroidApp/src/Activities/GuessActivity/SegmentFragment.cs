@@ -162,7 +162,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
             args.PutBoolean(ACTIVE_MARKING, !guessValue.Setup.SelectedInputMethod.Equals(GuessBinarySharedLib.Model.GuessValueSetup.InputMethod.Insane));
             args.PutBoolean(INGAME_TUTORIAL_IS_STARTED, inGameExplanationStarts);
 
-            args.PutLongArray(SUGGESTIONS, guessValue.GetSuggestions((int)segmentPosition, 9));
+            args.PutLongArray(SUGGESTIONS, guessValue.GetSuggestions(segmentPosition, 9));
 
             myFragment.Arguments = args;
             return myFragment;
@@ -194,7 +194,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
                 fragmentView.Alpha = 0f;
             }
 
-            ((View)fragmentView.FindViewById<LinearLayout>(Resource.Id.segmentLayout)).Click += OnSegmentClicked;
+            fragmentView.FindViewById<LinearLayout>(Resource.Id.segmentLayout).Click += OnSegmentClicked;
             Helper.TextSwitchHelper tHelper = Helper.TextSwitchHelper.getInstance();
             tHelper.initTextSwitcher(Activity, fragmentView.FindViewById<TextSwitcher>(Resource.Id.segmentResult), Resources.GetDimension(Resource.Dimension.medium_text), GravityFlags.Center, Resource.Animation.fade_in, Resource.Animation.fade_out, true);
             tHelper.applyBlueFontColor(fragmentView.FindViewById<TextSwitcher>(Resource.Id.segmentResult));
@@ -202,9 +202,9 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
             {
                 tHelper.applyAnimations(fragmentView.FindViewById<TextSwitcher>(Resource.Id.segmentResult), Resource.Animation.push_inside_top, Resource.Animation.push_outside_bottom);
             }
-            // The numeric input method value 1 gets its own text-switch animations, which override
+            // The Pure input method gets its own text-switch animations, which override
             // the tutorial animations applied just above.
-            if (Arguments.GetInt(INPUT_METHOD, 0).Equals(1))
+            if (Arguments.GetInt(INPUT_METHOD, 0).Equals((int)GuessBinarySharedLib.Model.GuessValueSetup.InputMethod.Pure))
             {
                 tHelper.applyAnimations(fragmentView.FindViewById<TextSwitcher>(Resource.Id.segmentResult), Resource.Animation.alpha_show, Resource.Animation.alpha_hide);
             }
@@ -319,9 +319,9 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
             // recreated fragment restores into RESULT.
             Arguments.PutInt(ATTACHED_ACTIVITY_STATE, (int)GuessBinaryAndroidApp.Activities.GuessActivity.StateController.State.RESULT);
 
-            // For input method 2, marking is re-enabled and the segment is cleared, skipping all
-            // result colouring.
-            if (Arguments.GetInt(INPUT_METHOD, 0).Equals(2))
+            // For the Insane input method, marking is re-enabled and the segment is cleared, skipping
+            // all result colouring.
+            if (Arguments.GetInt(INPUT_METHOD, 0).Equals((int)GuessBinarySharedLib.Model.GuessValueSetup.InputMethod.Insane))
             {
                 //in binary tap modus just clear segment and wait for first taps
                 Arguments.PutBoolean(ACTIVE_MARKING, true);
@@ -370,7 +370,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
 
             // Input method 2 always shows the correct value, because its segments were cleared in
             // the result state.
-            if (!isSegmentGuessCorrect() || Arguments.GetInt(INPUT_METHOD, 0).Equals(2))
+            if (!isSegmentGuessCorrect() || Arguments.GetInt(INPUT_METHOD, 0).Equals((int)GuessBinarySharedLib.Model.GuessValueSetup.InputMethod.Insane))
             {
                 // Uses the "#,0" grouping format, so 1234 is shown as "1,234".
                 // isSegmentGuessCorrect parses it back using AllowThousands.
@@ -397,7 +397,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
             if (Arguments.GetString(GUESS_RESULT).Length <1)
             {
                 Arguments.PutString(GUESS_RESULT, "0");
-                if (!Arguments.GetInt(INPUT_METHOD, 0).Equals(2))
+                if (!Arguments.GetInt(INPUT_METHOD, 0).Equals((int)GuessBinarySharedLib.Model.GuessValueSetup.InputMethod.Insane))
                 {
                     fragmentView.FindViewById<TextSwitcher>(Resource.Id.segmentResult).SetText("0");
                 }

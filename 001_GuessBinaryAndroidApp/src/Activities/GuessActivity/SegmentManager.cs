@@ -79,7 +79,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
                 }
                 else
                 {
-                    ft.Add(layouts[(int)i / 2].Id, segmentFragments[i], i.ToString());
+                    ft.Add(layouts[i / 2].Id, segmentFragments[i], i.ToString());
                 }
                 // The count grows on every call and is never reset, so calling this twice breaks
                 // the loops that find segments by tag.

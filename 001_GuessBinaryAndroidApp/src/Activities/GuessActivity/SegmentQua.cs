@@ -82,7 +82,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
                 }
                 else
                 {
-                    ((TextView)(((TextSwitcher)qatViews[i]).CurrentView)).Text = values[i] + "";
+                    ((TextView)(qatViews[i].CurrentView)).Text = values[i] + "";
                 }
             }
         }

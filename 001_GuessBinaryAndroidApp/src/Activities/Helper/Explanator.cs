@@ -247,7 +247,6 @@ namespace GuessBinaryAndroidApp.Activities.Helper
             // A null token removes every pending callback and message on this handler, which
             // cancels the queued step.
             explainHandler.RemoveCallbacksAndMessages(null);
-            ExplainFragment explainFragment = activity.FragmentManager.FindFragmentByTag<ExplainFragment>("explainFragment");
         }
 
         /// <summary>

@@ -43,9 +43,7 @@ namespace GuessBinaryAndroidApp.Activities.SetupActivity
 
 		public static CategoryFragment newInstance()
 		{
-			CategoryFragment fragment = new CategoryFragment();
-
-			return fragment;
+			return new CategoryFragment();
 		}
 		public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
@@ -82,7 +80,7 @@ namespace GuessBinaryAndroidApp.Activities.SetupActivity
 			fragmentView.FindViewById<LinearLayout> (Resource.Id.SecondCategoryLayout).Click += OnTutorialClicked;
 			fragmentView.FindViewById<LinearLayout> (Resource.Id.ThirdCategoryLayout).Click += OnSetupClicked;
 			fragmentView.FindViewById<TextView> (Resource.Id.FirstCategoryEmailSubmit).Click += OnEmailSubmitClicked;
-            // Added once, so one Enter press submits once however often the field is reopened.
+            // Attached once per view, so one Enter press submits once however often the field is opened.
             fragmentView.FindViewById<EditText> (Resource.Id.FirstCategoryEmailInput).KeyPress += (object mySender, View.KeyEventArgs myArgs) =>
             {
                 // Only the key-up of Enter submits, so one press does not send twice.
@@ -161,13 +159,13 @@ namespace GuessBinaryAndroidApp.Activities.SetupActivity
         {
             Dialog.Window.ClearFlags( WindowManagerFlags.NotFocusable | WindowManagerFlags.AltFocusableIm);
             Dialog.Window.SetSoftInputMode(Android.Views.SoftInput.StateVisible);
-            InputMethodManager imm = (InputMethodManager)Activity.GetSystemService("input_method");
+            InputMethodManager imm = (InputMethodManager)Activity.GetSystemService(Context.InputMethodService);
             imm.ToggleSoftInput(Android.Views.InputMethods.ShowFlags.Implicit, Android.Views.InputMethods.HideSoftInputFlags.ImplicitOnly);
         }
 
         private void RemoveKeyboard()
         {
-            InputMethodManager imm = (InputMethodManager)Activity.GetSystemService("input_method");
+            InputMethodManager imm = (InputMethodManager)Activity.GetSystemService(Context.InputMethodService);
             imm.HideSoftInputFromWindow(fragmentView.WindowToken, Android.Views.InputMethods.HideSoftInputFlags.None);
             ImmersiveManager.removeNavigationBar(Dialog, Activity);
             ImmersiveManager.applyImmersiveMode(Activity);

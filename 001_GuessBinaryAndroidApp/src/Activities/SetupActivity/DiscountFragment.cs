@@ -25,8 +25,7 @@ namespace GuessBinaryAndroidApp.Activities.SetupActivity
 
         public static DiscountFragment NewInstance()
         {
-            DiscountFragment frag = new DiscountFragment();
-            return frag;
+            return new DiscountFragment();
         }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Android.OS.Bundle savedInstanceState)

@@ -137,8 +137,7 @@ namespace GuessBinaryAndroidApp.Activities.SetupActivity
 
 		void OnPurchaseClicked (object sender, EventArgs args)
 		{
-			var manager = SoundManager.GetInstance ();
-			manager.PlayMainClick();
+			SoundManager.GetInstance ().PlayMainClick();
 
 			var fragment = PurchaseFragment.newInstance(PurchaseFragment.ShouldShowDiscount());
 			fragment.Show (FragmentManager, "purchaseFragment");
@@ -178,8 +177,7 @@ namespace GuessBinaryAndroidApp.Activities.SetupActivity
 		/// </summary>
 		void OnSetupChanged()
 		{
-			var manager = SoundManager.GetInstance ();
-			manager.PlaySecondClick();
+			SoundManager.GetInstance ().PlaySecondClick();
 
 			var activity = Activity as SetupActivity;
 			activity.OnSetupChanged(Setup);
@@ -370,7 +368,7 @@ namespace GuessBinaryAndroidApp.Activities.SetupActivity
 			var imageButton = GetCurrentSelectedDigitsButton ();
 			// Centers the circle on the button; integer division halves the widths. For example,
 			// button X 100, width 60, circle width 40 gives 100 + 30 - 20 = 110.
-			return (float)(imageButton.GetX () + (imageButton.Width / 2) - (BitSelector.Width / 2));
+			return imageButton.GetX () + (imageButton.Width / 2) - (BitSelector.Width / 2);
 		}
 
 		float GetDigitsCircleLabelXProperty ()
@@ -379,7 +377,7 @@ namespace GuessBinaryAndroidApp.Activities.SetupActivity
 			// The label adds DigitsLayout's X because the button X is relative to that layout. For
 			// example, layout X 20, button X 100, width 60, label width 80 gives 20 + 100 + 30 -
 			// 40 = 110.
-			return (float)(DigitsLayout.GetX () + imageButton.GetX () + (imageButton.Width / 2) - (BitSelectorLabel.Width / 2));
+			return DigitsLayout.GetX () + imageButton.GetX () + (imageButton.Width / 2) - (BitSelectorLabel.Width / 2);
 		}
 
 		/// <summary>

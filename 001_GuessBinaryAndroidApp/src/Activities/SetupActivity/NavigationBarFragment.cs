@@ -55,8 +55,7 @@ namespace GuessBinaryAndroidApp.Activities.SetupActivity
         List<ObjectAnimator> objectAnimators = new List<ObjectAnimator>();
         public static NavigationBarFragment NewInstance()
         {
-            var fragment = new NavigationBarFragment();
-            return fragment;
+            return new NavigationBarFragment();
         }
          
 
@@ -243,12 +242,12 @@ namespace GuessBinaryAndroidApp.Activities.SetupActivity
             objectAnimator.SetDuration(EXTEND_DURATION_STEP * (position + 1));
             // The 5 is the last index in menuButtons; with more buttons the delay would go
             // negative.
-            objectAnimator.StartDelay = (long)(EXTEND_DURATION_STEP * (5 - position));
+            objectAnimator.StartDelay = EXTEND_DURATION_STEP * (5 - position);
             objectAnimator.Start();
 
             var alphaAnimator = ObjectAnimator.OfFloat(button, "Alpha", 0);
             alphaAnimator.SetDuration(333);
-            alphaAnimator.StartDelay = (long)(EXTEND_DURATION_STEP * (5 - position));
+            alphaAnimator.StartDelay = EXTEND_DURATION_STEP * (5 - position);
             // Hidden only after the fade ends; a cancelled animator on Android still raises
             // AnimationEnd, so an extend that cancels this retract can hide a button it has just
             // made visible.

@@ -101,7 +101,7 @@ namespace GuessBinaryAndroidApp.Activities.SetupActivity
             // 4900, so only 49.00% to 52.00% animates.
             pointsBefore = points - manager.LastSubmittedScoreToAchievement;          
             // Achievement goal: 10000 points is 100.00%, so 2500 shows as 25.00%.
-            maxPoints = 10000;
+            maxPoints = ProfileManagerBase.MaxAchievementPoints;
 
             baseName = GuessBinaryAndroidApp.Helper.AchievementNameHandler.GetBaseName(Setup.ValueBase, true);
             digitsName = GuessBinaryAndroidApp.Helper.AchievementNameHandler.GetNumberOfDigitsName(Setup.NumberOfDigits, true);
@@ -176,7 +176,7 @@ namespace GuessBinaryAndroidApp.Activities.SetupActivity
                     if (AchievementAnimator != null && AchievementAnimator.AnimatedValue != null)
                     {
                         // Read before animateProgressBar replaces AchievementAnimator; cancelled
-                        // on line 431, it still holds the last value shown.
+                        // in UpdateSetup, it still holds the last value shown.
                         lastAchievementValue = (int)AchievementAnimator.AnimatedValue;
                     }
                     animateProgressBar(lastAchievementValue, ANIM_DURATION);

@@ -38,8 +38,7 @@ namespace GuessBinaryAndroidApp.Activities.SetupActivity
         /// <returns>A new instance of fragment RateUsFragment.</returns>
         public static RateUsFragment newInstance()
         {
-            RateUsFragment fragment = new RateUsFragment();
-            return fragment;
+            return new RateUsFragment();
         }
 
         public override Android.Views.View OnCreateView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container, Bundle savedInstanceState)
@@ -79,11 +78,11 @@ namespace GuessBinaryAndroidApp.Activities.SetupActivity
             FontManager.applyFontBold(fragmentView.FindViewById<Button>(Resource.Id.rateusSubmit));
             FontManager.applyFont(fragmentView.FindViewById<EditText>(Resource.Id.rateUsFeedback));
 
-            ((Button)fragmentView.FindViewById<Button>(Resource.Id.rateusLikeIt)).Click += OnLikeItClicked;
-            ((Button)fragmentView.FindViewById<Button>(Resource.Id.rateusWell)).Click += OnWellClicked;
-            ((Button)fragmentView.FindViewById<Button>(Resource.Id.rateusLater)).Click += OnLaterClicked;
-            ((Button)fragmentView.FindViewById<Button>(Resource.Id.rateusNever)).Click += OnNeverClicked;
-            ((Button)fragmentView.FindViewById<Button>(Resource.Id.rateusSubmit)).Click += OnSubmitClicked;
+            fragmentView.FindViewById<Button>(Resource.Id.rateusLikeIt).Click += OnLikeItClicked;
+            fragmentView.FindViewById<Button>(Resource.Id.rateusWell).Click += OnWellClicked;
+            fragmentView.FindViewById<Button>(Resource.Id.rateusLater).Click += OnLaterClicked;
+            fragmentView.FindViewById<Button>(Resource.Id.rateusNever).Click += OnNeverClicked;
+            fragmentView.FindViewById<Button>(Resource.Id.rateusSubmit).Click += OnSubmitClicked;
             feedbackEditText = fragmentView.FindViewById<EditText>(Resource.Id.rateUsFeedback);
         }
 

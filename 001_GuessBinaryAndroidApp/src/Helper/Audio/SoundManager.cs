@@ -81,7 +81,7 @@ namespace GuessBinaryAndroidApp.Helper.Audio
 
             // SoundPool.Builder needs API 21 or later. Older devices use the constructor on the
             // music stream.
-            if ((int)Build.VERSION.SdkInt >= 21 )
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop)
             {
                 using (SoundPool.Builder soundPoolBuilder = new SoundPool.Builder())
                 {
