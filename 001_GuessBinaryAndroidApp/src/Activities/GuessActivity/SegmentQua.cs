@@ -20,7 +20,7 @@ namespace GuessBinaryAndroidApp.Activities.GuessActivity
         GuessBinarySharedLib.Model.GuessValueBase guessValue;
         List<TextSwitcher> qatViews;
 
-        new public static SegmentFragment NewInstance(StateController.State activityState, GuessBinarySharedLib.Model.GuessValueBase guessValue, ushort segmentPosition, bool inGameExplanationStarts)
+        public static SegmentFragment NewInstance(StateController.State activityState, GuessBinarySharedLib.Model.GuessValueBase guessValue, ushort segmentPosition, bool inGameExplanationStarts)
         {
             return SegmentFragment.NewInstance(new SegmentQua(), activityState, guessValue, segmentPosition, inGameExplanationStarts);
         }
